@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+namespace ZENLARIX.Models
+{
+    /// <summary>
+    /// The dose is applied either per load or per pound.
+    /// </summary>
+    public enum DosageRateUnit
+    {
+        [Description("Load")] PER_LOAD = 1,
+        [Description("Lb")] PER_LB = 2
+    }
+}

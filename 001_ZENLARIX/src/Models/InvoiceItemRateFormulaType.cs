@@ -1,0 +1,19 @@
+using System.ComponentModel;
+using ZENLARIX.Models.Tagging;
+using BriteLor.Localization;
+
+namespace ZENLARIX.Models;
+
+/// <summary>
+/// How a rate is computed for an invoice item; the explicit integer values are the stored form, so
+/// keep them fixed.
+/// </summary>
+public enum InvoiceItemRateFormulaType : int
+{
+    [Description("Flat Rate")]
+    FlatRate = 1,
+
+    Tiered = 2,
+
+    Custom = 3
+}

@@ -1,0 +1,11 @@
+using BriteLor.Localization;
+
+namespace ZENLARIX.Models;
+
+/// <summary>
+/// Kind of attached media. Only one kind exists; values start at one.
+/// </summary>
+public enum MediaType : int
+{
+    GenericMedia = 1
+}

@@ -1,0 +1,14 @@
+namespace ZENLARIX.Models.Read.Plants.TankControl;
+
+/// <summary>
+/// Result of checking what is flowing into the precleaner. None is the default.
+/// </summary>
+public enum PrecleanerFlowState
+{
+    None,
+    ValidLoad,
+    ValidLot,
+    Invalid,
+    OverflowInvalid,
+    OverflowValid
+}

@@ -1,0 +1,15 @@
+using ZENLARIX.Models.Serialization;
+using BriteLor.Localization;
+using BriteLor.Models.Serialization;
+
+namespace ZENLARIX.Models;
+
+/// <summary>
+/// What happens to a tank assignment removed from a run. Zero puts it back in the tank.
+/// </summary>
+public enum RemoveTankAssignmentFromRunLoadPlacement : int
+{
+    BackInTank = 0,
+    InPlantStaging = 1,
+    DeleteTankAssignment = 2
+}

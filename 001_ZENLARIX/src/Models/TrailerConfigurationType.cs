@@ -1,0 +1,24 @@
+using System.ComponentModel;
+using ZENLARIX.Models.Tagging;
+using BriteLor.Localization;
+
+namespace ZENLARIX.Models;
+
+/// <summary>
+/// How a load sits on the trailers. The split values say whether it is the front or rear part,
+/// matching SplitTrailerFrontRear.
+/// </summary>
+public enum TrailerConfigurationType : int
+{
+    [Description("Full Load")]
+    FullLoad = 1,
+    
+    [Description("Single Trailer Load")]
+    SingleTrailerLoad = 2,
+    
+    [Description("Front Trailer - Split Load")]
+    FrontTrailerSplitLoad = 3,
+    
+    [Description("Rear Trailer - Split Load")]
+    RearTrailerSplitLoad = 4
+}

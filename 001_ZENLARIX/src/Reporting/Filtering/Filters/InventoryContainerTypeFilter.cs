@@ -1,0 +1,28 @@
+using ZENLARIX.Models;
+
+namespace ZENLARIX.Reporting.Filtering.Filters;
+
+public class InventoryContainerTypeFilter : Filter
+{
+    private InventoryContainerType myInventoryContainerType;
+    public InventoryContainerType InventoryContainerType
+    {
+        get { return myInventoryContainerType; }
+        set
+        {
+            // Only a change by this equality check notifies, and any change refreshes the summary
+            // too.
+            if (myInventoryContainerType == value) { return; }
+            myInventoryContainerType = value;
+            NotifyPropertyChanged(nameof(TextualRepresentation));
+            NotifyPropertyChanged(nameof(InventoryContainerType));
+        }
+    }
+
+    /// <summary>
+    /// The summary is the value's ToString output.
+    /// </summary>
+    public override string TextualRepresentation => $"{InventoryContainerType}";
+
+    public override string Title => "Inventory Container Type";
+}

@@ -1,0 +1,62 @@
+namespace ZENLARIX.Security;
+
+/// <summary>
+/// Permissions that can be granted to users. The numbers are stored in role assignments, so add new
+/// ones at the end and never change or reuse a value, or stored grants would point at the wrong
+/// right. View, Edit and Delete rights are separate members, so one does not imply another.
+/// </summary>
+public enum Permission : int
+{
+    GrowerManagement = 1,
+    UserManagement = 2,
+    HandlerManagement = 3,
+    TruckingManagement = 4,
+    VarietyManagement = 5,
+    ReceiveLoads = 6,
+    ViewLoads = 7,
+    EditLoads = 8,
+    DeleteLoads = 9,
+    RunManager = 10,
+    ViewRuns = 11,
+    EditRuns = 12,
+    ViewPrecleaner = 13,
+    PrecleanLoads = 14,
+    ViewTankAssignments = 15,
+    DeleteTankAssignments = 16,
+    ViewGrowers = 17,
+    VehicleTareManagement = 18,
+    ApplicationDataManagement = 19,
+    Dispatch = 20,
+    PreEntry = 21,
+    Bulk = 22,
+    EmptyManagement = 23,
+    SiteTransfer = 24,
+    LoadMovement = 25,
+    MultipleLoadMovement = 26,
+    StockpileFumigation = 27,
+    StockpileFumigantManagement = 28,
+    StockpileManagement = 29,
+    ViewStockpile = 30,
+    ScheduleRuns = 31,
+    RunValidation = 32,
+    PlantShifts = 33,
+    PlantDowntimeManagement = 34,
+    UserRoleManagement = 35,
+    OtherAreaManagement = 36,
+    Reporting = 37,
+    RestructureRuns = 38,
+    CreateShipments = 39,
+    ReceiveTrucks = 40,
+    AttachShipmentsToTrucks = 41,
+    LoadShipments = 42,
+    WeighOutShipments = 43,
+    ViewShipments = 44,
+    ManageShipments = 45,
+    USDAManagement = 46,
+    ViewBins = 47,
+    EditBins = 48,
+    BinToBulk = 49,
+    InvoicingConfiguration = 50,
+    InvoicingGeneration = 51,
+    ViewInvoices = 52
+}

@@ -1,0 +1,6 @@
+namespace ZENLARIX.Mobile.DataAccess;
+
+public class ApiProviderSettings
+{
+    public int TimeoutSeconds { get; set; } = 30;
+}

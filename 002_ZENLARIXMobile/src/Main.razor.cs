@@ -1,0 +1,6 @@
+namespace ZENLARIX.Mobile;
+
+public partial class Main :
+	Microsoft.AspNetCore.Components.ComponentBase
+{
+}

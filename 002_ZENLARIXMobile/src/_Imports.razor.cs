@@ -1,0 +1,9 @@
+namespace ZENLARIX.Mobile;
+
+/// <summary>
+/// Holds no members; it only needs to exist as a component type.
+/// </summary>
+public class _Imports :
+	Microsoft.AspNetCore.Components.ComponentBase
+{
+}
