@@ -8,8 +8,8 @@ namespace BriteLor.Collections
     public class MatrixJsonConverterFactory : JsonConverterFactory
     {
         /// <summary>
-        /// Chooses the converter by generic argument count: one argument maps to Matrix&lt;T&gt;
-        /// and three to Matrix&lt;,,&gt;. The created type must be a JsonConverter with a public
+        /// Chooses the converter by generic argument count: one argument maps to MatrixJsonConverter&lt;T&gt;
+        /// and three to MatrixJsonConverter&lt;,,&gt;. The created type must be a JsonConverter with a public
         /// parameterless constructor, or creation or the cast throws.
         /// </summary>
         public override JsonConverter CreateConverter(Type typeToConvert, JsonSerializerOptions options)
@@ -18,7 +18,7 @@ namespace BriteLor.Collections
             {
                 var tT = typeToConvert.GetGenericArguments()[0];
                 return (JsonConverter)Activator.CreateInstance(
-                   typeof(Matrix<>).MakeGenericType(tT),
+                   typeof(MatrixJsonConverter<>).MakeGenericType(tT),
                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public, null, new object[] { }, null);
             }
             else  if (typeToConvert.GetGenericArguments().Count() == 3)
@@ -28,7 +28,7 @@ namespace BriteLor.Collections
                 var tV = typeToConvert.GetGenericArguments()[2];
 
                 return (JsonConverter)Activator.CreateInstance(
-                   typeof(Matrix<,,>).MakeGenericType(tRK, tCK, tV),
+                   typeof(MatrixJsonConverter<,,>).MakeGenericType(tRK, tCK, tV),
                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public, null, new object[] { }, null);
             }
             else
