@@ -1230,5 +1230,893 @@ namespace BriteLor.Properties {
                 return ResourceManager.GetString("FixedContractTermWeightRangeGrower", resourceCulture);
             }
         }
+
+        public static string Front {
+            get {
+                return ResourceManager.GetString("Front", resourceCulture);
+            }
+        }
+        
+        public static string FrontTrailer {
+            get {
+                return ResourceManager.GetString("FrontTrailer", resourceCulture);
+            }
+        }
+        
+        public static string FrontTrailerSplitLoad {
+            get {
+                return ResourceManager.GetString("FrontTrailerSplitLoad", resourceCulture);
+            }
+        }
+        
+        public static string FullLoad {
+            get {
+                return ResourceManager.GetString("FullLoad", resourceCulture);
+            }
+        }
+        
+        public static string GPSLocation {
+            get {
+                return ResourceManager.GetString("GPSLocation", resourceCulture);
+            }
+        }
+        
+        public static string Gross {
+            get {
+                return ResourceManager.GetString("Gross", resourceCulture);
+            }
+        }
+        
+        public static string GrossWeight {
+            get {
+                return ResourceManager.GetString("GrossWeight", resourceCulture);
+            }
+        }
+        
+        public static string Grower {
+            get {
+                return ResourceManager.GetString("Grower", resourceCulture);
+            }
+        }
+        
+        public static string Handler {
+            get {
+                return ResourceManager.GetString("Handler", resourceCulture);
+            }
+        }
+        
+        public static string HandlerBinID {
+            get {
+                return ResourceManager.GetString("HandlerBinID", resourceCulture);
+            }
+        }
+        
+        public static string HarvestDate {
+            get {
+                return ResourceManager.GetString("HarvestDate", resourceCulture);
+            }
+        }
+        
+        public static string Hash {
+            get {
+                return ResourceManager.GetString("Hash", resourceCulture);
+            }
+        }
+        
+        public static string ID {
+            get {
+                return ResourceManager.GetString("ID", resourceCulture);
+            }
+        }
+        
+        public static string IncomingLoads {
+            get {
+                return ResourceManager.GetString("IncomingLoads", resourceCulture);
+            }
+        }
+        
+        public static string Inshell {
+            get {
+                return ResourceManager.GetString("Inshell", resourceCulture);
+            }
+        }
+        
+        public static string Internal {
+            get {
+                return ResourceManager.GetString("Internal", resourceCulture);
+            }
+        }
+        
+        public static string InvalidDaysUntilExpiration {
+            get {
+                return ResourceManager.GetString("InvalidDaysUntilExpiration", resourceCulture);
+            }
+        }
+        
+        public static string InvalidPassword {
+            get {
+                return ResourceManager.GetString("InvalidPassword", resourceCulture);
+            }
+        }
+        
+        public static string InventoryContainerType {
+            get {
+                return ResourceManager.GetString("InventoryContainerType", resourceCulture);
+            }
+        }
+        
+        public static string Last24Hours {
+            get {
+                return ResourceManager.GetString("Last24Hours", resourceCulture);
+            }
+        }
+        
+        public static string Last25Assignments {
+            get {
+                return ResourceManager.GetString("Last25Assignments", resourceCulture);
+            }
+        }
+        
+        public static string Latitude {
+            get {
+                return ResourceManager.GetString("Latitude", resourceCulture);
+            }
+        }
+        
+        public static string Live {
+            get {
+                return ResourceManager.GetString("Live", resourceCulture);
+            }
+        }
+        
+        public static string Load {
+            get {
+                return ResourceManager.GetString("Load", resourceCulture);
+            }
+        }
+        
+        public static string LoadCount {
+            get {
+                return ResourceManager.GetString("LoadCount", resourceCulture);
+            }
+        }
+        
+        public static string LoadDetails {
+            get {
+                return ResourceManager.GetString("LoadDetails", resourceCulture);
+            }
+        }
+        
+        public static string LoadID {
+            get {
+                return ResourceManager.GetString("LoadID", resourceCulture);
+            }
+        }
+        
+        public static string LoadIDNotes {
+            get {
+                return ResourceManager.GetString("LoadIDNotes", resourceCulture);
+            }
+        }
+        
+        public static string LoadIDs {
+            get {
+                return ResourceManager.GetString("LoadIDs", resourceCulture);
+            }
+        }
+        
+        public static string LoadingEllipsis {
+            get {
+                return ResourceManager.GetString("LoadingEllipsis", resourceCulture);
+            }
+        }
+        
+        public static string LoadLookup {
+            get {
+                return ResourceManager.GetString("LoadLookup", resourceCulture);
+            }
+        }
+        
+        public static string Loads {
+            get {
+                return ResourceManager.GetString("Loads", resourceCulture);
+            }
+        }
+        
+        public static string LoadsInStaging {
+            get {
+                return ResourceManager.GetString("LoadsInStaging", resourceCulture);
+            }
+        }
+        
+        public static string LoadWeight {
+            get {
+                return ResourceManager.GetString("LoadWeight", resourceCulture);
+            }
+        }
+        
+        public static string LocateLoad {
+            get {
+                return ResourceManager.GetString("LocateLoad", resourceCulture);
+            }
+        }
+        
+        public static string LocateLoadByGrower {
+            get {
+                return ResourceManager.GetString("LocateLoadByGrower", resourceCulture);
+            }
+        }
+        
+        public static string Location {
+            get {
+                return ResourceManager.GetString("Location", resourceCulture);
+            }
+        }
+        
+        public static string LogOut {
+            get {
+                return ResourceManager.GetString("LogOut", resourceCulture);
+            }
+        }
+        
+        public static string LogoutOfThisDevice {
+            get {
+                return ResourceManager.GetString("LogoutOfThisDevice", resourceCulture);
+            }
+        }
+        
+        public static string Longitude {
+            get {
+                return ResourceManager.GetString("Longitude", resourceCulture);
+            }
+        }
+        
+        public static string LowAccuracy {
+            get {
+                return ResourceManager.GetString("LowAccuracy", resourceCulture);
+            }
+        }
+        
+        public static string Meat {
+            get {
+                return ResourceManager.GetString("Meat", resourceCulture);
+            }
+        }
+        
+        public static string ModifyShipment {
+            get {
+                return ResourceManager.GetString("ModifyShipment", resourceCulture);
+            }
+        }
+        
+        public static string Net {
+            get {
+                return ResourceManager.GetString("Net", resourceCulture);
+            }
+        }
+        
+        public static string NetWeight {
+            get {
+                return ResourceManager.GetString("NetWeight", resourceCulture);
+            }
+        }
+        
+        public static string No {
+            get {
+                return ResourceManager.GetString("No", resourceCulture);
+            }
+        }
+        
+        public static string NoActiveRun {
+            get {
+                return ResourceManager.GetString("NoActiveRun", resourceCulture);
+            }
+        }
+        
+        public static string Notes {
+            get {
+                return ResourceManager.GetString("Notes", resourceCulture);
+            }
+        }
+        
+        public static string NumberOfBins {
+            get {
+                return ResourceManager.GetString("NumberOfBins", resourceCulture);
+            }
+        }
+        
+        public static string NumberOfLoads {
+            get {
+                return ResourceManager.GetString("NumberOfLoads", resourceCulture);
+            }
+        }
+        
+        public static string NumberOfManifests {
+            get {
+                return ResourceManager.GetString("NumberOfManifests", resourceCulture);
+            }
+        }
+        
+        public static string Options {
+            get {
+                return ResourceManager.GetString("Options", resourceCulture);
+            }
+        }
+        
+        public static string OutgoingShipments {
+            get {
+                return ResourceManager.GetString("OutgoingShipments", resourceCulture);
+            }
+        }
+        
+        public static string PC {
+            get {
+                return ResourceManager.GetString("PC", resourceCulture);
+            }
+        }
+        
+        public static string Pending {
+            get {
+                return ResourceManager.GetString("Pending", resourceCulture);
+            }
+        }
+        
+        public static string PendingShipments {
+            get {
+                return ResourceManager.GetString("PendingShipments", resourceCulture);
+            }
+        }
+        
+        public static string PickupDate {
+            get {
+                return ResourceManager.GetString("PickupDate", resourceCulture);
+            }
+        }
+        
+        public static string Pile {
+            get {
+                return ResourceManager.GetString("Pile", resourceCulture);
+            }
+        }
+        
+        public static string Plant {
+            get {
+                return ResourceManager.GetString("Plant", resourceCulture);
+            }
+        }
+        
+        public static string PlantStatus {
+            get {
+                return ResourceManager.GetString("PlantStatus", resourceCulture);
+            }
+        }
+        
+        public static string PleaseEnterAValidEmailAddress {
+            get {
+                return ResourceManager.GetString("PleaseEnterAValidEmailAddress", resourceCulture);
+            }
+        }
+        
+        public static string PleaseEnterAValidEmailType {
+            get {
+                return ResourceManager.GetString("PleaseEnterAValidEmailType", resourceCulture);
+            }
+        }
+        
+        public static string PleaseEnterAValidName {
+            get {
+                return ResourceManager.GetString("PleaseEnterAValidName", resourceCulture);
+            }
+        }
+        
+        public static string PleaseEnterAValidPhoneNumber {
+            get {
+                return ResourceManager.GetString("PleaseEnterAValidPhoneNumber", resourceCulture);
+            }
+        }
+        
+        public static string PleaseEnterAValidPhoneType {
+            get {
+                return ResourceManager.GetString("PleaseEnterAValidPhoneType", resourceCulture);
+            }
+        }
+        
+        public static string PotentialSensorIssue {
+            get {
+                return ResourceManager.GetString("PotentialSensorIssue", resourceCulture);
+            }
+        }
+        
+        public static string PreferredRunType {
+            get {
+                return ResourceManager.GetString("PreferredRunType", resourceCulture);
+            }
+        }
+        
+        public static string PrivacyPolicy {
+            get {
+                return ResourceManager.GetString("PrivacyPolicy", resourceCulture);
+            }
+        }
+        
+        public static string Product {
+            get {
+                return ResourceManager.GetString("Product", resourceCulture);
+            }
+        }
+        
+        public static string ProductInformation {
+            get {
+                return ResourceManager.GetString("ProductInformation", resourceCulture);
+            }
+        }
+        
+        public static string ProductionDate {
+            get {
+                return ResourceManager.GetString("ProductionDate", resourceCulture);
+            }
+        }
+        
+        public static string ProductType {
+            get {
+                return ResourceManager.GetString("ProductType", resourceCulture);
+            }
+        }
+        
+        public static string ProductWeight {
+            get {
+                return ResourceManager.GetString("ProductWeight", resourceCulture);
+            }
+        }
+        
+        public static string Rear {
+            get {
+                return ResourceManager.GetString("Rear", resourceCulture);
+            }
+        }
+        
+        public static string RearTrailer {
+            get {
+                return ResourceManager.GetString("RearTrailer", resourceCulture);
+            }
+        }
+        
+        public static string RearTrailerSplitLoad {
+            get {
+                return ResourceManager.GetString("RearTrailerSplitLoad", resourceCulture);
+            }
+        }
+        
+        public static string Reason {
+            get {
+                return ResourceManager.GetString("Reason", resourceCulture);
+            }
+        }
+        
+        public static string Remove {
+            get {
+                return ResourceManager.GetString("Remove", resourceCulture);
+            }
+        }
+        
+        public static string Retry {
+            get {
+                return ResourceManager.GetString("Retry", resourceCulture);
+            }
+        }
+        
+        public static string Row {
+            get {
+                return ResourceManager.GetString("Row", resourceCulture);
+            }
+        }
+        
+        public static string Run {
+            get {
+                return ResourceManager.GetString("Run", resourceCulture);
+            }
+        }
+        
+        public static string RunDetails {
+            get {
+                return ResourceManager.GetString("RunDetails", resourceCulture);
+            }
+        }
+        
+        public static string RunIDDetails {
+            get {
+                return ResourceManager.GetString("RunIDDetails", resourceCulture);
+            }
+        }
+        
+        public static string RunIDNotes {
+            get {
+                return ResourceManager.GetString("RunIDNotes", resourceCulture);
+            }
+        }
+        
+        public static string Runs {
+            get {
+                return ResourceManager.GetString("Runs", resourceCulture);
+            }
+        }
+        
+        public static string RunType {
+            get {
+                return ResourceManager.GetString("RunType", resourceCulture);
+            }
+        }
+        
+        public static string Save {
+            get {
+                return ResourceManager.GetString("Save", resourceCulture);
+            }
+        }
+        
+        public static string ScanBarcodeNow {
+            get {
+                return ResourceManager.GetString("ScanBarcodeNow", resourceCulture);
+            }
+        }
+        
+        public static string ScanBinTag {
+            get {
+                return ResourceManager.GetString("ScanBinTag", resourceCulture);
+            }
+        }
+        
+        public static string ScanBulkTag {
+            get {
+                return ResourceManager.GetString("ScanBulkTag", resourceCulture);
+            }
+        }
+        
+        public static string ScanCode {
+            get {
+                return ResourceManager.GetString("ScanCode", resourceCulture);
+            }
+        }
+        
+        public static string ScanLoadTag {
+            get {
+                return ResourceManager.GetString("ScanLoadTag", resourceCulture);
+            }
+        }
+        
+        public static string ScanShipment {
+            get {
+                return ResourceManager.GetString("ScanShipment", resourceCulture);
+            }
+        }
+        
+        public static string Select {
+            get {
+                return ResourceManager.GetString("Select", resourceCulture);
+            }
+        }
+        
+        public static string SendLoadToPlant {
+            get {
+                return ResourceManager.GetString("SendLoadToPlant", resourceCulture);
+            }
+        }
+        
+        public static string SendToPlant {
+            get {
+                return ResourceManager.GetString("SendToPlant", resourceCulture);
+            }
+        }
+        
+        public static string Settings {
+            get {
+                return ResourceManager.GetString("Settings", resourceCulture);
+            }
+        }
+        
+        public static string ShipmentDetails {
+            get {
+                return ResourceManager.GetString("ShipmentDetails", resourceCulture);
+            }
+        }
+        
+        public static string ShipmentID {
+            get {
+                return ResourceManager.GetString("ShipmentID", resourceCulture);
+            }
+        }
+        
+        public static string ShipmentSuccessfullySubmitted {
+            get {
+                return ResourceManager.GetString("ShipmentSuccessfullySubmitted", resourceCulture);
+            }
+        }
+        
+        public static string ShipmentSuccessfullyValidated {
+            get {
+                return ResourceManager.GetString("ShipmentSuccessfullyValidated", resourceCulture);
+            }
+        }
+        
+        public static string ShippingManifests {
+            get {
+                return ResourceManager.GetString("ShippingManifests", resourceCulture);
+            }
+        }
+        
+        public static string SingleTrailerLoad {
+            get {
+                return ResourceManager.GetString("SingleTrailerLoad", resourceCulture);
+            }
+        }
+        
+        public static string StackLocation {
+            get {
+                return ResourceManager.GetString("StackLocation", resourceCulture);
+            }
+        }
+        
+        public static string Staging {
+            get {
+                return ResourceManager.GetString("Staging", resourceCulture);
+            }
+        }
+        
+        public static string StartDate {
+            get {
+                return ResourceManager.GetString("StartDate", resourceCulture);
+            }
+        }
+        
+        public static string StateProvinceRegion {
+            get {
+                return ResourceManager.GetString("StateProvinceRegion", resourceCulture);
+            }
+        }
+        
+        public static string Status {
+            get {
+                return ResourceManager.GetString("Status", resourceCulture);
+            }
+        }
+        
+        public static string Stockpile {
+            get {
+                return ResourceManager.GetString("Stockpile", resourceCulture);
+            }
+        }
+        
+        public static string StockpileAssignments {
+            get {
+                return ResourceManager.GetString("StockpileAssignments", resourceCulture);
+            }
+        }
+        
+        public static string StockpileDetails {
+            get {
+                return ResourceManager.GetString("StockpileDetails", resourceCulture);
+            }
+        }
+        
+        public static string StockpileLot {
+            get {
+                return ResourceManager.GetString("StockpileLot", resourceCulture);
+            }
+        }
+        
+        public static string StockpileMap {
+            get {
+                return ResourceManager.GetString("StockpileMap", resourceCulture);
+            }
+        }
+        
+        public static string Submit {
+            get {
+                return ResourceManager.GetString("Submit", resourceCulture);
+            }
+        }
+        
+        public static string Success {
+            get {
+                return ResourceManager.GetString("Success", resourceCulture);
+            }
+        }
+        
+        public static string SuccessfullyAssignedShipmentToTruck {
+            get {
+                return ResourceManager.GetString("SuccessfullyAssignedShipmentToTruck", resourceCulture);
+            }
+        }
+        
+        public static string SuccessfullyCreatedBulkBin {
+            get {
+                return ResourceManager.GetString("SuccessfullyCreatedBulkBin", resourceCulture);
+            }
+        }
+        
+        public static string TakePhoto {
+            get {
+                return ResourceManager.GetString("TakePhoto", resourceCulture);
+            }
+        }
+        
+        public static string Tank {
+            get {
+                return ResourceManager.GetString("Tank", resourceCulture);
+            }
+        }
+        
+        public static string TankControlDisabledDueTo {
+            get {
+                return ResourceManager.GetString("TankControlDisabledDueTo", resourceCulture);
+            }
+        }
+        
+        public static string Tanks {
+            get {
+                return ResourceManager.GetString("Tanks", resourceCulture);
+            }
+        }
+        
+        public static string Tare {
+            get {
+                return ResourceManager.GetString("Tare", resourceCulture);
+            }
+        }
+        
+        public static string TareWeight {
+            get {
+                return ResourceManager.GetString("TareWeight", resourceCulture);
+            }
+        }
+        
+        public static string Temp {
+            get {
+                return ResourceManager.GetString("Temp", resourceCulture);
+            }
+        }
+        
+        public static string TemperatureLogs {
+            get {
+                return ResourceManager.GetString("TemperatureLogs", resourceCulture);
+            }
+        }
+        
+        public static string ThisFeatureIsNotEnabledOnThisDevice {
+            get {
+                return ResourceManager.GetString("ThisFeatureIsNotEnabledOnThisDevice", resourceCulture);
+            }
+        }
+        
+        public static string ThisFeatureIsNotSupportedOnThisDevice {
+            get {
+                return ResourceManager.GetString("ThisFeatureIsNotSupportedOnThisDevice", resourceCulture);
+            }
+        }
+        
+        public static string ThisFeatureRequiresLocationPermissionsToFunction {
+            get {
+                return ResourceManager.GetString("ThisFeatureRequiresLocationPermissionsToFunction", resourceCulture);
+            }
+        }
+        
+        public static string TopDoor {
+            get {
+                return ResourceManager.GetString("TopDoor", resourceCulture);
+            }
+        }
+        
+        public static string Total {
+            get {
+                return ResourceManager.GetString("Total", resourceCulture);
+            }
+        }
+        
+        public static string TotalLoadWt {
+            get {
+                return ResourceManager.GetString("TotalLoadWt", resourceCulture);
+            }
+        }
+        
+        public static string TotalMeatWt {
+            get {
+                return ResourceManager.GetString("TotalMeatWt", resourceCulture);
+            }
+        }
+        
+        public static string TotalWeight {
+            get {
+                return ResourceManager.GetString("TotalWeight", resourceCulture);
+            }
+        }
+        
+        public static string Trailer {
+            get {
+                return ResourceManager.GetString("Trailer", resourceCulture);
+            }
+        }
+        
+        public static string Truck {
+            get {
+                return ResourceManager.GetString("Truck", resourceCulture);
+            }
+        }
+        
+        public static string TruckingInformation {
+            get {
+                return ResourceManager.GetString("TruckingInformation", resourceCulture);
+            }
+        }
+        
+        public static string TruckPlate {
+            get {
+                return ResourceManager.GetString("TruckPlate", resourceCulture);
+            }
+        }
+        
+        public static string TruckWeight {
+            get {
+                return ResourceManager.GetString("TruckWeight", resourceCulture);
+            }
+        }
+        
+        public static string TurnoutPercentage {
+            get {
+                return ResourceManager.GetString("TurnoutPercentage", resourceCulture);
+            }
+        }
+        
+        public static string Type {
+            get {
+                return ResourceManager.GetString("Type", resourceCulture);
+            }
+        }
+        
+        public static string UnableToLoginUnauthorized {
+            get {
+                return ResourceManager.GetString("UnableToLoginUnauthorized", resourceCulture);
+            }
+        }
+        
+        public static string Unknown {
+            get {
+                return ResourceManager.GetString("Unknown", resourceCulture);
+            }
+        }
+        
+        public static string Unshipped {
+            get {
+                return ResourceManager.GetString("Unshipped", resourceCulture);
+            }
+        }
+        
+        public static string UploadFile {
+            get {
+                return ResourceManager.GetString("UploadFile", resourceCulture);
+            }
+        }
+        
+        public static string UploadMedia {
+            get {
+                return ResourceManager.GetString("UploadMedia", resourceCulture);
+            }
+        }
+        
+        public static string Use {
+            get {
+                return ResourceManager.GetString("Use", resourceCulture);
+            }
+        }
+        
+        public static string Username {
+            get {
+                return ResourceManager.GetString("Username", resourceCulture);
+            }
+        }
+        
+        public static string Varieties {
+            get {
+                return ResourceManager.GetString("Varieties", resourceCulture);
+            }
+        }
     }
 }

@@ -1,5 +1,202 @@
 namespace BriteLor.Properties {
+    using System;
+    
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     public partial class Strings {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Strings() {
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("BriteLor.Properties.Strings", typeof(Strings).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        public static string AbbreviatedFieldTicketNumber {
+            get {
+                return ResourceManager.GetString("AbbreviatedFieldTicketNumber", resourceCulture);
+            }
+        }
+        
+        public static string About {
+            get {
+                return ResourceManager.GetString("About", resourceCulture);
+            }
+        }
+        
+        public static string Accuracy {
+            get {
+                return ResourceManager.GetString("Accuracy", resourceCulture);
+            }
+        }
+        
+        public static string AddedToPrecleaner {
+            get {
+                return ResourceManager.GetString("AddedToPrecleaner", resourceCulture);
+            }
+        }
+        
+        public static string AddNote {
+            get {
+                return ResourceManager.GetString("AddNote", resourceCulture);
+            }
+        }
+        
+        public static string AddressLine1 {
+            get {
+                return ResourceManager.GetString("AddressLine1", resourceCulture);
+            }
+        }
+        
+        public static string Append {
+            get {
+                return ResourceManager.GetString("Append", resourceCulture);
+            }
+        }
+        
+        public static string AppendGPS {
+            get {
+                return ResourceManager.GetString("AppendGPS", resourceCulture);
+            }
+        }
+        
+        public static string AppendGPSToLoad {
+            get {
+                return ResourceManager.GetString("AppendGPSToLoad", resourceCulture);
+            }
+        }
+        
+        public static string Area {
+            get {
+                return ResourceManager.GetString("Area", resourceCulture);
+            }
+        }
+        
+        public static string AreYouSureYouWantToCancel {
+            get {
+                return ResourceManager.GetString("AreYouSureYouWantToCancel", resourceCulture);
+            }
+        }
+        
+        public static string AreYouSureYouWantToDeleteThisNote {
+            get {
+                return ResourceManager.GetString("AreYouSureYouWantToDeleteThisNote", resourceCulture);
+            }
+        }
+        
+        public static string AreYouSureYouWantToRemoveThisBin {
+            get {
+                return ResourceManager.GetString("AreYouSureYouWantToRemoveThisBin", resourceCulture);
+            }
+        }
+        
+        public static string AsOf {
+            get {
+                return ResourceManager.GetString("AsOf", resourceCulture);
+            }
+        }
+        
+        public static string Assign {
+            get {
+                return ResourceManager.GetString("Assign", resourceCulture);
+            }
+        }
+        
+        public static string Assignment {
+            get {
+                return ResourceManager.GetString("Assignment", resourceCulture);
+            }
+        }
+        
+        public static string AssignShipmentIDToTruck {
+            get {
+                return ResourceManager.GetString("AssignShipmentIDToTruck", resourceCulture);
+            }
+        }
+        
+        public static string AssignShipmentToTruck {
+            get {
+                return ResourceManager.GetString("AssignShipmentToTruck", resourceCulture);
+            }
+        }
+        
+        public static string AssignTruck {
+            get {
+                return ResourceManager.GetString("AssignTruck", resourceCulture);
+            }
+        }
+        
+        public static string AttachedInventory {
+            get {
+                return ResourceManager.GetString("AttachedInventory", resourceCulture);
+            }
+        }
+        
+        public static string AttachTruck {
+            get {
+                return ResourceManager.GetString("AttachTruck", resourceCulture);
+            }
+        }
+        
+        public static string AvailableBins {
+            get {
+                return ResourceManager.GetString("AvailableBins", resourceCulture);
+            }
+        }
+        
+        public static string AwaitingGross {
+            get {
+                return ResourceManager.GetString("AwaitingGross", resourceCulture);
+            }
+        }
+        
+        public static string AwaitingLoading {
+            get {
+                return ResourceManager.GetString("AwaitingLoading", resourceCulture);
+            }
+        }
+        
+        public static string AwaitingTruck {
+            get {
+                return ResourceManager.GetString("AwaitingTruck", resourceCulture);
+            }
+        }
+        
+        public static string Back {
+            get {
+                return ResourceManager.GetString("Back", resourceCulture);
+            }
+        }
+        
+        public static string BarcodeScanner {
+            get {
+                return ResourceManager.GetString("BarcodeScanner", resourceCulture);
+            }
+        }
         
         public static string BillManagement {
             get {
@@ -202,6 +399,24 @@ namespace BriteLor.Properties {
         public static string BottomDoor {
             get {
                 return ResourceManager.GetString("BottomDoor", resourceCulture);
+            }
+        }
+        
+        public static string BriteLorContainerID {
+            get {
+                return ResourceManager.GetString("BriteLorContainerID", resourceCulture);
+            }
+        }
+        
+        public static string BriteLorReportingConfidential {
+            get {
+                return ResourceManager.GetString("BriteLorReportingConfidential", resourceCulture);
+            }
+        }
+        
+        public static string BriteLorReportingDisclaimer {
+            get {
+                return ResourceManager.GetString("BriteLorReportingDisclaimer", resourceCulture);
             }
         }
         
@@ -1444,6 +1659,408 @@ namespace BriteLor.Properties {
         public static string ContractTermIsFulFilled {
             get {
                 return ResourceManager.GetString("ContractTermIsFulFilled", resourceCulture);
+            }
+        }
+
+        public static string Created {
+            get {
+                return ResourceManager.GetString("Created", resourceCulture);
+            }
+        }
+        
+        public static string CreateShipment {
+            get {
+                return ResourceManager.GetString("CreateShipment", resourceCulture);
+            }
+        }
+        
+        public static string CropYear {
+            get {
+                return ResourceManager.GetString("CropYear", resourceCulture);
+            }
+        }
+        
+        public static string CurrentLocation {
+            get {
+                return ResourceManager.GetString("CurrentLocation", resourceCulture);
+            }
+        }
+        
+        public static string Date {
+            get {
+                return ResourceManager.GetString("Date", resourceCulture);
+            }
+        }
+        
+        public static string DateCreated {
+            get {
+                return ResourceManager.GetString("DateCreated", resourceCulture);
+            }
+        }
+        
+        public static string DateIn {
+            get {
+                return ResourceManager.GetString("DateIn", resourceCulture);
+            }
+        }
+        
+        public static string Delete {
+            get {
+                return ResourceManager.GetString("Delete", resourceCulture);
+            }
+        }
+        
+        public static string Deleted {
+            get {
+                return ResourceManager.GetString("Deleted", resourceCulture);
+            }
+        }
+        
+        public static string DeleteLoadRestriction {
+            get {
+                return ResourceManager.GetString("DeleteLoadRestriction", resourceCulture);
+            }
+        }
+        
+        public static string DeleteReason {
+            get {
+                return ResourceManager.GetString("DeleteReason", resourceCulture);
+            }
+        }
+        
+        public static string DeleteReasonRequiresAdditionalDetailsExplanation {
+            get {
+                return ResourceManager.GetString("DeleteReasonRequiresAdditionalDetailsExplanation", resourceCulture);
+            }
+        }
+        
+        public static string DeliveryDate {
+            get {
+                return ResourceManager.GetString("DeliveryDate", resourceCulture);
+            }
+        }
+        
+        public static string Departed {
+            get {
+                return ResourceManager.GetString("Departed", resourceCulture);
+            }
+        }
+        
+        public static string Description {
+            get {
+                return ResourceManager.GetString("Description", resourceCulture);
+            }
+        }
+        
+        public static string DestinationLocation {
+            get {
+                return ResourceManager.GetString("DestinationLocation", resourceCulture);
+            }
+        }
+        
+        public static string Details {
+            get {
+                return ResourceManager.GetString("Details", resourceCulture);
+            }
+        }
+        
+        public static string Discard {
+            get {
+                return ResourceManager.GetString("Discard", resourceCulture);
+            }
+        }
+        
+        public static string DispatchLookup {
+            get {
+                return ResourceManager.GetString("DispatchLookup", resourceCulture);
+            }
+        }
+        
+        public static string DispatchStatus {
+            get {
+                return ResourceManager.GetString("DispatchStatus", resourceCulture);
+            }
+        }
+        
+        public static string Driver {
+            get {
+                return ResourceManager.GetString("Driver", resourceCulture);
+            }
+        }
+        
+        public static string Drop {
+            get {
+                return ResourceManager.GetString("Drop", resourceCulture);
+            }
+        }
+        
+        public static string EditShipment {
+            get {
+                return ResourceManager.GetString("EditShipment", resourceCulture);
+            }
+        }
+        
+        public static string EmptyBins {
+            get {
+                return ResourceManager.GetString("EmptyBins", resourceCulture);
+            }
+        }
+        
+        public static string EndDate {
+            get {
+                return ResourceManager.GetString("EndDate", resourceCulture);
+            }
+        }
+        
+        public static string EndOfLot {
+            get {
+                return ResourceManager.GetString("EndOfLot", resourceCulture);
+            }
+        }
+        
+        public static string Error {
+            get {
+                return ResourceManager.GetString("Error", resourceCulture);
+            }
+        }
+        
+        public static string ErrorBinAlreadyInShipment {
+            get {
+                return ResourceManager.GetString("ErrorBinAlreadyInShipment", resourceCulture);
+            }
+        }
+        
+        public static string ErrorBinNotAvaiableForBinToBulk {
+            get {
+                return ResourceManager.GetString("ErrorBinNotAvaiableForBinToBulk", resourceCulture);
+            }
+        }
+        
+        public static string ErrorBinNotFound {
+            get {
+                return ResourceManager.GetString("ErrorBinNotFound", resourceCulture);
+            }
+        }
+        
+        public static string ErrorBinNotFoundOrNotReadyForShipment {
+            get {
+                return ResourceManager.GetString("ErrorBinNotFoundOrNotReadyForShipment", resourceCulture);
+            }
+        }
+        
+        public static string ErrorBinTagFormat {
+            get {
+                return ResourceManager.GetString("ErrorBinTagFormat", resourceCulture);
+            }
+        }
+        
+        public static string ErrorBulkAtDifferentSite {
+            get {
+                return ResourceManager.GetString("ErrorBulkAtDifferentSite", resourceCulture);
+            }
+        }
+        
+        public static string ErrorBulkNotAvailableForBinToBulk {
+            get {
+                return ResourceManager.GetString("ErrorBulkNotAvailableForBinToBulk", resourceCulture);
+            }
+        }
+        
+        public static string ErrorBulkTagFormat {
+            get {
+                return ResourceManager.GetString("ErrorBulkTagFormat", resourceCulture);
+            }
+        }
+        
+        public static string ErrorContractSelectedWithoutHandler {
+            get {
+                return ResourceManager.GetString("ErrorContractSelectedWithoutHandler", resourceCulture);
+            }
+        }
+        
+        public static string ErrorEndDateBeforeStartDate {
+            get {
+                return ResourceManager.GetString("ErrorEndDateBeforeStartDate", resourceCulture);
+            }
+        }
+        
+        public static string ErrorEntityHasBeenInvoicedAndCannotBeModified {
+            get {
+                return ResourceManager.GetString("ErrorEntityHasBeenInvoicedAndCannotBeModified", resourceCulture);
+            }
+        }
+        
+        public static string ErrorEntityNotFound {
+            get {
+                return ResourceManager.GetString("ErrorEntityNotFound", resourceCulture);
+            }
+        }
+        
+        public static string ErrorFrontRearTrailerConflict {
+            get {
+                return ResourceManager.GetString("ErrorFrontRearTrailerConflict", resourceCulture);
+            }
+        }
+        
+        public static string ErrorGpsFixOutdated {
+            get {
+                return ResourceManager.GetString("ErrorGpsFixOutdated", resourceCulture);
+            }
+        }
+        
+        public static string ErrorInputTooLong {
+            get {
+                return ResourceManager.GetString("ErrorInputTooLong", resourceCulture);
+            }
+        }
+        
+        public static string ErrorInvalidBinID {
+            get {
+                return ResourceManager.GetString("ErrorInvalidBinID", resourceCulture);
+            }
+        }
+        
+        public static string ErrorInvalidInvoiceSelection {
+            get {
+                return ResourceManager.GetString("ErrorInvalidInvoiceSelection", resourceCulture);
+            }
+        }
+        
+        public static string ErrorInvalidShipmentID {
+            get {
+                return ResourceManager.GetString("ErrorInvalidShipmentID", resourceCulture);
+            }
+        }
+        
+        public static string ErrorInvalidWeight {
+            get {
+                return ResourceManager.GetString("ErrorInvalidWeight", resourceCulture);
+            }
+        }
+        
+        public static string ErrorInventoryMustSumToTotal {
+            get {
+                return ResourceManager.GetString("ErrorInventoryMustSumToTotal", resourceCulture);
+            }
+        }
+        
+        public static string ErrorInvoiceTiersRangeOverlap {
+            get {
+                return ResourceManager.GetString("ErrorInvoiceTiersRangeOverlap", resourceCulture);
+            }
+        }
+        
+        public static string ErrorLoadAlreadyInStockpileLocation {
+            get {
+                return ResourceManager.GetString("ErrorLoadAlreadyInStockpileLocation", resourceCulture);
+            }
+        }
+        
+        public static string ErrorLoadAtDifferentSite {
+            get {
+                return ResourceManager.GetString("ErrorLoadAtDifferentSite", resourceCulture);
+            }
+        }
+        
+        public static string ErrorLoadDoesNotHaveGPS {
+            get {
+                return ResourceManager.GetString("ErrorLoadDoesNotHaveGPS", resourceCulture);
+            }
+        }
+        
+        public static string ErrorLoadNotInStockpile {
+            get {
+                return ResourceManager.GetString("ErrorLoadNotInStockpile", resourceCulture);
+            }
+        }
+        
+        public static string ErrorMinimumGreaterThanMaximum {
+            get {
+                return ResourceManager.GetString("ErrorMinimumGreaterThanMaximum", resourceCulture);
+            }
+        }
+        
+        public static string ErrorMismatchingProduct {
+            get {
+                return ResourceManager.GetString("ErrorMismatchingProduct", resourceCulture);
+            }
+        }
+        
+        public static string ErrorMissingPlant {
+            get {
+                return ResourceManager.GetString("ErrorMissingPlant", resourceCulture);
+            }
+        }
+        
+        public static string ErrorMissingPrecleanerOrPlant {
+            get {
+                return ResourceManager.GetString("ErrorMissingPrecleanerOrPlant", resourceCulture);
+            }
+        }
+        
+        public static string ErrorMissingReason {
+            get {
+                return ResourceManager.GetString("ErrorMissingReason", resourceCulture);
+            }
+        }
+        
+        public static string ErrorMissingRequiredInput {
+            get {
+                return ResourceManager.GetString("ErrorMissingRequiredInput", resourceCulture);
+            }
+        }
+        
+        public static string ErrorMissingRequiredInputFormat {
+            get {
+                return ResourceManager.GetString("ErrorMissingRequiredInputFormat", resourceCulture);
+            }
+        }
+        
+        public static string ErrorMissingRequiredStockpileLocation {
+            get {
+                return ResourceManager.GetString("ErrorMissingRequiredStockpileLocation", resourceCulture);
+            }
+        }
+        
+        public static string ErrorMissingRequiredTare {
+            get {
+                return ResourceManager.GetString("ErrorMissingRequiredTare", resourceCulture);
+            }
+        }
+        
+        public static string ErrorNetWeightInvalid {
+            get {
+                return ResourceManager.GetString("ErrorNetWeightInvalid", resourceCulture);
+            }
+        }
+        
+        public static string ErrorNoAreaSelected {
+            get {
+                return ResourceManager.GetString("ErrorNoAreaSelected", resourceCulture);
+            }
+        }
+        
+        public static string ErrorNoInventorySelected {
+            get {
+                return ResourceManager.GetString("ErrorNoInventorySelected", resourceCulture);
+            }
+        }
+        
+        public static string ErrorOccurred {
+            get {
+                return ResourceManager.GetString("ErrorOccurred", resourceCulture);
+            }
+        }
+        
+        public static string ErrorPasswordMismatch {
+            get {
+                return ResourceManager.GetString("ErrorPasswordMismatch", resourceCulture);
+            }
+        }
+        
+        public static string ErrorPickupRadiusExceeded {
+            get {
+                return ResourceManager.GetString("ErrorPickupRadiusExceeded", resourceCulture);
             }
         }
     }
