@@ -1,4 +1,4 @@
-global using ApiQueryOptions = ZENLARIX.Api.Parameters.QueryOptions;
+global using ApiQueryOptions = ZENLARIX.Api.ApiQueryOptions;
 using ZENLARIX.Models;
 using System.Net.Http;
 using System.Text.Json;

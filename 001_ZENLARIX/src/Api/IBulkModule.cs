@@ -27,7 +27,7 @@ namespace ZENLARIX.Api
         Task SaveModifiedBulk(ModifyBulk model);
         Task Delete(int id, DeleteInfo deleteInfo);
 
-        Task<IEnumerable<BulkInventory>> LoadBulkInventories(int bulkID);
+        Task<IEnumerable<Models.Read.Bulk.BulkInventory>> LoadBulkInventories(int bulkID);
 
 
         /// <summary>

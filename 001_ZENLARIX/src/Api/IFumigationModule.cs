@@ -1,3 +1,4 @@
+using ZENLARIX.Models;
 using ZENLARIX.Models.Read.Fumigation;
 using ZENLARIX.Models.Write.Fumigation;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using ZENLARIX.Models;
 using ZENLARIX.Models.Read.Growers;
 using ZENLARIX.Models.Write.Growers;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using ZENLARIX.Models;
 using ZENLARIX.Models.Read.Handlers;
 using ZENLARIX.Models.Write.Handlers;
 using System.Collections.Generic;

@@ -9,6 +9,6 @@ namespace ZENLARIX.Api
         /// <summary>
         /// Lists every inventory container type; there are no filters.
         /// </summary>
-        public Task<IEnumerable<InventoryContainerType>> Load();
+        public Task<IEnumerable<Models.Read.InventoryContainer.InventoryContainerType>> Load();
     }
 }

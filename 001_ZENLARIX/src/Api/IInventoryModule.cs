@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using WriteInventory = ZENLARIX.Models.Write.Inventories.Inventory;
 using WriteManualInventory = ZENLARIX.Models.Write.Inventories.ManualInventory;
+using Inventory = ZENLARIX.Models.Read.Inventories.Inventory;
 
 namespace ZENLARIX.Api
 {

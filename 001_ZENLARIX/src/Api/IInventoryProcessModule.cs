@@ -1,3 +1,4 @@
+using ZENLARIX.Models;
 using ZENLARIX.Models.Read.ActiveOverviews.DataModels;
 using ZENLARIX.Models.Read.InventoryProcess;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using ZENLARIX.Models;
 using ZENLARIX.Models.Read.Invoicing;
 using ZENLARIX.Models.Write.Invoicing;
 using ZENLARIX.Models.Write.Invoicing.PartialInvoiceItemType;

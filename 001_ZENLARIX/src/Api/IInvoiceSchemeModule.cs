@@ -1,3 +1,4 @@
+using ZENLARIX.Models;
 using ZENLARIX.Models.Write.Invoicing;
 using ZENLARIX.Models.Read.Invoicing;
 using System.Collections.Generic;

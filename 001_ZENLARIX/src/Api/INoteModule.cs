@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using ZENLARIX.Models;
 using ZENLARIX.Models.Read.Notes;
 using ZENLARIX.Models.Write.Notes;
 using WriteNote = ZENLARIX.Models.Write.Notes.Note;

@@ -1,13 +1,10 @@
 using System.Text.Json;
-using BriteLor.Localization;
 using ZENLARIX.Api.ClientModel;
 using ZENLARIX.Models;
-using ZENLARIX.Models.Bulk;
 using ZENLARIX.Models.Read.Bulk;
 using ZENLARIX.Models.Read.Inventories;
 using ZENLARIX.Models.Read.OutboundShipping;
 using ZENLARIX.Models.Read.Plants;
-using ZENLARIX.Models.Read.Security;
 using ZENLARIX.Models.Write.Bulk;
 using ZENLARIX.Models.Write.Inventories;
 using ZENLARIX.Models.Write.OutboundShipping;
@@ -47,7 +44,7 @@ namespace ZENLARIX.Api
 
         Task<IEnumerable<OutboundShipmentWithManifests>> LoadOutboundShipmentsWithManifests(OutboundShipmentFilters filters = null);
         Task<OutboundShippingManifestDetailed> LoadOutboundShippingManifestDetailed(int shippingManifestID, int cropYear);
-        Task<IEnumerable<OutboundShippingManifest>> LoadOutboundShippingManifests(OutboundShippingManifestFilters filters = null);
+        Task<IEnumerable<Models.Read.OutboundShipping.OutboundShippingManifest>> LoadOutboundShippingManifests(OutboundShippingManifestFilters filters = null);
         Task<IEnumerable<OutboundShippingManifestDetailed>> LoadOutboundShippingManifestsDetailed(OutboundShippingManifestFilters filters = null);
 
         /// <summary>

@@ -1,4 +1,3 @@
-using BriteLor.Localization;
 using ZENLARIX.Api.ClientModel;
 using ZENLARIX.Models;
 using ZENLARIX.Models.Read.Inventories;
@@ -261,11 +260,11 @@ namespace ZENLARIX.Api
 
         #region Reporting
 
-        Task<IEnumerable<Reporting.Models.TankAssignmentModel>> LoadTankAssignmentsForReporting(TankAssignmentReportingFilters filters);
+        Task<IEnumerable<ZENLARIX.Reporting.Models.TankAssignmentModel>> LoadTankAssignmentsForReporting(TankAssignmentReportingFilters filters);
         #endregion
 
         #region Reporting
-        Task<Reporting.Models.TankAssignmentTagModel> LoadTankAssignmentTag(int tankAssignmentID);
+        Task<ZENLARIX.Reporting.Models.TankAssignmentTagModel> LoadTankAssignmentTag(int tankAssignmentID);
         #endregion
     }
 }

@@ -1,4 +1,3 @@
-using BriteLor.Localization;
 using ZENLARIX.Api.ClientModel;
 using ZENLARIX.Models;
 using ZENLARIX.Models.Read.ActiveOverviews.DataModels;
@@ -31,7 +30,7 @@ namespace ZENLARIX.Api
 
         Task Delete(int plantID, DeleteInfo deleteInfo);
 
-        Task<IEnumerable<PlantOutput>> LoadPlantOutputs(int plantID);
+        Task<IEnumerable<Models.Write.Plants.PlantOutput>> LoadPlantOutputs(int plantID);
 
         /// <summary>
         /// Both sample range bounds default to null, leaving the pounds-per-hour sample range to

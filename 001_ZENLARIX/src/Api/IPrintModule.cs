@@ -1,4 +1,3 @@
-using BriteLor.Localization;
 using ZENLARIX.Models;
 using ZENLARIX.Models.Read.Print;
 using ZENLARIX.Models.Write.Print;

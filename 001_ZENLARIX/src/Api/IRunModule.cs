@@ -1,8 +1,6 @@
-using BriteLor.Localization;
 using ZENLARIX.Api.ClientModel;
 using ZENLARIX.Models;
 using ZENLARIX.Models.Read.Growers;
-using ZENLARIX.Models.Read.Keys;
 using ZENLARIX.Models.Read.Plants;
 using ZENLARIX.Models.Read.Runs;
 using ZENLARIX.Models.Write.Plants;

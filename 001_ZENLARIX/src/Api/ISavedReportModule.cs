@@ -1,4 +1,3 @@
-using BriteLor.Localization;
 using ZENLARIX.Api.ClientModel;
 using ZENLARIX.Models;
 using ZENLARIX.Models.Read.Reporting;

@@ -1,6 +1,7 @@
 using ZENLARIX.Models;
 using ZENLARIX.Models.Read;
 using ZENLARIX.Models.Write;
+using SystemSetting = ZENLARIX.Models.SystemSetting;
 
 namespace ZENLARIX.Api
 {

@@ -7,6 +7,7 @@ namespace ZENLARIX.Models
     /// </summary>
     public enum DosageAmountUnit
     {
+        None = 0,
         [Description("Count")] COUNT = 1,
         [Description("Lb")] LB = 2,
         [Description("g")] GRAM = 3,

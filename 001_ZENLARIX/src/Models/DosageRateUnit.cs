@@ -7,6 +7,7 @@ namespace ZENLARIX.Models
     /// </summary>
     public enum DosageRateUnit
     {
+        None = 0,
         [Description("Load")] PER_LOAD = 1,
         [Description("Lb")] PER_LB = 2
     }

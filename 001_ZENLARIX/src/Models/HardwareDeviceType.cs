@@ -1,10 +1,11 @@
 namespace ZENLARIX.Models
 {
     /// <summary>
-    /// Values start at one; zero is not a defined device type.
+    /// Real values start at one; zero (Unknown) marks a device type not yet chosen.
     /// </summary>
     public enum HardwareDeviceType
     {
+        Unknown = 0,
         ApiDevice = 1,
         TcpDevice = 2
     }

@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using ZENLARIX.Models.Tagging;
-using BriteLor.Localization;
 
 namespace ZENLARIX.Models;
 
@@ -10,6 +8,8 @@ namespace ZENLARIX.Models;
 /// </summary>
 public enum InvoiceItemRateFormulaType : int
 {
+    None = 0,
+
     [Description("Flat Rate")]
     FlatRate = 1,
 

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using BriteLor.Localization;
 
 namespace ZENLARIX.Models;
 
@@ -9,6 +8,8 @@ namespace ZENLARIX.Models;
 /// </summary>
 public enum LoadStatus : int
 {
+    Unspecified = 0,
+
     Unprocessed = 1,
 
     [Description("Tank")]
@@ -18,5 +19,9 @@ public enum LoadStatus : int
     PartiallyProcessed = 3,
 
     [Description("Run")]
-    FullyProcessed = 4
+    FullyProcessed = 4,
+
+    NotApplicable = 5,
+
+    Undeliverable = 6
 }

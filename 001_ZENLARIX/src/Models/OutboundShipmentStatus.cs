@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using BriteLor.Localization;
 
 namespace ZENLARIX.Models;
 

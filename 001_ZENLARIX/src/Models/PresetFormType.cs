@@ -1,4 +1,3 @@
-using BriteLor.Localization;
 
 namespace ZENLARIX.Models;
 

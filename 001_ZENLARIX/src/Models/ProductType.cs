@@ -1,14 +1,14 @@
-using ZENLARIX.Models.Serialization;
-using BriteLor.Localization;
-using BriteLor.Models.Serialization;
 
 namespace ZENLARIX.Models;
 
 /// <summary>
-/// Form the product is handled in. Values start at one, so zero is not a valid product.
+/// Form the product is handled in. Real values start at one; zero (Unknown, also named Invalid)
+/// marks a product not yet chosen.
 /// </summary>
 public enum ProductType : int
 {
+    Unknown = 0,
+    Invalid = Unknown,
     Kernel = 1,
     Inshell = 2
 }

@@ -1,6 +1,3 @@
-using ZENLARIX.Models.Serialization;
-using BriteLor.Localization;
-using BriteLor.Models.Serialization;
 
 namespace ZENLARIX.Models;
 

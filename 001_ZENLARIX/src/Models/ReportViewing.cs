@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using ZENLARIX.Models.Tagging;
-using BriteLor.Localization;
 
 namespace ZENLARIX.Models;
 

@@ -1,5 +1,3 @@
-using ZENLARIX.Models.Tagging;
-using BriteLor.Localization;
 
 namespace ZENLARIX.Models;
 

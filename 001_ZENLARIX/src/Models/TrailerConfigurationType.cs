@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using ZENLARIX.Models.Tagging;
-using BriteLor.Localization;
 
 namespace ZENLARIX.Models;
 
@@ -20,5 +18,20 @@ public enum TrailerConfigurationType : int
     FrontTrailerSplitLoad = 3,
     
     [Description("Rear Trailer - Split Load")]
-    RearTrailerSplitLoad = 4
+    RearTrailerSplitLoad = 4,
+
+    [Description("Front Trailer - Single Load")]
+    FrontTrailerSingleLoad = 5,
+
+    [Description("Rear Trailer - Single Load")]
+    RearTrailerSingleLoad = 6,
+
+    [Description("B-Train")]
+    B_Train = 7,
+
+    [Description("Double Load")]
+    DoubleLoad = 8,
+
+    [Description("Double Sluice")]
+    DoubleSluice = 9
 }

@@ -1,6 +1,7 @@
 using Telerik.Reporting;
 using ZENLARIX.Reporting.Filtering.Filters;
 using ZENLARIX.Reporting.Parameterizing.Parameters;
+using ReportParameter = ZENLARIX.Reporting.Parameterizing.Parameters.ReportParameter;
 
 namespace ZENLARIX.Reporting;
 

@@ -9,6 +9,7 @@ using ZENLARIX.Reporting.Parameterizing.Parameters;
 using ZENLARIX.Services;
 using BriteLor.Properties;
 using Telerik.Reporting;
+using ReportParameter = ZENLARIX.Reporting.Parameterizing.Parameters.ReportParameter;
 
 namespace ZENLARIX.Reporting
 {
@@ -40,6 +41,11 @@ namespace ZENLARIX.Reporting
        /// clearing them.
        /// </summary>
        public List<Filter> Filters { get; } = new();
+
+       /// <summary>
+       /// The filters of one type among those given to Generate.
+       /// </summary>
+       protected IEnumerable<TFilter> FiltersOfType<TFilter>() => Filters.OfType<TFilter>();
 
        public List<ReportParameter> Parameters { get; } = new();
 

@@ -1,7 +1,6 @@
 using System.Drawing;
 using Telerik.Reporting;
 using Telerik.Reporting.Drawing;
-using Telerik.Reporting.Drawing.Core;
 using ZENLARIX.Models;
 using ZENLARIX.Models.Read.Reporting;
 using ZENLARIX.Services;
@@ -9,7 +8,7 @@ using HorizontalAlign = Telerik.Reporting.Drawing.HorizontalAlign;
 
 namespace ZENLARIX.Reporting.Reports;
 
-public abstract class DynamicReportHandler<T> : ReportHandler<T> where T : Report
+public abstract class DynamicReportHandler<T> : ReportHandler<T> where T : Report, new()
 {
     public List<Tuple<string, SortDirection>> Sorts { get; set; }
     public ReportGenerationSettings ReportGenerationSettings { get; set; }
@@ -234,7 +233,7 @@ public abstract class DynamicReportHandler<T> : ReportHandler<T> where T : Repor
 
                     if (column.Format != null)
                     {
-                        textBox.Format = "{0:" + column.Format.Value + "}";
+                        textBox.Format = "{0:" + column.Format + "}";
                     }
 
 
@@ -349,7 +348,7 @@ public abstract class DynamicReportHandler<T> : ReportHandler<T> where T : Repor
 
                         if (column.Format != null)
                         {
-                            textBox.Format = "{0:" + column.Format.Value + "}";
+                            textBox.Format = "{0:" + column.Format + "}";
                         }
                         if (!String.IsNullOrEmpty(function))
                         {
@@ -422,7 +421,7 @@ public abstract class DynamicReportHandler<T> : ReportHandler<T> where T : Repor
                 totalsTextBox.Style.Font.Bold = true;
                 // The label spans the group columns. The loop writes the same cell once per group,
                 // so the last write is what remains.
-                table.Body.SetCellContent(footerRowIndex, 0, totalsTextBox, 0, columnIndex);
+                table.Body.SetCellContent(footerRowIndex, 0, totalsTextBox, 1, columnIndex);
             }
         }
 
@@ -438,7 +437,7 @@ public abstract class DynamicReportHandler<T> : ReportHandler<T> where T : Repor
             };
             if (column.Format != null)
             {
-                textBox.Format = "{0:" + column.Format.Value + "}";
+                textBox.Format = "{0:" + column.Format + "}";
             }
             if (!String.IsNullOrEmpty(function))
             {
@@ -584,7 +583,7 @@ public abstract class DynamicReportHandler<T> : ReportHandler<T> where T : Repor
             cellBox.Style.TextAlign = (HorizontalAlign)Enum.Parse(typeof(HorizontalAlign), column.TextAlignment);
             if(column.Format != null)
             {
-                cellBox.Format = "{0:" + column.Format.Value + "}";
+                cellBox.Format = "{0:" + column.Format + "}";
             }
             // Create a new enumeration of report columns and bind them to the newly created textboxes
 

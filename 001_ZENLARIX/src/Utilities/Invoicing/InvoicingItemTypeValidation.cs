@@ -67,7 +67,7 @@ public static class InvoicingItemTypeValidation
         // error.
         var rateFormula = invoiceItemType.Definition.RateFormulaType switch
         {
-            InvoiceItemRateFormulaType.FlatRate => invoiceItemType.Definition.FlatRateInformation.Rate.ToString(),
+            InvoiceItemRateFormulaType.FlatRate => invoiceItemType.Definition.FlatRateInformation.Rate.ToString(System.Globalization.CultureInfo.InvariantCulture),
             InvoiceItemRateFormulaType.Tiered => "0.00",
             InvoiceItemRateFormulaType.Custom => invoiceItemType.Definition.CustomRateFormula,
             _ => throw new NotImplementedException()

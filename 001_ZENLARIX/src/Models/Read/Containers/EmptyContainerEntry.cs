@@ -1,4 +1,3 @@
-using ZENLARIX.Common;
 using ZENLARIX.Models;
 
 namespace ZENLARIX.Models.Read.Containers;

@@ -1,9 +1,7 @@
 using System;
 using BriteLor;
-using ZENLARIX.Models.Read.Common;
 using ZENLARIX.Models.Read.General;
 using ZENLARIX.Models.Read.Plants;
-using Utility;
 
 namespace ZENLARIX.Models.Read.Loads
 {

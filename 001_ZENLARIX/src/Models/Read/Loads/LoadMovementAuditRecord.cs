@@ -1,6 +1,5 @@
 using System;
 using BriteLor;
-using Utility;
 
 namespace ZENLARIX.Models.Read.Loads
 {

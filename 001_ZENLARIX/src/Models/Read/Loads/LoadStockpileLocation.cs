@@ -1,5 +1,4 @@
 using System;
-using Utility;
 
 namespace ZENLARIX.Models.Read.Loads
 {

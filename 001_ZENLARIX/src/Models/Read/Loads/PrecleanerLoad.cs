@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using ZENLARIX.Models.Write.Barges;
 using ZENLARIX.Models.Write.Plants;
 using BriteLor;
-using Utility;
 
 namespace ZENLARIX.Models.Read.Loads
 {

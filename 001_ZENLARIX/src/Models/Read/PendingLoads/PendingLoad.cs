@@ -1,6 +1,5 @@
 using System;
 using System.Text.Json.Serialization;
-using BriteLor.Models;
 using BriteLor.Properties;
 using ZENLARIX.Utilities;
 
@@ -702,7 +701,7 @@ namespace ZENLARIX.Models.Read.PendingLoads
         /// form of this property comes from that converter and not from System.Text.Json's default
         /// handling.
         /// </summary>
-        [JsonConverter(typeof(DateOnlyHelper.DateOnlyJsonConverter))]
+        [JsonConverter(typeof(ZENLARIX.Utilities.DateOnlyHelper.DateOnlyJsonConverter))]
         public DateOnly? HarvestDate
         {
             get => harvestDate;

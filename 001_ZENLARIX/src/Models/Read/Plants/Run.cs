@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BriteLor.Utilities;
-using ZENLARIX.Models.Contracts;
 
 namespace ZENLARIX.Models.Read.Plants;
 

@@ -1,4 +1,3 @@
-using BriteLor.Localization.LanguageResources;
 using BriteLor.Utilities;
 using System;
 using System.Collections.Generic;

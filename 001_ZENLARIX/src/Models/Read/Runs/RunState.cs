@@ -232,7 +232,8 @@ namespace ZENLARIX.Models.Read.Runs
 
         /// <summary>
         /// A null collection in the patch keeps the original one, and a null Run keeps the original
-        /// Run. Each list is rebuilt, so the original state is left untouched.
+        /// Run. Each list is rebuilt, so the original state is left untouched. Run restructures and
+        /// hash entries are not part of a patch and are carried over.
         /// </summary>
         public static RunState ApplyPartialStatePatch(RunState original, PartialRunState partialState)
         {
@@ -250,6 +251,8 @@ namespace ZENLARIX.Models.Read.Runs
                 OutputInventories = ApplyPartialChange(original.OutputInventories, partialState.OutputInventories, shouldClearCollection, (a, b) => a.ID == b.ID),
                 BulkInventories = ApplyPartialChange(original.BulkInventories, partialState.BulkInventories, shouldClearCollection, (a, b) => a.ID == b.ID),
                 ScaleData = ApplyPartialChange(original.ScaleData, partialState.ScaleData, shouldClearCollection, (a, b) => a.ID == b.ID),
+                RunRestructures = original.RunRestructures,
+                HashEntries = original.HashEntries,
             };
         }
         static List<T> ApplyPartialChange<T>(List<T> collection, List<T> changes, bool clearCollection, Func<T, T, bool> comparator)

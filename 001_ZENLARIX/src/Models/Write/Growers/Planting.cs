@@ -140,7 +140,7 @@ namespace ZENLARIX.Models.Write.Growers
         /// <summary>
         /// Gets or sets the (approximate) date planted.
         /// </summary>
-        [JsonConverter(typeof(DateOnlyHelper.DateOnlyJsonConverter))]
+        [JsonConverter(typeof(ZENLARIX.Utilities.DateOnlyHelper.DateOnlyJsonConverter))]
         public DateOnly DatePlanted
         {
             get

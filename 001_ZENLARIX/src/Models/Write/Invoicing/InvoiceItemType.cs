@@ -2,6 +2,7 @@ namespace ZENLARIX.Models.Write.Invoicing
 {
 	using BriteLor.Properties;
 	using ZENLARIX.Models.Read.Invoicing;
+	using InvoiceItemTypeDataSources = ZENLARIX.Models.Read.Invoicing.InvoiceItemTypeDataSources;
 
 	/// <summary>
 	/// The <see cref="InvoiceItemType"/> class.

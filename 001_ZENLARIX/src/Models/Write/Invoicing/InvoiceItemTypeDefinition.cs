@@ -1,6 +1,7 @@
 namespace ZENLARIX.Models.Write.Invoicing
 {
 	using ZENLARIX.Models.Read.Invoicing;
+	using InvoiceItemTypeDataSources = ZENLARIX.Models.Read.Invoicing.InvoiceItemTypeDataSources;
 
 	/// <summary>
 	/// The <see cref="InvoiceItemTypeDefinition"/> class.

@@ -1,4 +1,3 @@
-using BriteLor.Enums;
 using BriteLor.Properties;
 
 namespace ZENLARIX.Models.Write.Loads

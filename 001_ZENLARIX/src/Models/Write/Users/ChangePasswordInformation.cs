@@ -1,5 +1,4 @@
 using BriteLor;
-using ZENLARIX.Library.Extended.Enums;
 using ZENLARIX.Models;
 using BriteLor.Properties;
 using System;
@@ -93,7 +92,7 @@ namespace ZENLARIX.Models.Write.Users
             if (NewPassword != ConfirmPassword)
                 return new ValidationError(Strings.ErrorPasswordMismatch);
 
-            return ValidateModel();
+            return base.ValidateModelInternal();
         }
 
 

@@ -1,4 +1,3 @@
-using ZENLARIX.Database.Structure.Droplift.Enums;
 using System;
 using System.Text.Json.Serialization;
 

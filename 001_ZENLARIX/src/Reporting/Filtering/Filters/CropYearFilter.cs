@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace ZENLARIX.Reporting.Filtering.Filters
 {
     public class CropYearFilter : Filter
@@ -15,8 +17,10 @@ namespace ZENLARIX.Reporting.Filtering.Filters
             }
         }
 
+        [JsonIgnore]
         public override string TextualRepresentation => $"{CropYear}";
 
+        [JsonIgnore]
         public override string Title => "Crop Year";
     }
 }

@@ -1,5 +1,4 @@
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
+using System.Text.Json.Serialization;
 
 namespace ZENLARIX.Reporting.Filtering.Filters;
 
@@ -47,6 +46,7 @@ public class DateRangeFilter : Filter
     /// date separator, so it may not print as a slash. With neither bound set, the summary is
     /// empty.
     /// </summary>
+    [JsonIgnore]
     public override string TextualRepresentation
     {
         get
@@ -70,18 +70,6 @@ public class DateRangeFilter : Filter
         }
     }
 
+    [JsonIgnore]
     public override string Title => "Date Range";
-
-    public event PropertyChangedEventHandler PropertyChanged;
-
-    /// <summary>
-    /// When no name is passed, the caller's member name is used.
-    /// </summary>
-    protected void NotifyPropertyChanged([CallerMemberName] string propertyName = null)
-    {
-        if (PropertyChanged != null)
-        {
-            PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
-        }
-    }
 }

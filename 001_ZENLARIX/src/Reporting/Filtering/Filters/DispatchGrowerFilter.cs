@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace ZENLARIX.Reporting.Filtering.Filters
 {
     public class DispatchGrowerFilter : Filter
@@ -36,8 +38,10 @@ namespace ZENLARIX.Reporting.Filtering.Filters
         /// <summary>
         /// A null name shows as an empty summary.
         /// </summary>
+        [JsonIgnore]
         public override string TextualRepresentation => $"{DispatchGrowerName ?? ""}";
 
+        [JsonIgnore]
         public override string Title => "Dispatch Filter";
     }
 }

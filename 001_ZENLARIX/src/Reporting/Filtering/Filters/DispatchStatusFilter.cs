@@ -1,3 +1,4 @@
+using System.Text.Json.Serialization;
 using BriteLor.Properties;
 
 namespace ZENLARIX.Reporting.Filtering.Filters
@@ -22,6 +23,7 @@ namespace ZENLARIX.Reporting.Filtering.Filters
         /// This summary does not depend on which statuses are set, so Statuses changes never notify
         /// it.
         /// </summary>
+        [JsonIgnore]
         public override string TextualRepresentation => Strings.DispatchStatus;
 
         public class DispatchStatuses
@@ -32,6 +34,7 @@ namespace ZENLARIX.Reporting.Filtering.Filters
             public bool Unused { get; set; } = false;
         }
 
+        [JsonIgnore]
         public override string Title => "Dispatch Status";
     }
 }

@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace ZENLARIX.Reporting.Filtering.Filters
 {
     public class FumigantFilter : Filter
@@ -18,8 +20,10 @@ namespace ZENLARIX.Reporting.Filtering.Filters
             }
         }
 
+        [JsonIgnore]
         public override string TextualRepresentation => $"{ID}";
 
+        [JsonIgnore]
         public override string Title => "Fumigant";
     }
 }

@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace ZENLARIX.Reporting.Filtering.Filters
 {
     public class HandlerFilter : Filter
@@ -35,8 +37,10 @@ namespace ZENLARIX.Reporting.Filtering.Filters
         /// <summary>
         /// A null name shows as an empty summary.
         /// </summary>
+        [JsonIgnore]
         public override string TextualRepresentation => $"{HandlerName ?? ""}";
 
+        [JsonIgnore]
         public override string Title => "Handler";
     }
 }

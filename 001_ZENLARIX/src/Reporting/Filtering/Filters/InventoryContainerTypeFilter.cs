@@ -1,3 +1,4 @@
+using System.Text.Json.Serialization;
 using ZENLARIX.Models;
 
 namespace ZENLARIX.Reporting.Filtering.Filters;
@@ -22,7 +23,9 @@ public class InventoryContainerTypeFilter : Filter
     /// <summary>
     /// The summary is the value's ToString output.
     /// </summary>
+    [JsonIgnore]
     public override string TextualRepresentation => $"{InventoryContainerType}";
 
+    [JsonIgnore]
     public override string Title => "Inventory Container Type";
 }

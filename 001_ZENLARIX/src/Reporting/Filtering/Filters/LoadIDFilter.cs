@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace ZENLARIX.Reporting.Filtering.Filters;
 
 public class LoadIDFilter : Filter
@@ -18,8 +20,10 @@ public class LoadIDFilter : Filter
     /// <summary>
     /// For example, 5 and 7 give "Load IDs: 5, 7". LoadIDs must be non-null when this is read.
     /// </summary>
+    [JsonIgnore]
     public override string TextualRepresentation => "Load IDs: " + string.Join(", ", LoadIDs);
 
 
+    [JsonIgnore]
     public override string Title => "Load #s";
 }

@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace ZENLARIX.Reporting.Filtering.Filters
 {
     public class LoadIDRangeFilter : Filter
@@ -30,6 +32,7 @@ namespace ZENLARIX.Reporting.Filtering.Filters
             }
         }
 
+        [JsonIgnore]
         public override string TextualRepresentation {
             get {
                 // Both bounds give "Load ID: 10 - 20", only the minimum gives "Load ID > 10", and
@@ -42,6 +45,7 @@ namespace ZENLARIX.Reporting.Filtering.Filters
             }
         }
 
+        [JsonIgnore]
         public override string Title => "Load Range";
     }
 }

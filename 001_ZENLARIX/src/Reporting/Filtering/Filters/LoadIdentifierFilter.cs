@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace ZENLARIX.Reporting.Filtering.Filters
 {
     public class LoadIdentifierFilter : Filter
@@ -20,9 +22,11 @@ namespace ZENLARIX.Reporting.Filtering.Filters
         /// For example, "A1, B2" gives "Field Ticket #s: A1, B2". An empty list leaves just the
         /// prefix, and a null list throws.
         /// </summary>
+        [JsonIgnore]
         public override string TextualRepresentation => "Field Ticket #s: " + string.Join(", ", LoadIdentifiers);
 
 
+        [JsonIgnore]
         public override string Title => "Field Ticket #s";
     }
 }

@@ -22,7 +22,8 @@ public class MultipleCarrierFilter : Filter
     }
 
     [JsonIgnore]
-    public override string TextualRepresentation => string.Join(", ", SelectedCarriers.Select(x => x.ID));
+    public override string TextualRepresentation => string.Join(", ", SelectedCarriers.Select(x => x.Description));
 
+   [JsonIgnore]
    public override string Title => Strings.Carrier;
 }

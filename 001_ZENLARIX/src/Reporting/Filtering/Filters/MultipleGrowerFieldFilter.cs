@@ -24,6 +24,7 @@ namespace ZENLARIX.Reporting.Filtering.Filters
         [JsonIgnore]
         public override string TextualRepresentation => $"{string.Join(", ", SelectedGrowerIDsWithFieldIDs.Select(x => x.GrowerID))},[{string.Join(", ", SelectedGrowerIDsWithFieldIDs.Select(x => string.Join(", ", x.FieldIDs.Select(a => a))))}]";
 
+        [JsonIgnore]
         public override string Title => "Grower/Field";
     }
 }

@@ -22,5 +22,6 @@ public class MultipleHandlerFilter : Filter
     [JsonIgnore]
     public override string TextualRepresentation => string.Join(", ", SelectedHandlers.Select(x => x.Description));
 
+    [JsonIgnore]
     public override string Title => "Handlers";
 }

@@ -23,6 +23,7 @@ namespace ZENLARIX.Reporting.Filtering.Filters
         [JsonIgnore]
         public override string TextualRepresentation => string.Join(", ", SelectedVarieties.Select(x => x.Description));
 
+        [JsonIgnore]
         public override string Title => "Varieties";
     }
 }

@@ -1,3 +1,4 @@
+using System.Text.Json.Serialization;
 using System;
 
 namespace ZENLARIX.Reporting.Filtering.Filters
@@ -38,8 +39,10 @@ namespace ZENLARIX.Reporting.Filtering.Filters
         /// <summary>
         /// A null description shows as an empty summary.
         /// </summary>
+        [JsonIgnore]
         public override string TextualRepresentation => $"{PlantDescription ?? ""}";
 
+        [JsonIgnore]
         public override string Title => "Plant";
     }
 }

@@ -1,3 +1,4 @@
+using System.Text.Json.Serialization;
 using ZENLARIX.Models;
 
 namespace ZENLARIX.Reporting.Filtering.Filters;
@@ -21,7 +22,9 @@ public class ProductTypeFilter : Filter
     /// <summary>
     /// The summary is the value's ToString output.
     /// </summary>
+    [JsonIgnore]
     public override string TextualRepresentation => $"{ProductType}";
 
+    [JsonIgnore]
     public override string Title => "Product Type";
 }

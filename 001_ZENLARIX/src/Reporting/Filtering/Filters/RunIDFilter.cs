@@ -21,8 +21,10 @@ public class RunIDFilter : Filter
     /// <summary>
     /// For example, 3 and 8 give "Run IDs: 3, 8". RunIDs must be non-null when this is read.
     /// </summary>
+    [JsonIgnore]
     public override string TextualRepresentation => "Run IDs: " + string.Join(", ", RunIDs);
     
 
+    [JsonIgnore]
     public override string Title => "Run #s";
 }

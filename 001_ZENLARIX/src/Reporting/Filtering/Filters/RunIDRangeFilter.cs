@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace ZENLARIX.Reporting.Filtering.Filters;
 
 public class RunIDRangeFilter : Filter
@@ -30,6 +32,7 @@ public class RunIDRangeFilter : Filter
         }
     }
 
+    [JsonIgnore]
     public override string TextualRepresentation { 
         get {
             // Both bounds give "Run ID: 1 - 9", only the minimum gives "Run ID > 1", and only the
@@ -42,5 +45,6 @@ public class RunIDRangeFilter : Filter
         } 
     }
 
+    [JsonIgnore]
     public override string Title => "Run Range";
 }

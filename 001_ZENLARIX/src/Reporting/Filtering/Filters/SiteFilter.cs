@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace ZENLARIX.Reporting.Filtering.Filters
 {
     public class SiteFilter : Filter
@@ -36,8 +38,10 @@ namespace ZENLARIX.Reporting.Filtering.Filters
         /// <summary>
         /// A null description shows as an empty summary.
         /// </summary>
+        [JsonIgnore]
         public override string TextualRepresentation => $"{SiteDescription ?? ""}";
 
+        [JsonIgnore]
         public override string Title => "Site";
     }
 }

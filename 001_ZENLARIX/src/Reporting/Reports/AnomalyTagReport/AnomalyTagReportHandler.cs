@@ -9,7 +9,7 @@ namespace ZENLARIX.Reporting.Reports.AnomalyTagReport
     /// <summary>
     /// The crop year is passed along with the pending load ID to select the anomaly tag.
     /// </summary>
-    [PrintJob(Models.PrintJob.AnomalyTag)]
+    [PrintJob(PrintJob.AnomalyTag)]
     public class AnomalyTagReportHandler : ReportHandler<AnomalyTag>
     {
         private IPendingLoadModule _module;

@@ -9,7 +9,7 @@ namespace ZENLARIX.Reporting.Reports.BinTagReport
     /// <summary>
     /// The crop year and inventory ID together identify the bin tag to load.
     /// </summary>
-    [PrintJob(Models.PrintJob.BinTag)]
+    [PrintJob(PrintJob.BinTag)]
     public class BinTagReportHandler : ReportHandler<BinTag>
     {
         private IInventoryModule _module;
@@ -46,7 +46,7 @@ namespace ZENLARIX.Reporting.Reports.BinTagReport
     /// <summary>
     /// One handler prints one weight certificate, fixed by the ID passed to the constructor.
     /// </summary>
-    [PrintJob(Models.PrintJob.BinWeightCert)]
+    [PrintJob(PrintJob.BinWeightCert)]
     public class BinWeightCertReportHandler : ReportHandler<BinWeightCert>
     {
         private IInventoryWeightCertModule _module;

@@ -9,7 +9,7 @@ namespace ZENLARIX.Reporting.Reports.BulkTagReport
     /// <summary>
     /// The bulk ID comes only from the constructor, so each handler instance prints one bulk tag.
     /// </summary>
-    [PrintJob(Models.PrintJob.BulkTag)]
+    [PrintJob(PrintJob.BulkTag)]
     public class BulkTagReportHandler : ReportHandler<BulkTag>
     {
         private IBulkModule _module;

@@ -5,6 +5,7 @@ using ZENLARIX.Reporting.Filtering.Filters;
 using ZENLARIX.Reporting.Filters;
 using ZENLARIX.Services;
 using ZENLARIX.Utilities;
+using Telerik.Reporting;
 using ZENLARIX.Models;
 
 namespace ZENLARIX.Reporting.Reports.CrewProduction

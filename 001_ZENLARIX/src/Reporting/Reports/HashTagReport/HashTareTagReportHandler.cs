@@ -2,7 +2,6 @@ using ZENLARIX.Api;
 using ZENLARIX.Models;
 using ZENLARIX.Reporting.Models;
 using ZENLARIX.Services;
-using ZENLARIX.Services.Authentication.Identity;
 using ZENLARIX.Utilities;
 using System.Threading;
 using System.Threading.Tasks;

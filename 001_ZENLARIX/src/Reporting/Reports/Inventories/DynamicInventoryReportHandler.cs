@@ -1,7 +1,6 @@
 using ZENLARIX.Models.Read.Inventories;
 using ZENLARIX.Reporting;
 using ZENLARIX.Services;
-using ZENLARIX.Services.Authentication.Identity;
 using System.Collections.Generic;
 using System.Linq;
 using Telerik.Reporting;

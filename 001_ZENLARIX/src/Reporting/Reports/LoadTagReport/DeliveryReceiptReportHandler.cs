@@ -7,7 +7,6 @@ using ZENLARIX.Reporting.Models;
 using ZENLARIX.Reporting.Reports;
 using ZENLARIX.Services;
 using Telerik.Reporting;
-using Telerik.Reporting.Processing;
 
 namespace ZENLARIX.Reporting.Reports.LoadTagReport
 {

@@ -6,7 +6,6 @@ using ZENLARIX.Reporting;
 using ZENLARIX.Reporting.Models;
 using ZENLARIX.Reporting.Reports;
 using ZENLARIX.Services;
-using Telerik.Reporting.Processing;
 
 namespace ZENLARIX.Reporting.Reports.LoadTagReport
 {

@@ -5,7 +5,6 @@ using ZENLARIX.Services;
 using System.Linq;
 using System;
 using ZENLARIX.Models.Read.Loads;
-using Telerik.Reporting.Processing;
 
 namespace ZENLARIX.Reporting.Reports.Loads
 {

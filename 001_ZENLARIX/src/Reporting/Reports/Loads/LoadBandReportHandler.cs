@@ -1,10 +1,8 @@
 using ZENLARIX.Api;
-using ZENLARIX.Client.Business.Descriptors.Filter;
 using ZENLARIX.Reporting.Filtering.Filters;
 using ZENLARIX.Reporting.Filters;
 using ZENLARIX.Reporting.Models;
 using ZENLARIX.Services;
-using ZENLARIX.Services.Authentication.Identity;
 using ZENLARIX.Utilities;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +17,7 @@ namespace ZENLARIX.Reporting.Reports.Loads
 	/// </summary>
 	[FilterBy(typeof(CropYearFilter), Required = true)]
 	[FilterBy(typeof(GrowerFilter))]
-	[FilterBy(typeof(VarietyFilter))]
+	[FilterBy(typeof(MultipleVarietyFilter))]
 	[FilterBy(typeof(DateRangeFilter))]
 	public class LoadBandReportHandler : ReportHandler<LoadBandReport>
 	{

@@ -1,12 +1,10 @@
 using ZENLARIX.Api;
-using ZENLARIX.Client.Business.Descriptors.Filter;
 using ZENLARIX.Reporting.Filtering.Filters;
 using ZENLARIX.Reporting.Filters;
 using ZENLARIX.Reporting.Models;
 using ZENLARIX.Reporting.Parameterizing;
 using ZENLARIX.Reporting.Parameterizing.Parameters;
 using ZENLARIX.Services;
-using ZENLARIX.Services.Authentication.Identity;
 using ZENLARIX.Utilities;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,7 +20,7 @@ namespace ZENLARIX.Reporting.Reports.Loads
 	/// </summary>
 	[FilterBy(typeof(CropYearFilter), Required = true)]
 	[FilterBy(typeof(GrowerFilter))]
-	[FilterBy(typeof(VarietyFilter))]
+	[FilterBy(typeof(MultipleVarietyFilter))]
 	[FilterBy(typeof(DateRangeFilter))]
 	[ParameterizeBy(typeof(FieldVarietyGroupingParameter))]
 	public class LoadTableReportHandler : ReportHandler<LoadTableReport>

@@ -1,8 +1,6 @@
 using ZENLARIX.Api;
 using ZENLARIX.Models;
-using ZENLARIX.Reporting.Extensions;
 using ZENLARIX.Reporting.Models;
-using ZENLARIX.Reporting.Reports.ProcessJobs;
 using ZENLARIX.Services;
 using BriteLor.Utilities;
 using Telerik.Reporting;
@@ -122,9 +120,9 @@ namespace ZENLARIX.Reporting.Reports.OutboundShippingManifest
                     FieldName = inv.FieldName,
                     StaticVarietyID = inv.StaticVarietyID,
                     VarietyDescription = inv.VarietyDescription,
-                    ProductTypeID = (int)inv.ProductTypeID.Value,
+                    ProductTypeID = (int?)inv.ProductTypeID,
                     ProductTypeDescription = inv.ProductTypeDescription,
-                    FarmingTypeID = (int)inv.FarmingTypeID.Value,
+                    FarmingTypeID = (int?)inv.FarmingTypeID,
                     FarmingTypeDescription = inv.FarmingTypeDescription,
                     HandlerID = inv.HandlerID,
                     HandlerName = inv.HandlerName,

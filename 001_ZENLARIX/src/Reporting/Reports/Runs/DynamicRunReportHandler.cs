@@ -4,8 +4,6 @@ using ZENLARIX.Models.Read.Plants;
 using ZENLARIX.Reporting.Models;
 using ZENLARIX.Services;
 using Telerik.Reporting;
-using Column = Telerik.Reporting.Column;
-using Row = Telerik.Reporting.Row;
 
 namespace ZENLARIX.Reporting.Reports.Runs;
 

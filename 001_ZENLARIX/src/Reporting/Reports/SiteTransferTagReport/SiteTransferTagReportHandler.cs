@@ -1,7 +1,6 @@
 using ZENLARIX.Api;
 using ZENLARIX.Models;
 using ZENLARIX.Reporting.Filters;
-using ZENLARIX.Reporting.Localization;
 using ZENLARIX.Services;
 using System.Threading;
 using Telerik.Reporting;

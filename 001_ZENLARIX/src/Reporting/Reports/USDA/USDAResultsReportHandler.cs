@@ -4,12 +4,10 @@ using System.Threading.Tasks;
 using ZENLARIX.Api;
 using ZENLARIX.Api.Reporting;
 using ZENLARIX.Models;
-using ZENLARIX.Models.Reporting;
 using ZENLARIX.Reporting.Filters;
 using ZENLARIX.Reporting.Filtering;
 using ZENLARIX.Reporting.Filtering.Filters;
 using ZENLARIX.Utilities;
-using BriteLor.Localization;
 using static BriteLor.Utilities.EnumExtensionMethods;
 using BriteLorReporting = ZENLARIX.Api.Reporting;
 

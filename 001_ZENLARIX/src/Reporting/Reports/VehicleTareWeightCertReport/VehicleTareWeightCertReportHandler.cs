@@ -2,12 +2,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using ZENLARIX.Api;
 using ZENLARIX.Models;
-using ZENLARIX.Models.Reporting;
 using ZENLARIX.Reporting.Filtering;
 using ZENLARIX.Reporting.Reports.USDA;
 using ZENLARIX.Reporting.Reports.VehicleTareWeightCertReport;
-using ZENLARIX.Reporting.Services;
-using BriteLor.Localization;
 using Telerik.Reporting.Drawing;
 
 using static BriteLor.Utilities.EnumExtensionMethods;

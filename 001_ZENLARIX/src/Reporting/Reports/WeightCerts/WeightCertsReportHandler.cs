@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using ZENLARIX.Api.Reporting;
 using ZENLARIX.Models;
-using ZENLARIX.Models.Reporting.WeightCerts;
 using ZENLARIX.Reporting.Filters;
 using ZENLARIX.Reporting.Filtering.Filters;
 using ZENLARIX.Utilities;
@@ -47,10 +46,11 @@ public class WeightCertsReportHandler : ReportHandler<LoadWeightCertsReport>
         var dateRanges = this.Filters.OfType<DateRangeFilter>().Select(x => new DateRange { StartDate = x.StartDate, EndDate = x.EndDate }).ToList();
 
         // Empty lists are sent as null so the module sees an absent criterion rather than one
-        // matching nothing. Site IDs are collected but not passed on.
+        // matching nothing.
         var filters = new BriteLorReporting.WeightCertsReportFilters
         {
             CropYear = cropYearFilter.CropYear,
+            SiteIDs = siteIDs.Any() ? siteIDs : null,
             LoadIDs = loadIDs.Any() ? loadIDs : null,
             GrowerIDs = growerIDs.Any() ? growerIDs : null,
             DateRanges = dateRanges.Any() ? dateRanges : null

@@ -1,4 +1,3 @@
-using BriteLor.Models.Read;
 
 namespace ZENLARIX.Models.Read.Invoicing.InvoiceItemTypeDataSources;
 
@@ -7,6 +6,7 @@ namespace ZENLARIX.Models.Read.Invoicing.InvoiceItemTypeDataSources;
 /// </summary>
 public enum InvoiceItemTypeDataSource
 {
+    None = 0,
     Load = 1,
     Inventory = 2,
     Run = 3

@@ -1,5 +1,3 @@
-using BriteLor.Helpers;
-using BriteLor.Localization;
 using BriteLor.Properties;
 using System.Collections.Generic;
 

@@ -5,6 +5,7 @@ using ZENLARIX.Reporting.Filtering.Filters;
 using ZENLARIX.Reporting.Filters;
 using ZENLARIX.Services;
 using ZENLARIX.Utilities;
+using Telerik.Reporting;
 
 namespace ZENLARIX.Reporting.Reports.DailyFacilitySummary.DailyFacilitySummaryByPlant
 {

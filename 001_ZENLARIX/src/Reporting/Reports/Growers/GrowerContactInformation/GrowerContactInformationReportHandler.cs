@@ -40,13 +40,14 @@ namespace ZENLARIX.Reporting.Reports.Growers.GrowerContactInformation
                                     .Select(x => x.GrowerID)
                                     .ToList();
 
-            Filters.OfType<EntitySelectionTagFilter>().ToList();
+            var tagFilters = Filters.OfType<EntitySelectionTagFilter>().ToList();
 
             // An empty grower list becomes null rather than an empty list.
             var filtrationModel = new GrowerReportingFilters()
             {
                 CropYear = cropYear,
-                GrowerIDs = growerIDs.Any() ? growerIDs : null
+                GrowerIDs = growerIDs.Any() ? growerIDs : null,
+                TagFilters = tagFilters.Any() ? tagFilters : null
             };
      
             

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
 using ZENLARIX.Api.Reporting;
-using ZENLARIX.Models.Read.Growers;
 using ZENLARIX.Models.Read.Web;
 using ZENLARIX.Reporting.Filtering.Filters;
 using ZENLARIX.Reporting.Reports;

@@ -1,9 +1,7 @@
 using ZENLARIX.Api.Reporting;
-using ZENLARIX.Client.Business.Descriptors.Filter;
 using ZENLARIX.Reporting.Filtering.Filters;
 using ZENLARIX.Reporting.Filters;
 using ZENLARIX.Services;
-using ZENLARIX.Services.Authentication.Identity;
 using ZENLARIX.Utilities;
 using System.Linq;
 using System.Threading;

@@ -3,7 +3,6 @@ using ZENLARIX.Models;
 using ZENLARIX.Reporting.Invoicing.Invoice;
 using ZENLARIX.Reporting.Models.Invoicing;
 using ZENLARIX.Services;
-using ZENLARIX.Services.Authentication.Identity;
 using ZENLARIX.Utilities;
 using System.Linq;
 using System.Threading;

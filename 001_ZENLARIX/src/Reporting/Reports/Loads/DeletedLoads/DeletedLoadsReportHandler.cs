@@ -1,8 +1,6 @@
 using ZENLARIX.Api.Reporting;
-using ZENLARIX.Client.Business.Descriptors.Filter;
 using ZENLARIX.Reporting.Filters;
 using ZENLARIX.Services;
-using ZENLARIX.Services.Authentication.Identity;
 using ZENLARIX.Utilities;
 using System.Linq;
 using System.Threading;

@@ -1,8 +1,6 @@
 using ZENLARIX.Api;
 using ZENLARIX.Api.Reporting;
-using ZENLARIX.Reporting.Extensions;
 using ZENLARIX.Reporting.Filtering.Filters;
-using ZENLARIX.Reporting.Filtration;
 using ZENLARIX.Reporting.Filters;
 using ZENLARIX.Reporting.OutboundShipping.OutboundShipmentsByHandler;
 using ZENLARIX.Services;

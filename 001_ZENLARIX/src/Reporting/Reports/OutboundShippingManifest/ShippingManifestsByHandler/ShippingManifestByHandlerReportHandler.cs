@@ -1,4 +1,3 @@
-using ZENLARIX.Reporting.Extensions;
 using ZENLARIX.Reporting.Filters;
 using ZENLARIX.Reporting.Reports.OutboundShippingManifest;
 using ZENLARIX.Api;
@@ -6,7 +5,6 @@ using ZENLARIX.Api.Reporting;
 using ZENLARIX.Models;
 using ZENLARIX.Reporting.Filtering.Filters;
 using ZENLARIX.Reporting.Models.ShippingManifestsByHandlerReport;
-using ZENLARIX.Reporting.Filtration;
 using ZENLARIX.Reporting.OutboundShippingManifest;
 using ZENLARIX.Services;
 using ZENLARIX.Utilities;

@@ -20,7 +20,7 @@ namespace ZENLARIX.Reporting.Reports.Stockpile.StockpileInventoryGrowerPercentag
     [FilterBy(typeof(SiteFilter))]
     [FilterBy(typeof(MultipleGrowerFieldFilter), IsSingleInstance = true)]
     [FilterBy(typeof(MultipleVarietyFilter), IsSingleInstance = true)]
-    [FilterBy(typeof(EntitySelectionTagFilter), FilterParameters = [TagEntityTypes.Grower, TagEntityTypes.Field])]
+    [FilterBy(typeof(EntitySelectionTagFilter), FilterParameters = new[] { TagEntityTypes.Grower, TagEntityTypes.Field })]
     public class StockpileInventoryGrowerPercentagesReportHandler(IStockpileReportingModule module, ICultureProvider cultureProvider, IWeightUnitProvider weightUnitProvider, ISharedReportHeaderInformationProvider sharedReportHeaderInformationProvider, ITimeZoneProvider timeZoneProvider) : ReportHandler<StockpileInventoryGrowerPercentagesReport>(cultureProvider, weightUnitProvider, sharedReportHeaderInformationProvider, timeZoneProvider)
     {
         private IStockpileReportingModule _module = module;

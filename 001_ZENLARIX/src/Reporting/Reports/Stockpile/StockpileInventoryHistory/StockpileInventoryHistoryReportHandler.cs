@@ -22,7 +22,7 @@ namespace ZENLARIX.Reporting.Reports.Stockpile.StockpileInventoryHistory
     [FilterBy(typeof(StockpileInOutDateRangeFilter), IsSingleInstance = true)]
     [FilterBy(typeof(MultipleGrowerFieldFilter), IsSingleInstance = true)]
     [FilterBy(typeof(StockpileLotFilter))]
-    [FilterBy(typeof(EntitySelectionTagFilter), FilterParameters = [ZENLARIX.Models.TagEntityTypes.Grower, ZENLARIX.Models.TagEntityTypes.Field])]
+    [FilterBy(typeof(EntitySelectionTagFilter), FilterParameters = new[] { ZENLARIX.Models.TagEntityTypes.Grower, ZENLARIX.Models.TagEntityTypes.Field })]
     public class StockpileInventoryHistoryReportHandler (IStockpileReportingModule module, ICultureProvider cultureProvider, IWeightUnitProvider weightUnitProvider, ISharedReportHeaderInformationProvider reportHeaderInformationProvider, ITimeZoneProvider timeZoneProvider) : ReportHandler<StockpileInventoryHistoryReport>(cultureProvider, weightUnitProvider, reportHeaderInformationProvider, timeZoneProvider)
     {
         private IStockpileReportingModule _module = module;

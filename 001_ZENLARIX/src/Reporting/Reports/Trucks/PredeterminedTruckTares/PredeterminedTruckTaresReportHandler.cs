@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using ZENLARIX.Api.Reporting;
 using ZENLARIX.Models;
-using ZENLARIX.Models.Reporting.Truck;
 using ZENLARIX.Reporting.Filters;
 using ZENLARIX.Reporting.Filtering.Filters;
 using ZENLARIX.Reporting.Parameterizing;

@@ -1,0 +1,6 @@
+namespace ZENLARIX.Api
+{
+  public class BulkFilters
+  {
+  }
+}

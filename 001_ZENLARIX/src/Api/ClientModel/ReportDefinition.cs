@@ -1,0 +1,6 @@
+namespace ZENLARIX.Api.ClientModel
+{
+  public class ReportDefinition
+  {
+  }
+}

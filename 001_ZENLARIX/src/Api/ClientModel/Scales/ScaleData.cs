@@ -1,0 +1,6 @@
+namespace ZENLARIX.Api.ClientModel.Scales
+{
+  public class ScaleData
+  {
+  }
+}

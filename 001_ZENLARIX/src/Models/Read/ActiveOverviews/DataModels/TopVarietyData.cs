@@ -1,0 +1,34 @@
+using System;
+
+namespace ZENLARIX.Models.Read.ActiveOverviews.DataModels;
+
+/// <summary>
+/// One of the varieties received most.
+/// </summary>
+public class TopVarietyData : BaseModel
+{
+    private string _varietyDescription;
+    public string VarietyDescription
+    {
+        get => _varietyDescription;
+        set
+        {
+            if (string.Equals(_varietyDescription, value, StringComparison.Ordinal))
+                return;
+            _varietyDescription = value;
+            NotifyPropertyChanged("VarietyDescription");
+        }
+    }
+    private decimal _netWeightLbs;
+    public decimal NetWeightLbs
+    {
+        get => _netWeightLbs;
+        set
+        {
+            if (_netWeightLbs == value)
+                return;
+            _netWeightLbs = value;
+            NotifyPropertyChanged("NetWeightLbs");
+        }
+    }
+}

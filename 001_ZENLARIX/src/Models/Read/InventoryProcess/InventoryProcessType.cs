@@ -1,0 +1,34 @@
+using System;
+
+namespace ZENLARIX.Models.Read.InventoryProcess;
+
+/// <summary>
+/// A kind of inventory process.
+/// </summary>
+public class InventoryProcessType : AuditableModel
+{
+    private int _iD;
+    public int ID
+    {
+        get => _iD;
+        set
+        {
+            if (_iD == value)
+                return;
+            _iD = value;
+            NotifyPropertyChanged("ID");
+        }
+    }
+    private string _description;
+    public string Description
+    {
+        get => _description;
+        set
+        {
+            if (string.Equals(_description, value, StringComparison.Ordinal))
+                return;
+            _description = value;
+            NotifyPropertyChanged("Description");
+        }
+    }
+}

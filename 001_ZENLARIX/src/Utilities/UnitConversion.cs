@@ -1,0 +1,24 @@
+namespace ZENLARIX.Utilities;
+
+/// <summary>
+/// Converts the weights the system stores in pounds into the unit chosen in the system settings
+/// ("LB", "KG" or "TON" for short tons; any other unit leaves the pounds as they are).
+/// </summary>
+public static class UnitConversion
+{
+    public const decimal KilogramsPerPound = 0.45359237m;
+    public const decimal PoundsPerShortTon = 2000m;
+
+    public static decimal? ConvertWeightFromLbs(decimal? lbs, string unit)
+    {
+        if (lbs == null)
+            return null;
+
+        return unit?.ToUpperInvariant() switch
+        {
+            "KG" => lbs * KilogramsPerPound,
+            "TON" => lbs / PoundsPerShortTon,
+            _ => lbs
+        };
+    }
+}

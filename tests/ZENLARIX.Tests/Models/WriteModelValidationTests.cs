@@ -1,0 +1,61 @@
+using BriteLor.Properties;
+using ZENLARIX.Models;
+using ZENLARIX.Models.Write.Fumigation;
+using ZENLARIX.Models.Write.Growers;
+using ZENLARIX.Models.Write.Users;
+
+namespace ZENLARIX.Tests.Models;
+
+public class WriteModelValidationTests
+{
+    // ---- Users: ChangePasswordInformation (a valid change used to recurse forever)
+
+    [Theory]
+    [InlineData("old", "new", "new", null)]
+    [InlineData(" ", "new", "new", nameof(Strings.ErrorMissingRequiredInput))]
+    [InlineData("old", "", "new", nameof(Strings.ErrorMissingRequiredInput))]
+    [InlineData("old", "new", null, nameof(Strings.ErrorMissingRequiredInput))]
+    [InlineData("same", "same", "same", nameof(Strings.InvalidPassword))]
+    [InlineData("old", "new", "other", nameof(Strings.ErrorPasswordMismatch))]
+    public void ChangePassword_ReturnsFirstFailedRule(string current, string next, string confirm, string expected)
+    {
+        var model = new ChangePasswordInformation { CurrentPassword = current, NewPassword = next, ConfirmPassword = confirm };
+
+        Assert.Equal(Message(expected), model.ValidateModel()?.Message);
+    }
+
+    // ---- Fumigation: Fumigant
+
+    [Theory]
+    [InlineData("Phosphine", DosageAmountUnit.LB, DosageRateUnit.PER_LOAD, 3, null)]
+    [InlineData("", DosageAmountUnit.LB, DosageRateUnit.PER_LOAD, 3, nameof(Strings.ErrorMissingRequiredInput))]
+    [InlineData("Phosphine", DosageAmountUnit.None, DosageRateUnit.PER_LOAD, 3, nameof(Strings.ErrorMissingRequiredInput))]
+    [InlineData("Phosphine", DosageAmountUnit.LB, DosageRateUnit.None, 3, nameof(Strings.ErrorMissingRequiredInput))]
+    [InlineData("Phosphine", DosageAmountUnit.LB, DosageRateUnit.PER_LOAD, 0, nameof(Strings.InvalidDaysUntilExpiration))]
+    public void Fumigant_ReturnsFirstFailedRule(string description, DosageAmountUnit amountUnit, DosageRateUnit rateUnit, int days, string expected)
+    {
+        var model = new Fumigant { Description = description, DosageAmountUnit = amountUnit, DosageRateUnit = rateUnit, DaysUntilExpiration = days };
+
+        Assert.Equal(Message(expected), model.ValidateModel()?.Message);
+    }
+
+    // ---- Growers: a tagged Field validates through TagModel into its current FieldInformation
+
+    [Theory]
+    [InlineData("North 40", FarmingType.Conventional, true, null)]
+    [InlineData("", FarmingType.Conventional, true, nameof(Strings.ErrorMissingRequiredInput))]
+    [InlineData("North 40", FarmingType.Unknown, true, nameof(Strings.ErrorMissingRequiredInput))]
+    [InlineData("North 40", FarmingType.Conventional, false, nameof(Strings.ErrorMissingRequiredInput))]
+    public void Field_ValidatesItsCurrentInformation(string name, FarmingType farmingType, bool hasCounty, string expected)
+    {
+        var model = new Field
+        {
+            CurrentFieldInformation = new FieldInformation { Name = name, StateID = 5, CountyID = hasCounty ? 7 : null, FarmingTypeID = farmingType }
+        };
+
+        Assert.Equal(Message(expected), model.ValidateModel()?.Message);
+    }
+
+    private static string Message(string stringsName) =>
+        stringsName == null ? null : (string)typeof(Strings).GetProperty(stringsName)!.GetValue(null);
+}
