@@ -40,7 +40,7 @@ public class ApiContractJsonTests
             {
                 try
                 {
-                    var sample = Sample(type, 0)?.ToJsonString() ?? "null";
+                    var sample = Sample(type, [])?.ToJsonString() ?? "null";
                     var first = JsonSerializer.Serialize(JsonSerializer.Deserialize(sample, type), type);
                     var second = JsonSerializer.Serialize(JsonSerializer.Deserialize(first, type), type);
                     if (first != second)
@@ -48,23 +48,24 @@ public class ApiContractJsonTests
                     else if (Lost(JsonNode.Parse(sample), JsonNode.Parse(first)) is string lost)
                         failures.Add($"{method.Name}: {type.Name} loses {lost}");
                 }
-                catch (Exception e) when (e is JsonException or NotSupportedException or InvalidOperationException or ArgumentException)
+                catch (Exception e)
                 {
-                    failures.Add($"{method.Name}: {type.Name}: {e.Message}");
+                    failures.Add($"{method.Name}: {type.Name}: {e.GetType().Name}: {e.Message}");
                 }
             }
         }
-        Assert.Empty(failures);
+        Assert.True(failures.Count == 0, string.Join(Environment.NewLine, failures));
     }
 
     /// <summary>
-    /// A JSON value for the type with every settable property filled, nested objects to a depth
-    /// of three.
+    /// A JSON value for the type with every settable property filled; a type already being
+    /// filled further out is left null.
     /// </summary>
-    private static JsonNode Sample(Type type, int depth)
+    private static JsonNode Sample(Type type, HashSet<Type> outer)
     {
         type = Nullable.GetUnderlyingType(type) ?? type;
-        if (type == typeof(string)) return "x";
+        // "G" is also a valid number and date format, as some getters format with a string property.
+        if (type == typeof(string)) return "G";
         if (type == typeof(bool)) return true;
         if (type == typeof(char)) return "c";
         if (type.IsEnum) return JsonValue.Create(Convert.ToInt64(Enum.GetValuesAsUnderlyingType(type).Cast<object>().LastOrDefault() ?? 0));
@@ -83,17 +84,18 @@ public class ApiContractJsonTests
         {
             var element = type.IsArray ? type.GetElementType() : type.GetInterfaces().Append(type)
                 .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0];
-            return depth < 3 && element != null ? new JsonArray(Sample(element, depth + 1)) : new JsonArray();
+            return element != null ? new JsonArray(Sample(element, outer)) : new JsonArray();
         }
-        if (depth >= 3) return type.IsValueType ? new JsonObject() : null;
+        if (!outer.Add(type)) return type.IsValueType ? new JsonObject() : null;
         var constructorParameters = type.GetConstructors().SelectMany(c => c.GetParameters()).Select(p => p.Name).ToHashSet(StringComparer.OrdinalIgnoreCase);
         var result = new JsonObject();
         foreach (var property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
         {
             if (property.GetIndexParameters().Length > 0 || property.GetCustomAttribute<JsonIgnoreAttribute>() != null) continue;
             if (property.SetMethod?.IsPublic != true && !constructorParameters.Contains(property.Name)) continue;
-            result[property.GetCustomAttribute<JsonPropertyNameAttribute>()?.Name ?? property.Name] = Sample(property.PropertyType, depth + 1);
+            result[property.GetCustomAttribute<JsonPropertyNameAttribute>()?.Name ?? property.Name] = Sample(property.PropertyType, outer);
         }
+        outer.Remove(type);
         return result;
     }
 
