@@ -233,7 +233,7 @@ public abstract class DynamicReportHandler<T> : ReportHandler<T> where T : Repor
 
                     if (column.Format != null)
                     {
-                        textBox.Format = "{0:" + column.Format + "}";
+                        textBox.Format = "{0:" + column.Format.Value + "}";
                     }
 
 
@@ -348,7 +348,7 @@ public abstract class DynamicReportHandler<T> : ReportHandler<T> where T : Repor
 
                         if (column.Format != null)
                         {
-                            textBox.Format = "{0:" + column.Format + "}";
+                            textBox.Format = "{0:" + column.Format.Value + "}";
                         }
                         if (!String.IsNullOrEmpty(function))
                         {
@@ -437,7 +437,7 @@ public abstract class DynamicReportHandler<T> : ReportHandler<T> where T : Repor
             };
             if (column.Format != null)
             {
-                textBox.Format = "{0:" + column.Format + "}";
+                textBox.Format = "{0:" + column.Format.Value + "}";
             }
             if (!String.IsNullOrEmpty(function))
             {
@@ -583,7 +583,7 @@ public abstract class DynamicReportHandler<T> : ReportHandler<T> where T : Repor
             cellBox.Style.TextAlign = (HorizontalAlign)Enum.Parse(typeof(HorizontalAlign), column.TextAlignment);
             if(column.Format != null)
             {
-                cellBox.Format = "{0:" + column.Format + "}";
+                cellBox.Format = "{0:" + column.Format.Value + "}";
             }
             // Create a new enumeration of report columns and bind them to the newly created textboxes
 

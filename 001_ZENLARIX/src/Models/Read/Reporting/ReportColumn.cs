@@ -55,13 +55,13 @@ public class ReportColumn : BaseModel
             NotifyPropertyChanged("TextAlignment");
         }
     }
-    private string _format;
-    public string Format
+    private ReportColumnFormat _format;
+    public ReportColumnFormat Format
     {
         get => _format;
         set
         {
-            if (string.Equals(_format, value, StringComparison.Ordinal))
+            if (_format == value)
                 return;
             _format = value;
             NotifyPropertyChanged("Format");
@@ -91,4 +91,12 @@ public class ReportColumn : BaseModel
             NotifyPropertyChanged("CanGrow");
         }
     }
+}
+
+/// <summary>
+/// A display format chosen for a report column; Value is the .NET format string (e.g. "N2").
+/// </summary>
+public class ReportColumnFormat
+{
+    public string Value { get; set; }
 }
