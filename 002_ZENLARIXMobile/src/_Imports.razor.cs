@@ -3,7 +3,7 @@ namespace ZENLARIX.Mobile;
 /// <summary>
 /// Holds no members; it only needs to exist as a component type.
 /// </summary>
-public class _Imports :
+public partial class _Imports :
 	Microsoft.AspNetCore.Components.ComponentBase
 {
 }

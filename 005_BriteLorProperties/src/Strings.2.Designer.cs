@@ -1825,6 +1825,12 @@ namespace BriteLor.Properties {
             }
         }
         
+        public static string Shipments {
+            get {
+                return ResourceManager.GetString("Shipments", resourceCulture);
+            }
+        }
+        
         public static string ShipmentSuccessfullySubmitted {
             get {
                 return ResourceManager.GetString("ShipmentSuccessfullySubmitted", resourceCulture);

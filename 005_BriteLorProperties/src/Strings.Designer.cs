@@ -54,6 +54,12 @@ namespace BriteLor.Properties {
             }
         }
         
+        public static string ActiveOverview {
+            get {
+                return ResourceManager.GetString("ActiveOverview", resourceCulture);
+            }
+        }
+        
         public static string AddedToPrecleaner {
             get {
                 return ResourceManager.GetString("AddedToPrecleaner", resourceCulture);
@@ -123,6 +129,12 @@ namespace BriteLor.Properties {
         public static string Assign {
             get {
                 return ResourceManager.GetString("Assign", resourceCulture);
+            }
+        }
+        
+        public static string AssignLoadToStockpile {
+            get {
+                return ResourceManager.GetString("AssignLoadToStockpile", resourceCulture);
             }
         }
         

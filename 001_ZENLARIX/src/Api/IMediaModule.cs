@@ -35,6 +35,6 @@ namespace ZENLARIX.Api
         /// <param name="mimeType">String MIME type of the provided images.</param>
         /// <param name="overrideAuditID">Override AuditID. This is used for retroactive sets of images where the time is not based on the current time. (use null if all images should have the same AuditID)</param>
         /// <returns>Guid of the MediaGroupID for the set of images just stored.</returns>
-        public Task<System.Guid?> SaveMedia(List<Media> imagesToSave, bool paginateScans, int mediaType, string mimeType, System.Guid? overrideAuditID);
+        public Task<System.Guid?> SaveMedia(List<Media> imagesToSave, bool paginateScans, int mediaType = 0, string mimeType = null, System.Guid? overrideAuditID = null);
     }
 }

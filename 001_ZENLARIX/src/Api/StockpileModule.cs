@@ -21,7 +21,8 @@ namespace ZENLARIX.Api
     {
         Raw = 1,
         Simulated = 2,
-        Hybrid = 3
+        Hybrid = 3,
+        Stockpile = 4
     }
 
     public interface IStockpileModule : IApiAgreement

@@ -9,4 +9,5 @@ public enum RunStatus : int
     Queued = 1,
     Current = 2,
     Completed = 3,
+    Locked = 4,
 }

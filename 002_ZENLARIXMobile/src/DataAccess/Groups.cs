@@ -1,10 +1,7 @@
-using BriteLor.EventArgs;
 using ZENLARIX.Api;
-using ZENLARIX.Mobile.Platform.Network;
 using ZENLARIX.SignalR;
 using Microsoft.AspNetCore.SignalR.Client;
 using System.Text.Json;
-using ZENLARIX.Mobile.Types;
 
 namespace ZENLARIX.Mobile.DataAccess
 {

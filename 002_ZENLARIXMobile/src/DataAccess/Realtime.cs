@@ -1,13 +1,9 @@
 using ZENLARIX.SignalR;
 using BriteLor;
-using BriteLor.EventArgs;
-using BriteLor.Mobile.Serializers;
 using ZENLARIX.Api;
-using ZENLARIX.Mobile.Platform.Network;
 using Microsoft.AspNetCore.SignalR.Client;
 using System.Net;
 using System.Text.Json;
-using ZENLARIX.Mobile.Types;
 
 namespace ZENLARIX.Mobile.DataAccess
 {

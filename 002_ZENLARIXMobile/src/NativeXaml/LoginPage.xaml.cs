@@ -74,6 +74,7 @@ public partial class LoginPage: ContentPage
 			{
 				if (args.Result.Single().Text == "DEMO_USER")
 				{
+					await cameraView.StopCameraAsync();
 					Globals.IsDemo = true;
 
 					await MainThread.InvokeOnMainThreadAsync(() =>

@@ -6,6 +6,7 @@ using System.Globalization;
 using ZENLARIX.Mobile.DataAccess;
 using Microsoft.Maui.Storage;
 using System.Net;
+using IAuthenticationModule = ZENLARIX.Api.IAuthenticationModule;
 using TimeZoneConverter;
 
 
@@ -107,8 +108,8 @@ public partial class SplashPage : ContentPage
                     var settings = await ApiProvider.Get<ISystemSettingsModule>().LoadSettingValues(new List<SystemSetting>
                     {
                         SystemSetting.DefaultWeightUnit,
-                        SystemSetting.IsConnectionTest,
-                        SystemSetting.HasBinToBulkStep
+                        SystemSetting.IsTestMode,
+                        SystemSetting.BinToBulkMode
                     });
 
 
@@ -124,9 +125,9 @@ public partial class SplashPage : ContentPage
                     Globals.HullerID = serverInfo.HullerID;
                     Globals.HullerName = serverInfo.HullerName;
                     // The logo is read here, before any of the culture setup below.
-                    Globals.HullerLogo = await ApiProvider.Get<ISystemSettingsModule>().LoadSettingBytes(SystemSetting.HullerLogo);
+                    Globals.HullerLogo = await ApiProvider.Get<ISystemSettingsModule>().LoadSettingBytes(SystemSetting.Logo);
 
-                    Globals.IsTestMode = settings[SystemSetting.IsConnectionTest]=="1";
+                    Globals.IsTestMode = settings[SystemSetting.IsTestMode]=="1";
 
                     var culture = await ApiProvider.Get<ISystemSettingsModule>().LoadServerCultureInformation();
                     var serverCulture = CultureInfo.CreateSpecificCulture(culture.Code);
@@ -153,7 +154,7 @@ public partial class SplashPage : ContentPage
 
                     // Any nonzero number enables bin-to-bulk, so "2" counts as on. A value that
                     // isn't numeric throws and shows the generic error.
-                    Globals.HasBinToBulk = int.Parse(settings[SystemSetting.HasBinToBulkStep]) != 0;
+                    Globals.HasBinToBulk = int.Parse(settings[SystemSetting.BinToBulkMode]) != 0;
                     await Realtime.Start();
 
                     // Globals is filled before MainPage is created, since MainPage is built only

@@ -79,12 +79,12 @@ namespace ZENLARIX.Mobile.Pages
                     stack.AddComponentParameter(21, "Style", "display:grid; justify-content: center; max-height: 50vh; overflow-y: scroll;");
                     stack.AddComponentParameter(22, "ChildContent", (RenderFragment)(paper =>
                     {
-                        paper.OpenComponent<MudList>(23);
+                        paper.OpenComponent<MudList<string>>(23);
                         paper.AddComponentParameter(24, "ChildContent", (RenderFragment)(list =>
                         {
                             foreach (var image in Images)
                             {
-                                list.OpenComponent<MudListItem>(25);
+                                list.OpenComponent<MudListItem<string>>(25);
                                 list.AddComponentParameter(26, "ChildContent", (RenderFragment)(item =>
                                 {
                                     item.OpenComponent<MudBadge>(27);
@@ -132,13 +132,12 @@ namespace ZENLARIX.Mobile.Pages
                         row.AddAttribute(49, "class", "mt-0");
                         row.AddComponentParameter(50, "Accept", ".png, .jpg");
                         row.AddComponentParameter(51, "FilesChanged", EventCallback.Factory.Create<IReadOnlyList<IBrowserFile>>(this, UploadFilesClicked));
-                        row.AddComponentParameter(52, "ButtonTemplate", (RenderFragment<FileUploadButtonTemplateContext<IReadOnlyList<IBrowserFile>>>)(context => upload =>
+                        row.AddComponentParameter(52, "ActivatorContent", (RenderFragment)(upload =>
                         {
                             upload.OpenComponent<MudButton>(53);
                             upload.AddComponentParameter(54, "HtmlTag", "label");
                             upload.AddComponentParameter(55, "Variant", Variant.Filled);
                             upload.AddComponentParameter(56, "Color", Color.Primary);
-                            upload.AddAttribute(57, "for", context);
                             upload.AddComponentParameter(58, "ChildContent", (RenderFragment)(button =>
                             {
                                 button.OpenComponent<MudIcon>(59);

@@ -274,9 +274,11 @@ namespace ZENLARIX.Mobile.Pages
                 // The in-memory session, API tokens and realtime connection are cleared before the
                 // root page is swapped. As a result, the splash page starts with no session state.
                 Globals.SessionInfo = null;
+                Globals.User = null;
+                Globals.IsDemo = false;
                 DataAccess.ApiProvider.SetAuthToken(null);
                 DataAccess.ApiProvider.SetRefreshToken(null);
-                DataAccess.Realtime.Stop();
+                await DataAccess.Realtime.Stop();
                 // Replacing MainPage leaves the Blazor view entirely rather than routing within
                 // it.
                 Application.Current.MainPage = new NativeXaml.SplashPage();

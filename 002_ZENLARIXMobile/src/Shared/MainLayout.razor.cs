@@ -1,6 +1,8 @@
 using BriteLor;
 using BriteLor.Properties;
 using MudBlazor;
+using SwipeDirection = MudBlazor.SwipeDirection;
+using Colors = MudBlazor.Colors;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using ZENLARIX.Mobile.Services;
@@ -87,7 +89,7 @@ public class MainLayout : LayoutComponentBase
     /// </summary>
     public MainLayout()
     {
-        CustomTheme.Palette = new PaletteLight
+        CustomTheme.PaletteLight = new PaletteLight
         {
             Primary = "#64994B", // Primary green
             PrimaryContrastText = Colors.Shades.White,
@@ -130,7 +132,7 @@ public class MainLayout : LayoutComponentBase
         builder.CloseComponent();
 
         builder.OpenComponent<MudDialogProvider>(5);
-        builder.AddComponentParameter(6, "DisableBackdropClick", (bool?)true);
+        builder.AddComponentParameter(6, "BackdropClick", (bool?)false);
         builder.CloseComponent();
 
         builder.OpenComponent<MudSnackbarProvider>(7);
@@ -211,6 +213,9 @@ public class MainLayout : LayoutComponentBase
             }));
             layout.CloseComponent();
         }));
+        builder.CloseComponent();
+
+        builder.OpenComponent<MudPopoverProvider>(53);
         builder.CloseComponent();
     }
 

@@ -1,6 +1,5 @@
 using ZENLARIX.Api;
 using ZENLARIX.Models;
-using ZENLARIX.Models.Bases;
 using ZENLARIX.Models.Read.Bulk;
 
 namespace ZENLARIX.Mobile.DataAccess.MockApi
@@ -28,7 +27,7 @@ namespace ZENLARIX.Mobile.DataAccess.MockApi
         /// CropYear comes from the clock when the class is first used, for example 2025 if first
         /// touched during that year. Front and rear trailer use the same plate and marked number.
         /// </summary>
-        public static Bulk DemoBulk = new Bulk() { ID = 1, SiteID = 1, CropYear = DateTime.Now.Year, TruckLicensePlate = "ABC123", TruckMarkedNumber = "A1", IsLiveBulkShipment = false, FrontTrailerLicensePlate = "DEF234", FrontTrailerMarkedNumber = "B2", RearTrailerLicensePlate = "DEF234", RearTrailerMarkedNumber = "B2", Status = BulkStatus.Pending };
+        public static Bulk DemoBulk = new Bulk() { ID = 1, SiteID = 1, CropYear = DateTime.Now.Year, TruckLicensePlate = "ABC123", TruckMarkedNumber = "A1", IsLiveBulkShipment = false, FrontTrailerLicensePlate = "DEF234", FrontTrailerMarkedNumber = "B2", RearTrailerLicensePlate = "DEF234", RearTrailerMarkedNumber = "B2", Status = BulkStatus.AwaitingInventory };
         public Task<Reporting.Models.BulkTagModel> LoadBulkTag(int bulkID)
         {
             throw new NotImplementedException();

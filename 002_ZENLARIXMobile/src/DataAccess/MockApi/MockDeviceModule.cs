@@ -3,6 +3,7 @@ using ZENLARIX.Models.Read.Users;
 using ZENLARIX.Models.Read.Scales;
 using ZENLARIX.Models.Read;
 using ZENLARIX.Models;
+using Device = ZENLARIX.Models.Read.Users.Device;
 
 namespace ZENLARIX.Mobile.DataAccess.MockApi
 {

@@ -59,11 +59,11 @@ namespace ZENLARIX.Mobile.DataAccess.MockApi
         {
             throw new NotImplementedException();
         }
-        public Task<IEnumerable<EmptyContainerStatus>> LoadEmptyContainerStatusForHandlers(EmptyContainerFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.NotRetired)
+        public Task<IEnumerable<EmptyContainerStatus>> LoadEmptyContainerStatusForHandlers(EmptyContainerFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.Active)
         {
             throw new NotImplementedException();
         }
-        public Task<IEnumerable<EmptyContainerStatus>> LoadEmptyContainerStatusForHandlersAndPlants(EmptyContainerFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.NotRetired)
+        public Task<IEnumerable<EmptyContainerStatus>> LoadEmptyContainerStatusForHandlersAndPlants(EmptyContainerFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.Active)
         {
             // Filters and retired status are ignored; the same three rows come back for every
             // query, backed by the shared list rather than a copy.

@@ -35,7 +35,7 @@ namespace ZENLARIX.Mobile.DataAccess.MockApi
                     FieldID = 1,
                     CropYear = DateTime.Now.Year,
                     Name = "Demo Field",
-                    FarmingTypeID = FarmingType.Inshell
+                    FarmingTypeID = FarmingType.Conventional
                 }
             }
         };
@@ -51,7 +51,7 @@ namespace ZENLARIX.Mobile.DataAccess.MockApi
         {
             throw new NotImplementedException();
         }
-        public Task<IEnumerable<ZENLARIX.Models.Read.Growers.Field>> Load(FieldFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.NotRetired)
+        public Task<IEnumerable<ZENLARIX.Models.Read.Growers.Field>> Load(FieldFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.Active)
         {
             // Filters and retired status are ignored, so every grower and crop year sees this same
             // field.
@@ -61,7 +61,7 @@ namespace ZENLARIX.Mobile.DataAccess.MockApi
         {
             throw new NotImplementedException();
         }
-        public Task<IEnumerable<FieldWithPlantings>> LoadWithPlantings(FieldFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.NotRetired)
+        public Task<IEnumerable<FieldWithPlantings>> LoadWithPlantings(FieldFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.Active)
         {
             throw new NotImplementedException();
         }

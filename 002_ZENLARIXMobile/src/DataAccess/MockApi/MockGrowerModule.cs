@@ -52,7 +52,7 @@ namespace ZENLARIX.Mobile.DataAccess.MockApi
         {
             throw new NotImplementedException();
         }
-        public Task<IEnumerable<ZENLARIX.Models.Read.Growers.Grower>> Load(GrowerFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.NotRetired)
+        public Task<IEnumerable<ZENLARIX.Models.Read.Growers.Grower>> Load(GrowerFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.Active)
         {
             // Filters and retired status are ignored; callers always get this one grower
             // regardless of crop year.
@@ -62,11 +62,11 @@ namespace ZENLARIX.Mobile.DataAccess.MockApi
         {
             throw new NotImplementedException();
         }
-        public Task<IEnumerable<GrowerForSelection>> LoadForGrowerFieldVarietyTieredSelection(int cropYear, GrowerFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.NotRetired)
+        public Task<IEnumerable<GrowerForSelection>> LoadForGrowerFieldVarietyTieredSelection(int cropYear, GrowerFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.Active)
         {
             throw new NotImplementedException();
         }
-        public Task<IEnumerable<GrowerDefaults>> LoadGrowerDefaults(GrowerFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.NotRetired)
+        public Task<IEnumerable<GrowerDefaults>> LoadGrowerDefaults(GrowerFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.Active)
         {
             throw new NotImplementedException();
         }

@@ -37,11 +37,11 @@ namespace ZENLARIX.Mobile.DataAccess.MockApi
         {
             throw new NotImplementedException();
         }
-        public Task<IEnumerable<ZENLARIX.Models.Read.Handlers.Handler>> Load(HandlerFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.NotRetired)
+        public Task<IEnumerable<ZENLARIX.Models.Read.Handlers.Handler>> Load(HandlerFilters filters = null, RetiredStatus retiredStatus = RetiredStatus.Active)
         {
             throw new NotImplementedException();
         }
-        public Task<IEnumerable<ZENLARIX.Models.Read.Handlers.Handler>> LoadAvailableForBulkLoad(int bulkID, RetiredStatus retiredStatus = RetiredStatus.NotRetired)
+        public Task<IEnumerable<ZENLARIX.Models.Read.Handlers.Handler>> LoadAvailableForBulkLoad(int bulkID, RetiredStatus retiredStatus = RetiredStatus.Active)
         {
             throw new NotImplementedException();
         }

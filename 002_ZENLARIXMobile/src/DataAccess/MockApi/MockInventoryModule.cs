@@ -50,8 +50,8 @@ namespace ZENLARIX.Mobile.DataAccess.MockApi
                     FieldName = "Field 1",
                     VarietyDescription = "NONPAREIL",
                     OriginalRunID = 1,
-                    FarmingTypeID = FarmingType.Inshell,
-                    ProductTypeID = ProductType.Meats,
+                    FarmingTypeID = FarmingType.Conventional,
+                    ProductTypeID = ProductType.Kernel,
                     InventoryContainerTypeID = 1,
                     HandlerBinID = "1234"
                 }
@@ -90,7 +90,7 @@ namespace ZENLARIX.Mobile.DataAccess.MockApi
                 new InventoryDetailSubset()
                 {
                     OriginalRunPlantDescription = "Demo Plant",
-                    ProductTypeID = ProductType.Meats,
+                    ProductTypeID = ProductType.Kernel,
                     DisplayID = "00001",
                     GrowerName = "Grower Name",
                     GrossWeightLbs = grossWeight,

@@ -34,8 +34,8 @@ namespace ZENLARIX.Mobile.DataAccess.MockApi
                 FieldName = "Field 1",
                 StaticVarietyID = 1,
                 VarietyDescription = "NONPAREIL",
-                ProductTypeID = ProductType.Meats,
-                FarmingTypeID = FarmingType.Inshell,
+                ProductTypeID = ProductType.Kernel,
+                FarmingTypeID = FarmingType.Conventional,
                 OriginalRunID = 1,
                 ContractID = 1,
                 GrossWeightLbs = 1000,
@@ -83,11 +83,11 @@ namespace ZENLARIX.Mobile.DataAccess.MockApi
         {
             throw new NotImplementedException();
         }
-        public Task<IEnumerable<ZENLARIX.Models.Read.InventoryProcess.InventoryProcessDesign>> LoadInventoryProcessDesigns(InventoryProcessDesignFilters filters, RetiredStatus retiredStatus = RetiredStatus.NotRetired)
+        public Task<IEnumerable<ZENLARIX.Models.Read.InventoryProcess.InventoryProcessDesign>> LoadInventoryProcessDesigns(InventoryProcessDesignFilters filters, RetiredStatus retiredStatus = RetiredStatus.Active)
         {
             throw new NotImplementedException();
         }
-        public Task<IEnumerable<InventoryProcessType>> LoadInventoryProcessTypes(InventoryProcessTypeFilters filters, RetiredStatus retiredStatus = RetiredStatus.NotRetired)
+        public Task<IEnumerable<InventoryProcessType>> LoadInventoryProcessTypes(InventoryProcessTypeFilters filters, RetiredStatus retiredStatus = RetiredStatus.Active)
         {
             throw new NotImplementedException();
         }

@@ -1,7 +1,6 @@
 using ZENLARIX.Api;
 using ZENLARIX.Models;
 using ZENLARIX.Models.Read.Loads;
-using ZENLARIX.Models.Read.Static;
 using ZENLARIX.Models.Write.Loads;
 using ZENLARIX.Reporting.Models;
 using System;

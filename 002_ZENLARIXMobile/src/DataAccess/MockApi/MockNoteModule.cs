@@ -87,7 +87,7 @@ namespace ZENLARIX.Mobile.DataAccess.MockApi
         /// <summary>
         /// Returns the single sample class for any table constant and retired status.
         /// </summary>
-        public Task<IEnumerable<NoteClass>> LoadNoteClasses(byte tableConstantID, RetiredStatus retiredStatus = RetiredStatus.Unretired)
+        public Task<IEnumerable<NoteClass>> LoadNoteClasses(byte tableConstantID, RetiredStatus retiredStatus = RetiredStatus.Active)
         {
             return Task.FromResult(DemoNoteClasses.AsEnumerable());
         }

@@ -5,6 +5,9 @@ using ZENLARIX.Models.Read.Inventories;
 using ZENLARIX.Models.Read.OutboundShipping;
 using ZENLARIX.Models.Write.Bulk;
 using ZENLARIX.Reporting.Models;
+using Inventory = ZENLARIX.Models.Read.Inventories.Inventory;
+using OutboundShipment = ZENLARIX.Models.Read.OutboundShipping.OutboundShipment;
+using OutboundShipmentTruckingInformation = ZENLARIX.Models.Read.OutboundShipping.OutboundShipmentTruckingInformation;
 
 namespace ZENLARIX.Mobile.DataAccess.MockApi;
 /// <summary>
@@ -42,7 +45,7 @@ public class MockOutboundShippingModule : IOutboundShippingModule
             },
             CreatedDateTime = DateTime.Now,
             LoadedDTS = DateTime.Now,
-            Status = OutboundShipmentStatus.InDevelopment,
+            Status = OutboundShipmentStatus.AwaitingTruck,
             OutboundShipmentTruckingInformation = new()
             {
                 GrossWeightLbs = DemoGrossWeight,
@@ -64,7 +67,7 @@ public class MockOutboundShippingModule : IOutboundShippingModule
             },
             CreatedDateTime = DateTime.Now,
             LoadedDTS = DateTime.Now,
-            Status = OutboundShipmentStatus.InDevelopment,
+            Status = OutboundShipmentStatus.AwaitingTruck,
             OutboundShipmentTruckingInformation = new()
             {
                 GrossWeightLbs = DemoGrossWeight,
@@ -86,7 +89,7 @@ public class MockOutboundShippingModule : IOutboundShippingModule
             },
             CreatedDateTime = DateTime.Now,
             LoadedDTS = DateTime.Now,
-            Status = OutboundShipmentStatus.InDevelopment,
+            Status = OutboundShipmentStatus.AwaitingTruck,
             OutboundShipmentTruckingInformation = new()
             {
                 GrossWeightLbs = DemoGrossWeight,
@@ -159,7 +162,7 @@ public class MockOutboundShippingModule : IOutboundShippingModule
             FieldName = "Field 1",
             StaticVarietyID = 1,
             VarietyDescription = "NONPAREIL",
-            ProductTypeID = ProductType.Almond,
+            ProductTypeID = ProductType.Inshell,
             FarmingTypeID = FarmingType.Conventional,
             HandlerID = 1,
             HandlerName = "Handler 1",
@@ -193,7 +196,7 @@ public class MockOutboundShippingModule : IOutboundShippingModule
                     FieldName = "Field 1",
                     StaticVarietyID = 1,
                     VarietyDescription = "NONPAREIL",
-                    ProductTypeID = ProductType.Almond,
+                    ProductTypeID = ProductType.Inshell,
                     FarmingTypeID = FarmingType.Conventional,
                     HandlerID = 1,
                     HandlerName = "Handler 1",

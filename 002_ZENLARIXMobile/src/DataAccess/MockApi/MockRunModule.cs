@@ -34,7 +34,7 @@ public class MockRunModule : IRunModule
             GrowerName = "Demo Grower",
             FieldName = "Demo Field",
             VarietyDescription = "NONPAREIL",
-            PreferredRunProductTypeID = ProductType.INSHELL,
+            PreferredRunProductTypeID = ProductType.Inshell,
             RunStatus = RunStatus.Locked,
             Turnout = (decimal)24.1
         });
@@ -45,7 +45,7 @@ public class MockRunModule : IRunModule
             GrowerName = "Demo Grower",
             FieldName = "Demo Field",
             VarietyDescription = "NONPAREIL",
-            PreferredRunProductTypeID = ProductType.INSHELL,
+            PreferredRunProductTypeID = ProductType.Inshell,
             RunStatus = RunStatus.Locked,
             Turnout = (decimal)26.1
         });
@@ -56,7 +56,7 @@ public class MockRunModule : IRunModule
             GrowerName = "Demo Grower",
             FieldName = "Demo Field",
             VarietyDescription = "NONPAREIL",
-            PreferredRunProductTypeID = ProductType.INSHELL,
+            PreferredRunProductTypeID = ProductType.Inshell,
             RunStatus = RunStatus.Locked,
             Turnout = (decimal)21.1
         });

@@ -26,7 +26,7 @@ public class MockStockpileModule : IStockpileModule
             new StockpileAssignment
             {
                 VarietyDescription = "NONPAREIL",
-                ProductTypeID = ProductType.INSHELL,
+                ProductTypeID = ProductType.Inshell,
                 AreaDescription = "Demo Area",
                 RowDescription = "R1",
                 ColumnDescription = "C1",
@@ -46,7 +46,7 @@ public class MockStockpileModule : IStockpileModule
             new StockpileAssignment
             {
                 VarietyDescription = "NONPAREIL",
-                ProductTypeID = ProductType.INSHELL,
+                ProductTypeID = ProductType.Inshell,
                 AreaDescription = "Demo Area",
                 RowDescription = "R1",
                 ColumnDescription = "C1",
@@ -66,7 +66,7 @@ public class MockStockpileModule : IStockpileModule
             new StockpileAssignment
             {
                 VarietyDescription = "NONPAREIL",
-                ProductTypeID = ProductType.INSHELL,
+                ProductTypeID = ProductType.Inshell,
                 AreaDescription = "Demo Area",
                 RowDescription = "R1",
                 ColumnDescription = "C1",

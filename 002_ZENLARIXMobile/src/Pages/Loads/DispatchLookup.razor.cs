@@ -1,5 +1,5 @@
 using ZENLARIX.Api;
-using ZENLARIX.Components.Shared;
+using ZENLARIX.Mobile.Components.DataGrid;
 using ZENLARIX.Mobile.Components;
 using ZENLARIX.Mobile.Pages;
 using System.Collections.Frozen;

@@ -1,11 +1,10 @@
 using System.Linq.Expressions;
-using ZENLARIX.Components.Shared;
+using ZENLARIX.Mobile.Components.DataGrid;
 using ZENLARIX.Mobile.Components;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using MudBlazor;
 using ZENLARIX.Mobile.DataAccess;
-using ZENLARIX.Mobile.Pages.Classes;
 using BriteLor.Properties;
 
 namespace ZENLARIX.Mobile.Pages.Loads;

@@ -44,7 +44,7 @@ namespace ZENLARIX.Mobile.Pages.Loads
         {
             DialogParameters<Notes.ViewNotes> parameters = new()
             {
-                { x => x.NoteParameter, new(ZENLARIX.Models.Read.OperationsNotes.NoteType.Loads, LoadID) }
+                { x => x.NoteParameter, new(ZENLARIX.Models.TableConstants.Load, LoadID) }
             };
             DialogOptions options = new()
             {

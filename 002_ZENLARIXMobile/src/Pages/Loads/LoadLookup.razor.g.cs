@@ -89,42 +89,36 @@ using ZENLARIX.Models;
 #nullable disable
 #nullable restore
 #line 12 "C:\LocalCode\BriteLor\ZENLARIX.Mobile\_Imports.razor"
-using ZENLARIX.Components;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line 13 "C:\LocalCode\BriteLor\ZENLARIX.Mobile\_Imports.razor"
-using ZENLARIX.Layouts;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line 14 "C:\LocalCode\BriteLor\ZENLARIX.Mobile\_Imports.razor"
-using ZENLARIX.Dialogs;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line 15 "C:\LocalCode\BriteLor\ZENLARIX.Mobile\_Imports.razor"
-using ZENLARIX.Pages;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line 16 "C:\LocalCode\BriteLor\ZENLARIX.Mobile\_Imports.razor"
-using ZENLARIX.ViewModels;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line 17 "C:\LocalCode\BriteLor\ZENLARIX.Mobile\_Imports.razor"
-using ZENLARIX.Constants;
 
 #line default
 #line hidden
@@ -145,7 +139,6 @@ using ZENLARIX.Api;
 #nullable disable
 #nullable restore
 #line 20 "C:\LocalCode\BriteLor\ZENLARIX.Mobile\_Imports.razor"
-using BriteLor.Localization;
 
 #line default
 #line hidden
@@ -173,7 +166,6 @@ using BriteLor;
 #nullable disable
 #nullable restore
 #line 25 "C:\LocalCode\BriteLor\ZENLARIX.Mobile\_Imports.razor"
-using BriteLor.Localization;
 
 #line default
 #line hidden
@@ -244,28 +236,24 @@ using ZENLARIX.Mobile.Services;
 #nullable disable
 #nullable restore
 #line 37 "C:\LocalCode\BriteLor\ZENLARIX.Mobile\_Imports.razor"
-using ZENLARIX.Mobile.ViewModels;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line 38 "C:\LocalCode\BriteLor\ZENLARIX.Mobile\_Imports.razor"
-using Account.Models.API;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line 39 "C:\LocalCode\BriteLor\ZENLARIX.Mobile\_Imports.razor"
-using Account.Services;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line 40 "C:\LocalCode\BriteLor\ZENLARIX.Mobile\_Imports.razor"
-using BriteLor.Localization;
 
 #line default
 #line hidden
@@ -1210,7 +1198,7 @@ using Microsoft.Maui.Graphics;
 }
 namespace __Blazor.ZENLARIX.Mobile.Pages.Loads.LoadLookup
 {
-    using global::ZENLARIX.Components;
+    using global::ZENLARIX.Mobile.Components.DataGrid;
     using global::ZENLARIX.Mobile.Components;
     #line hidden
     internal static class TypeInference

@@ -5,8 +5,9 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
-using Offset = MudBlazor.Offset;
-using ZENLARIX.Components.Shared;
+using Color = MudBlazor.Color;
+using Size = MudBlazor.Size;
+using ZENLARIX.Mobile.Components.DataGrid;
 using ZENLARIX.Mobile.DataAccess;
 using ZENLARIX.Models.Read;
 using ZENLARIX.Models.Read.ActiveOverviews;
@@ -134,8 +135,7 @@ public class ActiveOverviewRemote : StandardComponent
 
     protected override async Task LoadData()
     {
-        // The title reuses the temperature log string.
-        SetPageTitle(Strings.TemperatureLogs);
+        SetPageTitle(Strings.ActiveOverview);
         Overviews = await ApiProvider.Get<IActiveOverviewModule>().Load();
     }
 

@@ -1,13 +1,12 @@
 using System.Linq.Expressions;
 using ZENLARIX.Api;
-using ZENLARIX.Components.Shared;
+using ZENLARIX.Mobile.Components.DataGrid;
 using ZENLARIX.Mobile.Components;
 using ZENLARIX.Mobile.Pages;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using MudBlazor;
-using Offset = MudBlazor.Offset;
 using ZENLARIX.Mobile.DataAccess;
 using ZENLARIX.Models.Read;
 using MudBlazor.Interfaces;

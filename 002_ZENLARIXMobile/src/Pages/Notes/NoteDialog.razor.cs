@@ -2,6 +2,7 @@ using ZENLARIX.Mobile.DataAccess;
 using ZENLARIX.Models;
 using ZENLARIX.Models.Read.Notes;
 using MudBlazor;
+using Color = MudBlazor.Color;
 using BriteLor.Properties;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

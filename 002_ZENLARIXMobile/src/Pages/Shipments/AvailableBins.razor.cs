@@ -27,7 +27,7 @@ namespace ZENLARIX.Mobile.Pages.Shipments
 
             // Only bin-type containers are requested, so other empty container types never appear
             // in the handler or plant totals.
-            Empties = await ApiProvider.Get<IEmptyContainerModule>().LoadEmptyContainerStatusForHandlersAndPlants(new EmptyContainerFilters { InventoryContainerTypeID = InventoryContainerType.Bin });
+            Empties = await ApiProvider.Get<IEmptyContainerModule>().LoadEmptyContainerStatusForHandlersAndPlants(new EmptyContainerFilters { InventoryContainerTypeID = InventoryContainerType.WoodBin });
         }
         public override bool CanRefresh => true;
     }

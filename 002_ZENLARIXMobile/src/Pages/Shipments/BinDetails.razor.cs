@@ -55,7 +55,7 @@ namespace ZENLARIX.Mobile.Pages.Shipments
         {
             var parameters = new DialogParameters<ViewNotes>
             {
-                { x => x.NoteParameter, new NotesParameter((byte)NoteConnection.Bin, bin.ID) }
+                { x => x.NoteParameter, new NotesParameter(ZENLARIX.Models.TableConstants.Inventory, bin.ID) }
             };
 
             var options = new DialogOptions { FullScreen = true, MaxWidth = MaxWidth.Large, NoHeader = true };

@@ -10,6 +10,8 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
+using Color = MudBlazor.Color;
+using ZENLARIX.Mobile.Components.DataGrid;
 
 namespace ZENLARIX.Mobile.Pages.Status;
 
@@ -257,7 +259,7 @@ public class AdditionalRunDetail : StandardComponent
         {
             {
                 x => x.NoteParameter,
-                new Notes.NotesParameter(Notes.NotesParameterType.Run, RunID)
+                new Notes.NotesParameter(ZENLARIX.Models.TableConstants.Run, RunID)
             }
         };
 

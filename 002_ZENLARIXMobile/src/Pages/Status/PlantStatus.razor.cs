@@ -12,7 +12,8 @@ using static ZENLARIX.Mobile.DataAccess.Groups;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using MudBlazor;
-using static ZENLARIX.Models.Read.Plants.TankControl;
+using ZENLARIX.Models.Read.Plants.TankControl;
+using GroupNames = ZENLARIX.Api.GroupNames;
 using ZENLARIX.Models.Read.Runs;
 using ZENLARIX.Utilities;
 using BriteLor.Properties;
@@ -137,7 +138,7 @@ namespace ZENLARIX.Mobile.Pages.Status
             /// <summary>
             /// True when the precleaner holds nothing or product that matches the run.
             /// </summary>
-            public bool CanAcceptPrecleanerProduct => (PrecleanerProductState == ProductState.Empty || PrecleanerProductState == ProductState.Matching);
+            public bool CanAcceptPrecleanerProduct => (PrecleanerProductState == ProductState.TankEmpty || PrecleanerProductState == ProductState.ProductMatches);
 
             public DoorState Top { get; set; }
 
@@ -277,7 +278,7 @@ namespace ZENLARIX.Mobile.Pages.Status
                 {
                     switch (RunProductState)
                     {
-                        case ProductState.Empty:
+                        case ProductState.TankEmpty:
                             TankText = "EMPTY";
                             SetRunProductFillColor(EmptyBrush, "black");
                             SetRunTopFillColor(EmptyBrush, "black");
@@ -293,7 +294,7 @@ namespace ZENLARIX.Mobile.Pages.Status
                             }
 
                             break;
-                        case ProductState.Mixed:
+                        case ProductState.ProductInTank:
                             TankText = "PRODUCT\r\nIN\r\nTANK";
                             if (Bottom == DoorState.Open)
                             {
@@ -309,7 +310,7 @@ namespace ZENLARIX.Mobile.Pages.Status
                             }
 
                             break;
-                        case ProductState.Matching:
+                        case ProductState.ProductMatches:
                             TankText = "PRODUCT\r\nMATCHES\r\nRUN";
                             if (Bottom == DoorState.Open)
                             {
@@ -352,19 +353,19 @@ namespace ZENLARIX.Mobile.Pages.Status
                     // door-based caution or danger fills.
                     switch (RunProductState)
                     {
-                        case ProductState.Empty:
+                        case ProductState.TankEmpty:
                             TankText = "EMPTY";
                             SetRunProductFillColor(EmptyBrush, "black");
                             SetRunTopFillColor(EmptyBrush, "black");
                             SetRunBottomFillColor(EmptyBrush, "black");
                             break;
-                        case ProductState.Mixed:
+                        case ProductState.ProductInTank:
                             TankText = "PRODUCT\r\nIN\r\nTANK";
                             SetRunProductFillColor(NonMatchingBrush, "white");
                             SetRunTopFillColor(NonMatchingBrush, "white");
                             SetRunBottomFillColor(NonMatchingBrush, "white");
                             break;
-                        case ProductState.Matching:
+                        case ProductState.ProductMatches:
                             TankText = "PRODUCT\r\nMATCHES\r\nRUN";
                             SetRunProductFillColor(MatchingBrush, "white");
                             SetRunTopFillColor(MatchingBrush, "white");
@@ -389,21 +390,21 @@ namespace ZENLARIX.Mobile.Pages.Status
                     // door is Inactive.
                     switch (PrecleanerProductState)
                     {
-                        case ProductState.Empty:
+                        case ProductState.TankEmpty:
                             if (Top == DoorState.Open)
                             {
                                 TopCautionVisibility = "visible";
                             }
 
                             break;
-                        case ProductState.Mixed:
+                        case ProductState.ProductInTank:
                             if (Top == DoorState.Open && PrecleanerFlow == PrecleanerFlowState.TopDoorInvalid)
                             {
                                 TopCautionVisibility = "visible";
                             }
 
                             break;
-                        case ProductState.Matching:
+                        case ProductState.ProductMatches:
                             if (Top == DoorState.Open)
                             {
                                 TopCautionVisibility = "visible";
@@ -427,7 +428,7 @@ namespace ZENLARIX.Mobile.Pages.Status
 
                     switch (PrecleanerFlow)
                     {
-                        case PrecleanerFlowState.NotRunning:
+                        case PrecleanerFlowState.None:
                             PrecleanerOpacity = 0;
                             break;
                         case PrecleanerFlowState.Valid:

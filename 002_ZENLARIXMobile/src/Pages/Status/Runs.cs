@@ -1,5 +1,6 @@
 using ZENLARIX.Api;
 using MudBlazor;
+using ZENLARIX.Mobile.Components.DataGrid;
 using ZENLARIX.Mobile.Components;
 using ZENLARIX.Mobile.DataAccess;
 using ZENLARIX.Models.Read.Plants;
@@ -18,7 +19,7 @@ using Microsoft.AspNetCore.Components.Rendering;
 namespace ZENLARIX.Mobile.Pages.Status
 {
     [Route("/status/runs")]
-    [Route("/status/runs/{plantid}")]
+    [Route("/status/runs/{plantid:int}")]
     public class Runs : StandardComponent
     {
 

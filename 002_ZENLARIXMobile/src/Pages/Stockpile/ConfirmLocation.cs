@@ -38,8 +38,8 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
             // reusing or reordering them breaks updates.
             builder.OpenComponent<MudBlazor.MudDialog>(0);
             builder.AddComponentParameter(1, "Class", "mud-height-full");
-            builder.AddComponentParameter(2, "ClassContent", "flex-grow-1 flex-shrink-1");
-            builder.AddComponentParameter(3, "ClassActions", "flex-none");
+            builder.AddComponentParameter(2, "ContentClass", "flex-grow-1 flex-shrink-1");
+            builder.AddComponentParameter(3, "ActionsClass", "flex-none");
             builder.AddAttribute(4, "DialogContent", (RenderFragment)(content =>
             {
                 // While there is no fix, an absolutely positioned banner sits above the map.

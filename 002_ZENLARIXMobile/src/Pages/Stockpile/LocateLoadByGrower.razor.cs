@@ -1,11 +1,8 @@
 using ZENLARIX.Api;
 using ZENLARIX.Models;
-using ZENLARIX.Models.Enums;
 using ZENLARIX.Models.Read.Areas;
 using ZENLARIX.Models.Read.Growers;
 using ZENLARIX.Mobile.DataAccess;
-using ZENLARIX.Mobile.DataAccess.Caches;
-using ZENLARIX.Mobile.Helpers;
 using ZENLARIX.Mobile.Services;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
@@ -17,6 +14,7 @@ using BriteLor.Properties;
 using ZENLARIX.Mobile.Components;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
+using Color = MudBlazor.Color;
 
 namespace ZENLARIX.Mobile.Pages.Stockpile
 {

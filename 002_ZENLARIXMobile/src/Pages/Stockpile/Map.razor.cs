@@ -3,7 +3,6 @@ using ZENLARIX.Mobile.Components;
 using ZENLARIX.Models.Read.Areas;
 using ZENLARIX.Models.Read.Loads;
 using ZENLARIX.Mobile.DataAccess;
-using ZENLARIX.Mobile.Models.ReadModels;
 using ZENLARIX.Mobile.Services;
 using BriteLor.Properties;
 using Microsoft.AspNetCore.Components;

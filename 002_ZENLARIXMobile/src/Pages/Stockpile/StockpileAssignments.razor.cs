@@ -27,7 +27,7 @@ public partial class StockpileAssignments : StandardComponent
         SetPageTitle(Strings.StockpileAssignments);
 
         // Retired lots are loaded too, so assignments on a retired lot can still be picked.
-        this.StockpileAreas = await ApiProvider.Get<IAreaModule>().Load(new AreaFilters() { IsStockpile = true }, ZENLARIX.Models.RetiredStatus.Both);
+        this.StockpileAreas = await ApiProvider.Get<IAreaModule>().Load(new AreaFilters() { IsStockpile = true }, ZENLARIX.Models.RetiredStatus.All);
 
         // With no lot given, the first load lists assignments across all stockpile lots.
         await SiteSelected();
@@ -45,7 +45,7 @@ public partial class StockpileAssignments : StandardComponent
             // Only the first 25 rows are fetched, which is what the "last 25" helper text under
             // the lot picker states.
             this.Stockpiles = await ApiProvider.Get<IStockpileModule>().LoadStockpileAssignments(Globals.CropYear,
-            filter: new StockpileFilters() { AreaID = SelectedArea?.ID },
+            filters: new StockpileFilters() { AreaID = SelectedArea?.ID },
             new ApiQueryOptions(0, 25));
 
         });

@@ -19,6 +19,42 @@ public class StockpileLocation : BaseModel
             NotifyPropertyChanged("AreaID");
         }
     }
+    private string _areaDescription;
+    public string AreaDescription
+    {
+        get => _areaDescription;
+        set
+        {
+            if (string.Equals(_areaDescription, value, StringComparison.Ordinal))
+                return;
+            _areaDescription = value;
+            NotifyPropertyChanged("AreaDescription");
+        }
+    }
+    private int _areaRowID;
+    public int AreaRowID
+    {
+        get => _areaRowID;
+        set
+        {
+            if (_areaRowID == value)
+                return;
+            _areaRowID = value;
+            NotifyPropertyChanged("AreaRowID");
+        }
+    }
+    private int _areaColumnID;
+    public int AreaColumnID
+    {
+        get => _areaColumnID;
+        set
+        {
+            if (_areaColumnID == value)
+                return;
+            _areaColumnID = value;
+            NotifyPropertyChanged("AreaColumnID");
+        }
+    }
     private string _areaRowDescription;
     public string AreaRowDescription
     {

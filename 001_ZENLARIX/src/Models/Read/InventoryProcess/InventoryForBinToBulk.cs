@@ -55,6 +55,18 @@ public class InventoryForBinToBulk : AuditableModel
             NotifyPropertyChanged("GrowerID");
         }
     }
+    private int _fieldInformationID;
+    public int FieldInformationID
+    {
+        get => _fieldInformationID;
+        set
+        {
+            if (_fieldInformationID == value)
+                return;
+            _fieldInformationID = value;
+            NotifyPropertyChanged("FieldInformationID");
+        }
+    }
     private int _growerInformationID;
     public int GrowerInformationID
     {
@@ -77,6 +89,18 @@ public class InventoryForBinToBulk : AuditableModel
                 return;
             _originalRunID = value;
             NotifyPropertyChanged("OriginalRunID");
+        }
+    }
+    private int _originRunPlantID;
+    public int OriginRunPlantID
+    {
+        get => _originRunPlantID;
+        set
+        {
+            if (_originRunPlantID == value)
+                return;
+            _originRunPlantID = value;
+            NotifyPropertyChanged("OriginRunPlantID");
         }
     }
     private int _staticVarietyID;
@@ -223,8 +247,8 @@ public class InventoryForBinToBulk : AuditableModel
             NotifyPropertyChanged("FarmingTypeID");
         }
     }
-    private DateTimeOffset? _productionDTS;
-    public DateTimeOffset? ProductionDTS
+    private DateTimeOffset _productionDTS;
+    public DateTimeOffset ProductionDTS
     {
         get => _productionDTS;
         set

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ZENLARIX.Api;
+using ZENLARIX.Mobile.DataAccess;
 using ZENLARIX.Mobile.Components;
 using ZENLARIX.Models.Read.OutboundShipping;
 using ZENLARIX.Utilities;

@@ -225,7 +225,7 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
         {
             DialogParameters<ViewNotes> dialogParameters = new()
             {
-                { x => x.NoteParameter, new(BriteLor.Types.CustomEntityType.Bin, Bin.ID) }
+                { x => x.NoteParameter, new(ZENLARIX.Models.TableConstants.Inventory, Bin.ID) }
             };
 
             DialogOptions options = new()

@@ -9,6 +9,7 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
     using ZENLARIX.Models.Read.Growers;
     using ZENLARIX.Models.Read.InventoryProcess;
     using ZENLARIX.Models.Write.InventoryProcess;
+    using InventoryProcessDesign = ZENLARIX.Models.Read.InventoryProcess.InventoryProcessDesign;
     using ZENLARIX.Utilities;
     using BriteLor.Properties;
     using Microsoft.AspNetCore.Components;
@@ -400,9 +401,9 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
                         return;
                     }
 
-                    // Only Open and ReOpen bulks can receive bins. Any other status stops the load
+                    // Only bulks awaiting inventory or filling can receive bins. Any other status stops the load
                     // before the design, areas and inventory are fetched.
-                    if (bulk.Status != BulkStatus.Open && bulk.Status != BulkStatus.ReOpen)
+                    if (bulk.Status != BulkStatus.AwaitingInventory && bulk.Status != BulkStatus.CurrentlyFilling)
                     {
                         await ShowErrorMessage(Strings.ErrorBulkNotAvailableForBinToBulk);
                         return;
@@ -443,7 +444,7 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
                         HandlerID = bulk.HandlerID,
                         HandlerInformationID = bulk.HandlerInformationID,
                         HandlerName = bulk.HandlerName,
-                        BulkTrailer = bulk.RearTrailerID != null ? (TrailerOptionType?)TrailerOptionType.Rear : null
+                        BulkTrailer = bulk.RearTrailerID != null ? (TrailerOptionType?)TrailerOptionType.Back : null
                     };
 
                     SelectedTrailerOption = this.Model.BulkTrailer;

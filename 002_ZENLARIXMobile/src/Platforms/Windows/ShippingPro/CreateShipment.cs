@@ -57,6 +57,9 @@ using ZENLARIX.Models.Read.OutboundShipping;
 #nullable restore
 #line 6 "C:\LocalCode\BriteLor\ZENLARIX.Mobile\Platforms\Windows\ShippingPro\CreateShipment.razor"
 using ZENLARIX.Models.Write.OutboundShipping;
+using Inventory = ZENLARIX.Models.Read.Inventories.Inventory;
+using OutboundShipmentTruckingInformation = ZENLARIX.Models.Read.OutboundShipping.OutboundShipmentTruckingInformation;
+using OutboundShipment = ZENLARIX.Models.Write.OutboundShipping.OutboundShipment;
 
 #line default
 #line hidden

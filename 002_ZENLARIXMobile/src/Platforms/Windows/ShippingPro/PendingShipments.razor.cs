@@ -15,7 +15,7 @@ using ZENLARIX.Mobile.Services;
 using ZENLARIX.Security;
 using BriteLor.Properties;
 using MudBlazor;
-using ZENLARIX.Models.Constants;
+using Color = MudBlazor.Color;
 using ZENLARIX.Utilities;
 
 namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
@@ -129,7 +129,7 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
             // Each action is wrapped in its own permission gate, so a user may see the assign
             // button, the menu, both, or neither.
             builder.OpenComponent<Components.RequirePermissions>(40);
-            builder.AddComponentParameter(41, "Permissions", AuthHelper.RequirePermissions(new[] { Permission.ShippingProAssignTruck }));
+            builder.AddComponentParameter(41, "Permissions", AuthHelper.RequirePermissions(new[] { Permission.AttachShipmentsToTrucks }));
             builder.AddAttribute(42, "ChildContent", (RenderFragment)(assign =>
             {
                 assign.OpenComponent<MudButton>(43);
@@ -137,14 +137,14 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
                 assign.AddComponentParameter(45, "Variant", Variant.Filled);
                 // Assigning a truck depends on the enum order. Any status after Pending disables
                 // the button, so only Pending shipments can be assigned.
-                assign.AddComponentParameter(46, "Disabled", shipment.Status > OutboundShipmentStatus.Pending);
+                assign.AddComponentParameter(46, "Disabled", shipment.Status > OutboundShipmentStatus.AwaitingTruck);
                 assign.AddAttribute(47, "ChildContent", (RenderFragment)(text => text.AddContent(48, Strings.AssignTruck)));
                 assign.CloseComponent();
             }));
             builder.CloseComponent();
 
             builder.OpenComponent<Components.RequirePermissions>(50);
-            builder.AddComponentParameter(51, "Permissions", AuthHelper.RequirePermissions(new[] { Permission.ShippingProEditShipment }));
+            builder.AddComponentParameter(51, "Permissions", AuthHelper.RequirePermissions(new[] { Permission.ManageShipments }));
             builder.AddAttribute(52, "ChildContent", (RenderFragment)(edit =>
             {
                 edit.OpenComponent<MudMenu>(53);
@@ -155,14 +155,12 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
                     menu.OpenComponent<MudMenuItem>(57);
                     // Editing is allowed up to and including Assigned and disabled for any later
                     // status, so this also depends on the enum order.
-                    menu.AddComponentParameter(58, "Disabled", shipment.Status > OutboundShipmentStatus.Assigned);
-                    menu.AddComponentParameter(59, "OnTouch", EventCallback.Factory.Create<TouchEventArgs>(this, () => EditShipmentClicked(shipment)));
+                    menu.AddComponentParameter(58, "Disabled", shipment.Status > OutboundShipmentStatus.AwaitingLoading);
                     menu.AddComponentParameter(60, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => EditShipmentClicked(shipment)));
                     menu.AddAttribute(61, "ChildContent", (RenderFragment)(text => text.AddContent(62, Strings.EditShipment)));
                     menu.CloseComponent();
 
                     menu.OpenComponent<MudMenuItem>(63);
-                    menu.AddComponentParameter(64, "OnTouch", EventCallback.Factory.Create<TouchEventArgs>(this, () => EditShipmentClicked(shipment)));
                     menu.AddComponentParameter(65, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => DeleteShipment(shipment)));
                     menu.AddAttribute(66, "ChildContent", (RenderFragment)(item =>
                     {

@@ -7,5 +7,7 @@ public enum DoorState
 {
     Unknown,
     Open,
-    Closed
+    Closed,
+    Closing,
+    Inactive
 }

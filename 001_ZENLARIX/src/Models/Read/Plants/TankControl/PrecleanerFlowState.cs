@@ -10,5 +10,10 @@ public enum PrecleanerFlowState
     ValidLot,
     Invalid,
     OverflowInvalid,
-    OverflowValid
+    OverflowValid,
+    Valid,
+    InvalidBelts,
+    TopDoorInvalid,
+    TopDoorMixed,
+    ContinuationAreaMixed
 }

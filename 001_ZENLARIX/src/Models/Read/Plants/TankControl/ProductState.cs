@@ -8,5 +8,10 @@ public enum ProductState
     TankEmpty,
     ProductInTank,
     ProductMatches,
-    ProductScanned
+    ProductScanned,
+    Running,
+    Queued,
+    Active,
+    Inactive,
+    Off
 }

@@ -1,0 +1,9 @@
+namespace ZENLARIX.Mobile;
+
+public partial class MainPage : ContentPage
+{
+    public MainPage()
+    {
+        InitializeComponent();
+    }
+}
