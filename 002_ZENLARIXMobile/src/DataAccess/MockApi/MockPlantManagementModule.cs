@@ -104,14 +104,14 @@ public class MockPlantManagementModule : IPlantManagementModule
             new TankState
             {
                 // Tank IDs 1 to 3 must stay distinct. Between them the three tanks cover the
-                // Queued, Active and Off product states, and each one lists load 1.
+                // product-in-tank, running and empty product states, and each one lists load 1.
                 ID = 1,
                 Description = "Tank 1",
-                Top = TankControl.DoorState.Closing,
+                Top = TankControl.DoorState.Closed,
                 PrecleanerFlow = TankControl.PrecleanerFlowState.None,
-                Bottom = TankControl.DoorState.Closing,
-                RunProductState = TankControl.ProductState.Queued,
-                PrecleanerProductState = TankControl.ProductState.Queued,
+                Bottom = TankControl.DoorState.Closed,
+                RunProductState = TankControl.ProductState.ProductInTank,
+                PrecleanerProductState = TankControl.ProductState.ProductInTank,
                 IsFutureTopDoorOpen = false,
                 Product = new TankProduct
                 {
@@ -131,8 +131,8 @@ public class MockPlantManagementModule : IPlantManagementModule
                 Top = TankControl.DoorState.Open,
                 PrecleanerFlow = TankControl.PrecleanerFlowState.None,
                 Bottom = TankControl.DoorState.Open,
-                RunProductState = TankControl.ProductState.Active,
-                PrecleanerProductState = TankControl.ProductState.Inactive,
+                RunProductState = TankControl.ProductState.Running,
+                PrecleanerProductState = TankControl.ProductState.TankEmpty,
                 IsFutureTopDoorOpen = false,
                 Product = new TankProduct
                 {
@@ -152,8 +152,8 @@ public class MockPlantManagementModule : IPlantManagementModule
                 Top = TankControl.DoorState.Closed,
                 PrecleanerFlow = TankControl.PrecleanerFlowState.None,
                 Bottom = TankControl.DoorState.Closed,
-                RunProductState = TankControl.ProductState.Off,
-                PrecleanerProductState = TankControl.ProductState.Off,
+                RunProductState = TankControl.ProductState.TankEmpty,
+                PrecleanerProductState = TankControl.ProductState.TankEmpty,
                 IsFutureTopDoorOpen = false,
                 Product = new TankProduct
                 {

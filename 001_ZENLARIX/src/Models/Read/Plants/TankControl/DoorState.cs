@@ -8,6 +8,5 @@ public enum DoorState
     Unknown,
     Open,
     Closed,
-    Closing,
     Inactive
 }

@@ -9,9 +9,5 @@ public enum ProductState
     ProductInTank,
     ProductMatches,
     ProductScanned,
-    Running,
-    Queued,
-    Active,
-    Inactive,
-    Off
+    Running
 }
