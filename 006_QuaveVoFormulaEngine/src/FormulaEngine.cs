@@ -76,14 +76,6 @@ namespace QuaveVo.FormulaEngine
             return this.Parse(formula, new ParameterIdentifierResolver(parameter));
         }
 
-        /// <summary>
-        /// Parses the formula against a fixed object, whose properties are read when the expression runs.
-        /// </summary>
-        public Expression Parse(string formula, object context)
-        {
-            return this.Parse(formula, new ObjectIdentifierResolver(context));
-        }
-
         private Expression Parse(string formula, IdentifierResolver resolver)
         {
             this.formula = formula;

@@ -7,24 +7,16 @@ namespace Telerik.Reporting
 {
     public abstract class ReportItemBase
     {
-        protected ReportItemBase()
-        {
-            Items = new ItemCollection(this);
-        }
-
         public string Name { get; set; }
         public bool Visible { get; set; } = true;
         public string StyleName { get; set; }
         public Style Style { get; } = new();
-        public ReportItemBase Parent { get; internal set; }
-        public ItemCollection Items { get; }
+        public ItemCollection Items { get; } = new();
         public BindingCollection Bindings { get; } = new();
 
-        /// <summary>The child items of a report item; adding an item makes the owner its parent.</summary>
-        public class ItemCollection(ReportItemBase owner) : Collection<ReportItemBase>
+        /// <summary>The child items of a report item.</summary>
+        public class ItemCollection : Collection<ReportItemBase>
         {
-            public ReportItemBase Owner { get; } = owner;
-
             public void AddRange(ReportItemBase[] items)
             {
                 foreach (var item in items)
@@ -52,18 +44,6 @@ namespace Telerik.Reporting
                     if (recursive)
                         Collect(item.Items, name, true, found);
                 }
-            }
-
-            protected override void InsertItem(int index, ReportItemBase item)
-            {
-                base.InsertItem(index, item);
-                item.Parent = Owner;
-            }
-
-            protected override void SetItem(int index, ReportItemBase item)
-            {
-                base.SetItem(index, item);
-                item.Parent = Owner;
             }
         }
     }

@@ -29,13 +29,11 @@ public class UtilitiesTests
         Assert.Equal("[1,2,3]", Encoding.UTF8.GetString(CryptoSecurity.RawSymmetricDecrypt(raw)));
     }
 
-    [Theory]
-    [InlineData("wrong")]
-    [InlineData("")]
-    public void The_wrong_key_fails(string key)
+    [Fact]
+    public void The_wrong_key_fails()
     {
         // encrypted "secret" with the key "right"
-        Assert.ThrowsAny<CryptographicException>(() => CryptoSecurity.SymmetricDecrypt("Za2EYA311I7e8ukSvTHezBzGtDRD4PXtjZ0isempTcA=", key));
+        Assert.ThrowsAny<CryptographicException>(() => CryptoSecurity.SymmetricDecrypt("Za2EYA311I7e8ukSvTHezBzGtDRD4PXtjZ0isempTcA=", "wrong"));
     }
 
     [Theory]

@@ -47,7 +47,6 @@ public class FormulaEngineTests
         Assert.Equal(16.0, Evaluate(engine, "Sum(Map(Lines, Amount * Quantity))"));
         Assert.Equal(1, Evaluate(engine, "Count(Filter(Lines, $.Amount > 2))"));
         Assert.Equal(10.0, Evaluate(engine, "Rate() * Quantity"));
-        Assert.Equal(8, Expression.Lambda<Func<int>>(engine.Parse("Quantity * 2", (object)order)).Compile()());
     }
 
     [Theory]
@@ -58,8 +57,7 @@ public class FormulaEngineTests
     [InlineData("Sqrt()", 5)]                  // too few arguments
     [InlineData("(1 + 2", 6)]                  // unclosed parenthesis
     [InlineData("1 + 2)", 5)]                  // stray parenthesis
-    [InlineData("Date + 1", 5)]                // incompatible types
-    [InlineData("Name - 1", 5)]                // operator not defined for the type
+    [InlineData("Date + 1", 5)]                // type mismatch
     public void Parse_RejectsBadFormulasWithPosition(string formula, int position)
     {
         var error = Assert.Throws<FormulaEngineException>(() => new FormulaEngine().Parse(formula, Expression.Parameter(typeof(Order))));

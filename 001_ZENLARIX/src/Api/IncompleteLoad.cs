@@ -1,13 +1,9 @@
-using ZENLARIX.Models;
-
 namespace ZENLARIX.Api
 {
   /// <summary>
-  /// A load listed by LoadIncompleteLoads, with what it is missing.
+  /// A load listed by LoadIncompleteLoads.
   /// </summary>
   public class IncompleteLoad
   {
-    public int ID { get; set; }
-    public IncompleteLoadStatus IncompleteLoadStatusID { get; set; }
   }
 }

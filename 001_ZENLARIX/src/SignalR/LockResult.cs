@@ -1,10 +1,8 @@
 namespace ZENLARIX.SignalR;
 
 /// <summary>
-/// A client's answer to a lock request: whether it now holds the lock, and who holds it otherwise.
+/// A client's answer to a lock request (ObtainOrRefreshLock).
 /// </summary>
 public class LockResult
 {
-    public bool IsLockObtained { get; set; }
-    public string? LockHolder { get; set; }
 }

@@ -6,8 +6,8 @@ namespace ZENLARIX.Utilities;
 /// </summary>
 public static class UnitConversion
 {
-    public const decimal KilogramsPerPound = 0.45359237m;
-    public const decimal PoundsPerShortTon = 2000m;
+    private const decimal KilogramsPerPound = 0.45359237m;
+    private const decimal PoundsPerShortTon = 2000m;
 
     public static decimal? ConvertWeightFromLbs(decimal? lbs, string unit)
     {

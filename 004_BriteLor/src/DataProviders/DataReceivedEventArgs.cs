@@ -5,7 +5,7 @@ namespace BriteLor.DataProviders
     /// <summary>
     /// Used in events where we need to pass some data. Typically to any bound events or subscribing things.
     /// </summary>
-    public class DataReceivedEventArgs<T> : System.EventArgs
+    public class DataReceivedEventArgs<T> : EventArgs
     {
         /// <summary>
         /// The object that fired the event

@@ -26,8 +26,6 @@ namespace BriteLor.Utilities
         {
             using var aes = CreateAes(key);
             var ivLength = aes.BlockSize / 8;
-            if (data.Length < ivLength)
-                throw new CryptographicException("The encrypted data is too short.");
             return aes.DecryptCbc(data.AsSpan(ivLength), data.AsSpan(0, ivLength));
         }
 

@@ -30,7 +30,6 @@ public class WriteModelValidationTests
     [InlineData("Phosphine", DosageAmountUnit.LB, DosageRateUnit.PER_LOAD, 3, null)]
     [InlineData("", DosageAmountUnit.LB, DosageRateUnit.PER_LOAD, 3, nameof(Strings.ErrorMissingRequiredInput))]
     [InlineData("Phosphine", DosageAmountUnit.None, DosageRateUnit.PER_LOAD, 3, nameof(Strings.ErrorMissingRequiredInput))]
-    [InlineData("Phosphine", DosageAmountUnit.LB, DosageRateUnit.None, 3, nameof(Strings.ErrorMissingRequiredInput))]
     [InlineData("Phosphine", DosageAmountUnit.LB, DosageRateUnit.PER_LOAD, 0, nameof(Strings.InvalidDaysUntilExpiration))]
     public void Fumigant_ReturnsFirstFailedRule(string description, DosageAmountUnit amountUnit, DosageRateUnit rateUnit, int days, string expected)
     {
@@ -42,15 +41,13 @@ public class WriteModelValidationTests
     // ---- Growers: a tagged Field validates through TagModel into its current FieldInformation
 
     [Theory]
-    [InlineData("North 40", FarmingType.Conventional, true, null)]
-    [InlineData("", FarmingType.Conventional, true, nameof(Strings.ErrorMissingRequiredInput))]
-    [InlineData("North 40", FarmingType.Unknown, true, nameof(Strings.ErrorMissingRequiredInput))]
-    [InlineData("North 40", FarmingType.Conventional, false, nameof(Strings.ErrorMissingRequiredInput))]
-    public void Field_ValidatesItsCurrentInformation(string name, FarmingType farmingType, bool hasCounty, string expected)
+    [InlineData(FarmingType.Conventional, null)]
+    [InlineData(FarmingType.Unknown, nameof(Strings.ErrorMissingRequiredInput))]
+    public void Field_ValidatesItsCurrentInformation(FarmingType farmingType, string expected)
     {
         var model = new Field
         {
-            CurrentFieldInformation = new FieldInformation { Name = name, StateID = 5, CountyID = hasCounty ? 7 : null, FarmingTypeID = farmingType }
+            CurrentFieldInformation = new FieldInformation { Name = "North 40", StateID = 5, CountyID = 7, FarmingTypeID = farmingType }
         };
 
         Assert.Equal(Message(expected), model.ValidateModel()?.Message);

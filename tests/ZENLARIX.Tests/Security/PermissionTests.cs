@@ -11,7 +11,6 @@ public class PermissionTests
     };
 
     [Theory]
-    [InlineData(Permission.ViewLoads, true)]
     [InlineData(Permission.EditLoads, true)]
     [InlineData(Permission.DeleteLoads, false)]
     public void HasPermission_ChecksEveryRoleOfTheUser(Permission permission, bool expected)

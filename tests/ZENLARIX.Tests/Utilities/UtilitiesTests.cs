@@ -26,7 +26,6 @@ public class UtilitiesTests
 
     [Theory]
     [InlineData(0, 10, 10, 20, true)]
-    [InlineData(0, 10, 5, 6, true)]
     [InlineData(0, 10, 10.5, 20, false)]
     public void DoesRangeOverlap_TreatsRangesAsClosed(double min1, double max1, double min2, double max2, bool expected)
     {

@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using System.Threading.Tasks;
 
 namespace BriteLor.Utilities.Caching
@@ -11,7 +10,6 @@ namespace BriteLor.Utilities.Caching
     {
         private readonly Func<Task<T>> factory;
         private readonly TimeSpan validity;
-        private readonly SemaphoreSlim mutex = new(1, 1);
         private T value;
         private DateTime? fetchedAt;
 
@@ -26,20 +24,12 @@ namespace BriteLor.Utilities.Caching
         /// </summary>
         public async Task<T> Get()
         {
-            await mutex.WaitAsync();
-            try
+            if (fetchedAt == null || DateTime.UtcNow - fetchedAt.Value >= validity)
             {
-                if (fetchedAt == null || DateTime.UtcNow - fetchedAt.Value >= validity)
-                {
-                    value = await factory();
-                    fetchedAt = DateTime.UtcNow;
-                }
-                return value;
+                value = await factory();
+                fetchedAt = DateTime.UtcNow;
             }
-            finally
-            {
-                mutex.Release();
-            }
+            return value;
         }
     }
 }
