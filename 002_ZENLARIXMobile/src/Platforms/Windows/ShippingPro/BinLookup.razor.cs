@@ -156,6 +156,8 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
         protected override async Task LoadData()
         {
             SetPageTitle(BriteLor.Properties.Strings.BinLookup);
+            BarcodeScanner.BarcodeScanned += BarcodeScanner_BarcodeScanned;
+            await BarcodeScanner.Open();
         }
 
         /// <summary>
@@ -250,6 +252,7 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
 
         protected override void CleanUp()
         {
+            BarcodeScanner.BarcodeScanned -= BarcodeScanner_BarcodeScanned;
         }
     }
 }

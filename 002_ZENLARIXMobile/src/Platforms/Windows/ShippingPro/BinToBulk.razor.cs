@@ -374,6 +374,8 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
         {
             this.SetPageTitle(Strings.BinToBulk);
             _cropYear = Globals.CropYear;
+            BarcodeScanner.BarcodeScanned += BarcodeScanner_BarcodeScanned;
+            await BarcodeScanner.Open();
         }
 
         public async Task LoadBulk(string barcodeData)
@@ -735,6 +737,7 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
 
         protected override void CleanUp()
         {
+            BarcodeScanner.BarcodeScanned -= BarcodeScanner_BarcodeScanned;
         }
 
         /// <summary>

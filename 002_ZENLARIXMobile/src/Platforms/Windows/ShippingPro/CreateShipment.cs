@@ -1542,6 +1542,8 @@ using BriteLor.Properties;
             // text followed by " 42". A ShipmentID of 0 gives the create title.
             Title = ShipmentID > 0 ? Strings.ModifyShipment + " " + ShipmentID.ToString() : Strings.CreateShipment;
             SetPageTitle(Title);
+            BarcodeScanner.BarcodeScanned += BarcodeScanner_BarcodeScanned;
+            await BarcodeScanner.Open();
 
             OutboundShippingManifestsViewModels = new ObservableCollection<OutboundShipmentManifestViewModel>();
 
@@ -1870,6 +1872,7 @@ using BriteLor.Properties;
 
         protected override void CleanUp()
         {
+            BarcodeScanner.BarcodeScanned -= BarcodeScanner_BarcodeScanned;
         }
 
         /// <summary>

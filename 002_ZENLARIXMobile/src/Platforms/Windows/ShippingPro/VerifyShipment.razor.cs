@@ -215,6 +215,8 @@ public class VerifyShipment : StandardComponent
     protected override async Task LoadData()
     {
         SetPageTitle(Strings.VerifyShipment);
+        BarcodeScanner.BarcodeScanned += BarcodeScanner_BarcodeScanned;
+        await BarcodeScanner.Open();
 
         InventoryForValidation = [];
 
@@ -409,6 +411,7 @@ public class VerifyShipment : StandardComponent
 
     protected override void CleanUp()
     {
+        BarcodeScanner.BarcodeScanned -= BarcodeScanner_BarcodeScanned;
     }
 
     /// <summary>

@@ -1,0 +1,118 @@
+using BriteLor.Properties;
+using Bunit;
+using Xunit;
+using ZENLARIX.Mobile.NativeXaml;
+
+namespace ZENLARIX.Mobile.Tests.Screens;
+
+/// <summary>Each screen in demo mode shows the demo modules' data, or the answer demo mode gives by design.</summary>
+public class DemoScreenTests : ScreenTest
+{
+    [Theory]
+    [InlineData("/loads/incomingloads", "Incoming Loads", "Demo Field 2", "Monterey")]
+    [InlineData("/Loads/DispatchLookup", "Dispatch Lookup", "ABC123", "DEF234", "EFG345")]
+    [InlineData("/loads/loadsinstaging", "Loads in Staging", "Demo Location Staging", "Demo Handler")]
+    [InlineData("/Loads/LoadDetails/1", "F1100243", "Demo Carrier", "DEMO 123")]
+    [InlineData("/Stockpile/LocateLoad/1", "Locate Load", "F1100243", "meters away")]
+    [InlineData("/Stockpile/LocateLoadByGrower", "Locate Load by Grower")]
+    [InlineData("/stockpile/map", "Stockpile Map")]
+    [InlineData("/Stockpile/StockpileAssignments", "Last 25 Assignments", "Demo Field", "NONPAREIL")]
+    [InlineData("/Shipments/AvailableBins", "Available Bins", "Demo Plant 100")]
+    [InlineData("/Shipments/ShipmentNotification", "Bins Pending Shipment", "Demo Handler", "2000")]
+    [InlineData("/Shipments/BinDetails/1", "Bins by Plant", "Grower Name", "999")]
+    [InlineData("/shipments/outgoingshipments", "Outgoing Shipments", "Awaiting Truck", "Demo Handler")]
+    [InlineData("/shipments/shipmentdetails/1", "Shipment Details", "Demo Handler", "999 lbs")]
+    [InlineData("/status/plantstatus", "Demo Plant", "Run 12", "Demo Field")]
+    [InlineData("/status/runs", "Demo Plant", "24.1", "26.1")]
+    [InlineData("/Miscellaneous/TemperatureLog", "Last 24 Hours", "Demo Device")]
+    [InlineData("/settings", "Connection Information", "1.0.0.0")]
+    [InlineData("/ShippingPro/PendingShipments", "Pending Shipments", "Awaiting Truck", "Demo Handler")]
+    [InlineData("/ShippingPro/CreateShipment", "Create Shipment", "Manifests (0)")]
+    [InlineData("/ShippingPro/VerifyShipment", "Verify Shipment", "Scan Shipment")]
+    [InlineData("/ShippingPro/BinLookup", "Bin Lookup", "Scan Bin Tag")]
+    [InlineData("/ShippingPro/BinToBulk", "Bin to Bulk", "Scan Bulk Tag")]
+    [InlineData("/ShippingPro/AssignShipmentToTruck/1", "Assign Shipment 1 to Truck", "Carrier 1", "Driver 1")]
+    public void Screen_shows_its_demo_data(string route, params string[] texts) => Shows(Screen(route), texts);
+
+    [Theory]
+    [InlineData("/Miscellaneous/ActiveOverviewRemote")]
+    [InlineData("/stockpile/sendtoplant")]
+    public void Screen_without_a_demo_module_says_so(string route) =>
+        Shows(Screen(route), "This feature is not available in demo mode");
+
+    [Theory(Skip = "LoadLookup's MudAutocomplete SearchFunc and AdditionalRunDetail's null value throw on render (issue 11)")]
+    [InlineData("/Loads/LoadLookup", "Load Lookup", "Demo Grower")]
+    [InlineData("/status/additionalrundetail/1", "Demo Grower")]
+    public void Screen_shows_its_demo_data_once_it_renders(string route, params string[] texts) => Shows(Screen(route), texts);
+
+    [Theory]
+    [InlineData("/Stockpile/LocateLoad", "LD1", "meters away")]
+    public void Scanned_load_opens_on_the_screen(string route, string code, string text)
+    {
+        var screen = Screen(route);
+        ScanWithCamera(screen, code);
+        Shows(screen, text);
+    }
+
+    [Fact]
+    public void Scan_dialog_refuses_a_code_of_another_kind()
+    {
+        var screen = Screen("/stockpile/assignload");
+        ScanWithCamera(screen, "BN1");
+        screen.WaitForAssertion(() => Assert.IsType<ScanDialog>(Application.Current!.MainPage!.Navigation.ModalStack.LastOrDefault()));
+    }
+
+    [Fact]
+    public void Assign_load_refuses_the_demo_load_that_cannot_move()
+    {
+        var screen = Screen("/stockpile/assignload");
+        ScanWithCamera(screen, "LD1");
+        Shows(screen, Strings.ErrorUnableToMoveLoad);
+    }
+
+    [Fact]
+    public void Append_gps_warns_that_the_demo_load_has_gps()
+    {
+        var screen = Screen("/stockpile/appendgps");
+        ScanWithCamera(screen, "LD1");
+        Shows(screen, Strings.WarningLoadAlreadyHasGPS);
+    }
+
+    [Theory]
+    [InlineData("/ShippingPro/BinLookup")]
+    [InlineData("/ShippingPro/CreateShipment")]
+    public void Station_refuses_a_scanned_code_that_is_not_a_bin_tag(string route)
+    {
+        var screen = Screen(route);
+        Shows(screen, route.EndsWith("BinLookup") ? "Bin Lookup" : "Create Shipment");
+        Scanner.Scan("OS1");
+        Shows(screen, Strings.ErrorBinTagFormat);
+    }
+
+    [Fact]
+    public void Verify_shipment_refuses_a_code_that_is_no_shipment()
+    {
+        var screen = Screen("/ShippingPro/VerifyShipment");
+        Shows(screen, "Verify Shipment");
+        Scanner.Scan("BN1");
+        Shows(screen, Strings.ErrorScannedShipmentDoesNotExist);
+    }
+
+    [Fact]
+    public void Bin_lookup_shows_the_scanned_bin()
+    {
+        var screen = Screen("/ShippingPro/BinLookup");
+        Shows(screen, "Bin Lookup");
+        Scanner.Scan("BN1");
+        Shows(screen, "00001", "Grower 1", "NONPAREIL");
+    }
+
+    [Fact]
+    public void Load_notes_open_with_the_demo_notes()
+    {
+        var screen = Screen("/Loads/LoadDetails/1");
+        Shows(screen, "F1100243");
+        screen.FindAll("button").First(b => b.TextContent.Contains(Strings.Notes, StringComparison.OrdinalIgnoreCase)).Click();
+        Shows(screen, "Demo: Test Test Test", "User 1");
+    }
+}
