@@ -1,5 +1,6 @@
 using BriteLor.Properties;
 using Bunit;
+using Microsoft.JSInterop;
 using Xunit;
 using ZENLARIX.Mobile.NativeXaml;
 
@@ -14,8 +15,6 @@ public class DemoScreenTests : ScreenTest
     [InlineData("/loads/loadsinstaging", "Loads in Staging", "Demo Location Staging", "Demo Handler")]
     [InlineData("/Loads/LoadDetails/1", "F1100243", "Demo Carrier", "DEMO 123")]
     [InlineData("/Stockpile/LocateLoad/1", "Locate Load", "F1100243", "meters away")]
-    [InlineData("/Stockpile/LocateLoadByGrower", "Locate Load by Grower")]
-    [InlineData("/stockpile/map", "Stockpile Map")]
     [InlineData("/Stockpile/StockpileAssignments", "Last 25 Assignments", "Demo Field", "NONPAREIL")]
     [InlineData("/Shipments/AvailableBins", "Available Bins", "Demo Plant 100")]
     [InlineData("/Shipments/ShipmentNotification", "Bins Pending Shipment", "Demo Handler", "2000")]
@@ -24,6 +23,7 @@ public class DemoScreenTests : ScreenTest
     [InlineData("/shipments/shipmentdetails/1", "Shipment Details", "Demo Handler", "999 lbs")]
     [InlineData("/status/plantstatus", "Demo Plant", "Run 12", "Demo Field")]
     [InlineData("/status/runs", "Demo Plant", "24.1", "26.1")]
+    [InlineData("/status/additionalrundetail/1", "Run Details", "Demo Grower", "Demo Field", "NONPAREIL")]
     [InlineData("/Miscellaneous/TemperatureLog", "Last 24 Hours", "Demo Device")]
     [InlineData("/settings", "Connection Information", "1.0.0.0")]
     [InlineData("/ShippingPro/PendingShipments", "Pending Shipments", "Awaiting Truck", "Demo Handler")]
@@ -40,10 +40,35 @@ public class DemoScreenTests : ScreenTest
     public void Screen_without_a_demo_module_says_so(string route) =>
         Shows(Screen(route), "This feature is not available in demo mode");
 
-    [Theory(Skip = "LoadLookup's MudAutocomplete SearchFunc and AdditionalRunDetail's null value throw on render (issue 11)")]
-    [InlineData("/Loads/LoadLookup", "Load Lookup", "Demo Grower")]
-    [InlineData("/status/additionalrundetail/1", "Demo Grower")]
-    public void Screen_shows_its_demo_data_once_it_renders(string route, params string[] texts) => Shows(Screen(route), texts);
+    [Fact]
+    public void Load_lookup_lists_the_picked_growers_loads()
+    {
+        var screen = Screen("/Loads/LoadLookup");
+        Pick(screen, 0, "Demo Grower");
+        Shows(screen, "Number of Loads: 3", "Demo Field 2", "Monterey");
+    }
+
+    [Fact]
+    public void Locate_load_by_grower_lists_the_fields_loads_and_cannot_locate_one_without_gps()
+    {
+        var screen = Screen("/Stockpile/LocateLoadByGrower");
+        Pick(screen, 0, "Demo Grower");
+        Pick(screen, 1, "Demo Field");
+        Shows(screen, "1 NONPAREIL", "2 NONPAREIL");
+        Assert.All(screen.FindAll("tbody button"), button => Assert.True(button.HasAttribute("disabled")));
+        screen.Find("tbody tr").Click();
+        Shows(screen, "F1100243", "Demo Carrier");
+    }
+
+    [Fact]
+    public void Map_draws_the_demo_loads_and_answers_a_tapped_one()
+    {
+        Screen("/stockpile/map").WaitForAssertion(() => Assert.Single(JSInterop.Invocations["setLocalReference"]));
+        var piles = (IEnumerable<double[]>)JSInterop.Invocations["addYard"].Single().Arguments[1];
+        Assert.Contains(piles, pile => pile.SequenceEqual([1, 36.8473551, -119.7983415]));
+        var map = (DotNetObjectReference<Pages.Stockpile.Map>)JSInterop.Invocations["setLocalReference"].Single().Arguments[0];
+        Assert.Equal(-119.7983415, map.Value.GetLoadByID(1).GPSMapLongitude);
+    }
 
     [Theory]
     [InlineData("/Stockpile/LocateLoad", "LD1", "meters away")]

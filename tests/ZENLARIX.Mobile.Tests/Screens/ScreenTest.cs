@@ -79,6 +79,13 @@ public abstract class ScreenTest : BunitContext, IAsyncLifetime
     private static string Text(IRenderedComponent<Main> screen) =>
         System.Net.WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(screen.Markup, "<[^>]+>", " "), @"\s+", " "));
 
+    /// <summary>Opens the screen's n-th select (or autocomplete) and picks the item that shows the text.</summary>
+    protected static void Pick(IRenderedComponent<Main> screen, int select, string item)
+    {
+        screen.WaitForAssertion(() => screen.FindAll(".mud-select input")[select].Click());
+        screen.WaitForAssertion(() => screen.FindAll(".mud-list-item").First(e => e.TextContent.Contains(item)).Click());
+    }
+
     /// <summary>The code the camera of the scan dialog the screen opened reads.</summary>
     protected void ScanWithCamera(IRenderedComponent<Main> screen, string code)
     {

@@ -488,7 +488,7 @@ using Microsoft.Maui.Graphics;
             __builder.AddAttribute(12, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
                 __builder2.OpenComponent<global::MudBlazor.MudAutocomplete<global::ZENLARIX.Models.Read.Growers.Grower>>(13);
                 __builder2.AddComponentParameter(14, "Label", (object)"Search by Grower...");
-                __builder2.AddComponentParameter(15, "SearchFunc", (object)new global::System.Func<string, global::System.Threading.Tasks.Task<global::System.Collections.Generic.IEnumerable<global::ZENLARIX.Models.Read.Growers.Grower>>>(
+                __builder2.AddComponentParameter(15, "SearchFunc", (object)new global::System.Func<string, global::System.Threading.CancellationToken, global::System.Threading.Tasks.Task<global::System.Collections.Generic.IEnumerable<global::ZENLARIX.Models.Read.Growers.Grower>>>(
 #nullable restore
 #line 11 "C:\LocalCode\BriteLor\ZENLARIX.Mobile\Pages\Loads\LoadLookup.razor"
                         GrowerSearch
@@ -1160,7 +1160,7 @@ using Microsoft.Maui.Graphics;
         FilterLoads();
     }
 
-    async Task<IEnumerable<Grower>> GrowerSearch(string value)
+    async Task<IEnumerable<Grower>> GrowerSearch(string value, CancellationToken token)
     {
         if (string.IsNullOrWhiteSpace(value))
             return Growers.OrderBy(x => x.CurrentGrowerInformation.Identification.Name);

@@ -140,30 +140,9 @@ public class AdditionalRunDetails : AuditableModel
             NotifyPropertyChanged("BinCount");
         }
     }
-    private DateTimeOffset _startDTS;
-    public DateTimeOffset StartDTS
-    {
-        get => _startDTS;
-        set
-        {
-            if (_startDTS == value)
-                return;
-            _startDTS = value;
-            NotifyPropertyChanged("StartDTS");
-        }
-    }
-    private DateTimeOffset? _endDTS;
-    public DateTimeOffset? EndDTS
-    {
-        get => _endDTS;
-        set
-        {
-            if (_endDTS == value)
-                return;
-            _endDTS = value;
-            NotifyPropertyChanged("EndDTS");
-        }
-    }
+    // A run's times are those of its runtimes, as on its twins Run and RunValidation.
+    public DateTimeOffset StartDTS => Runtimes.Select(f => f.StartDTS).Min();
+    public DateTimeOffset? EndDTS => Runtimes.Any(f => !f.EndDTS.HasValue) ? null : Runtimes.Select(f => f.EndDTS).DefaultIfEmpty().Max();
     private decimal _totalLoadWeightLbs;
     public decimal TotalLoadWeightLbs
     {
