@@ -20,8 +20,7 @@ public class DemoDialogTests : ScreenTest
     {
         var screen = Screen("/status/plantstatus");
         Shows(screen, "Run 12");
-        var status = screen.FindComponent<PlantStatus>().Instance;
-        screen.InvokeAsync(() => status.OnTankClicked(status.PlantState.TankStates.First())).Wait();
+        screen.FindAll("div.flex-shrink-0")[0].Click();
         DialogShows(screen, "Tank: 1", "Demo Grower", "Demo Field", "NONPAREIL", "Demo Handler");
     }
 

@@ -774,6 +774,7 @@ namespace ZENLARIX.Mobile.Pages.Status
                 builder.AddComponentParameter(1, "Class", "flex-shrink-0");
                 builder.AddComponentParameter(2, "style", style);
                 builder.AddAttribute(3, "ChildContent", (RenderFragment)(content => BuildTankWidget(content, tank)));
+                builder.AddAttribute(4, "onclick", EventCallback.Factory.Create(this, () => OnTankClicked(PlantState.TankStates.First(x => x.ID == tank.ID))));
                 builder.CloseComponent();
             }
         }
