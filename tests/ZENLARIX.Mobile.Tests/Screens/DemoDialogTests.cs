@@ -6,7 +6,6 @@ using MudBlazor;
 using Xunit;
 using ZENLARIX.Api;
 using ZENLARIX.Mobile.DataAccess;
-using ZENLARIX.Mobile.Pages.Status;
 using ZENLARIX.Mobile.Pages.Stockpile;
 using ZENLARIX.Models.Read.Trucking;
 
