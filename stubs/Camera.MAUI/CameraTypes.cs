@@ -1,4 +1,4 @@
-// Stand-in for Camera.MAUI's camera description, result and image format types.
+// Stand-in for Camera.MAUI's camera description and result types.
 namespace Camera.MAUI;
 
 public class CameraInfo
@@ -11,14 +11,5 @@ public class CameraInfo
 public enum CameraResult
 {
     Success,
-    AccessDenied,
-    NoCameraSelected,
-    AccessError,
-    NotInitiated
-}
-
-public enum ImageFormat
-{
-    JPEG,
-    PNG
+    NoCameraSelected
 }

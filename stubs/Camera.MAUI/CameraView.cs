@@ -32,7 +32,7 @@ public class CameraView : View
     /// <summary>The host supplies the photo; with none set there is no photo (null), as when a capture fails.</summary>
     public Func<Task<Stream>> PhotoSource { get; set; }
 
-    public Task<Stream> TakePhotoAsync(ImageFormat imageFormat = ImageFormat.JPEG) =>
+    public Task<Stream> TakePhotoAsync() =>
         PhotoSource?.Invoke() ?? Task.FromResult<Stream>(null);
 
     /// <summary>Raised by the host once it has filled <see cref="Cameras"/>.</summary>

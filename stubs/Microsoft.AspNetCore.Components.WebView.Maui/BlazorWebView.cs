@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.AspNetCore.Components.WebView.Maui's BlazorWebView: it renders nothing itself.
-// It holds its host page, its root components and the app's services, so that a host can render those
-// root components with those services (e.g. as a Blazor Server page).
+// It holds its host page and its root components, so that a host can render those root components
+// (e.g. as a Blazor Server page) with the services AddMauiBlazorWebView hands over.
 using System.Collections.ObjectModel;
 
 namespace Microsoft.AspNetCore.Components.WebView.Maui;
@@ -9,15 +9,7 @@ public class BlazorWebView : View
 {
     public string HostPage { get; set; }
 
-    public string StartPath { get; set; } = "/";
-
     public RootComponentsCollection RootComponents { get; } = new();
-
-    /// <summary>
-    /// The app's services. On a device the web view's handler takes them from its MAUI context; here the
-    /// web view takes them from the running platform application when it is created, or is given them.
-    /// </summary>
-    public IServiceProvider Services { get; set; } = IPlatformApplication.Current?.Services;
 }
 
 public class RootComponentsCollection : ObservableCollection<RootComponent>

@@ -8,19 +8,11 @@ namespace ZENLARIX.Mobile.Tests;
 public class AppStartTests
 {
     [Fact]
-    public void App_starts_on_the_splash_page()
-    {
-        var app = new App();
-
-        Assert.IsType<SplashPage>(app.MainPage);
-    }
-
-    [Fact]
-    public async Task Demo_mode_fills_Globals_and_opens_MainPage_hosting_Main()
+    public async Task App_starts_on_SplashPage_which_in_demo_mode_fills_Globals_and_opens_MainPage_hosting_Main()
     {
         Globals.IsDemo = true;
         var app = new App();
-        var splash = (SplashPage)app.MainPage;
+        var splash = Assert.IsType<SplashPage>(app.MainPage);
 
         // The splash page starts on Loaded, which only a platform raises.
         await (Task)typeof(SplashPage).GetMethod("Authenticate", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(splash, null)!;

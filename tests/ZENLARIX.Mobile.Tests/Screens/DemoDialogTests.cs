@@ -134,7 +134,7 @@ public class DemoDialogTests : ScreenTest
         var screen = Screen("/Loads/LoadDetails/1");
         Shows(screen, "F1100243");
         screen.FindAll("button").First(b => b.TextContent.Contains(Strings.Notes, StringComparison.OrdinalIgnoreCase)).Click();
-        Shows(screen, "Demo: Test Test Test");
+        Shows(screen, "Demo: Test Test Test", "User 1");
         return screen;
     }
 

@@ -70,13 +70,12 @@ public class DemoScreenTests : ScreenTest
         Assert.Equal(-119.7983415, map.Value.GetLoadByID(1).GPSMapLongitude);
     }
 
-    [Theory]
-    [InlineData("/Stockpile/LocateLoad", "LD1", "meters away")]
-    public void Scanned_load_opens_on_the_screen(string route, string code, string text)
+    [Fact]
+    public void Locate_load_opens_the_scanned_load()
     {
-        var screen = Screen(route);
-        ScanWithCamera(screen, code);
-        Shows(screen, text);
+        var screen = Screen("/Stockpile/LocateLoad");
+        ScanWithCamera(screen, "LD1");
+        Shows(screen, "meters away");
     }
 
     [Fact]
@@ -104,23 +103,15 @@ public class DemoScreenTests : ScreenTest
     }
 
     [Theory]
-    [InlineData("/ShippingPro/BinLookup")]
-    [InlineData("/ShippingPro/CreateShipment")]
-    public void Station_refuses_a_scanned_code_that_is_not_a_bin_tag(string route)
+    [InlineData("/ShippingPro/BinLookup", "Bin Lookup", "OS1", nameof(Strings.ErrorBinTagFormat))]
+    [InlineData("/ShippingPro/CreateShipment", "Create Shipment", "OS1", nameof(Strings.ErrorBinTagFormat))]
+    [InlineData("/ShippingPro/VerifyShipment", "Verify Shipment", "BN1", nameof(Strings.ErrorScannedShipmentDoesNotExist))]
+    public void Station_refuses_a_scanned_code_of_the_wrong_kind(string route, string title, string code, string error)
     {
         var screen = Screen(route);
-        Shows(screen, route.EndsWith("BinLookup") ? "Bin Lookup" : "Create Shipment");
-        Scanner.Scan("OS1");
-        Shows(screen, Strings.ErrorBinTagFormat);
-    }
-
-    [Fact]
-    public void Verify_shipment_refuses_a_code_that_is_no_shipment()
-    {
-        var screen = Screen("/ShippingPro/VerifyShipment");
-        Shows(screen, "Verify Shipment");
-        Scanner.Scan("BN1");
-        Shows(screen, Strings.ErrorScannedShipmentDoesNotExist);
+        Shows(screen, title);
+        Scanner.Scan(code);
+        Shows(screen, Strings.ResourceManager.GetString(error));
     }
 
     [Fact]
@@ -130,14 +121,5 @@ public class DemoScreenTests : ScreenTest
         Shows(screen, "Bin Lookup");
         Scanner.Scan("BN1");
         Shows(screen, "00001", "Grower 1", "NONPAREIL");
-    }
-
-    [Fact]
-    public void Load_notes_open_with_the_demo_notes()
-    {
-        var screen = Screen("/Loads/LoadDetails/1");
-        Shows(screen, "F1100243");
-        screen.FindAll("button").First(b => b.TextContent.Contains(Strings.Notes, StringComparison.OrdinalIgnoreCase)).Click();
-        Shows(screen, "Demo: Test Test Test", "User 1");
     }
 }

@@ -58,7 +58,6 @@ public abstract class ScreenTest : BunitContext, IAsyncLifetime
             Services.Select(d => d.ServiceType).Where(t => t != typeof(AuthenticationStateProvider)).ToHashSet());
         while (Application.Current!.MainPage!.Navigation.ModalStack.Count > 0)
             Application.Current.MainPage.Navigation.PopModalAsync();
-        Globals.HasBinToBulk = true;
     }
 
     private static void InstallDevice(Func<bool> isMainThread, Action<Action> onMainThread) =>
