@@ -1,6 +1,7 @@
 // Stand-in for the system's API server: the host (HTTPS on loopback), its endpoints and the device-link text.
 using System.Security.Cryptography.X509Certificates;
 using System.Text.Json;
+using System.Text.Json.Nodes;
 using BriteLor.Utilities;
 using ZENLARIX.Models.Read.Plants;
 
@@ -49,9 +50,18 @@ public static class StandInServer
         app.MapGet("/", () => "ZENLARIX stand-in server");
         app.MapPost("/Api/{**endpoint}", (HttpContext context, string endpoint, ApiDispatcher dispatcher) => dispatcher.Handle(context, "Api/" + endpoint));
         app.MapHub<MainHub>("/MainHub");
-        // A plant's state changes: the body is a PartialPlantState (plain JSON), sent on to the plant's groups.
-        app.MapPost("/PlantState/{plantID:int}", async (int plantID, PartialPlantState change, PlantStates plants) =>
-            (await plants.Change(plantID, change)).SynchronizationCount);
+        // A plant's state changes: the body is a PartialPlantState (plain JSON), sent on to the plant's groups. The app
+        // replaces a tank whole, so a posted tank keeps the members it leaves out from the plant's current tank.
+        app.MapPost("/PlantState/{plantID:int}", async (int plantID, JsonObject body, PlantStates plants) =>
+        {
+            var current = await plants.Load(plantID);
+            foreach (var tank in body["TankStates"]?.AsArray().OfType<JsonObject>() ?? [])
+                if (current.TankStates.FirstOrDefault(t => t.ID == (int?)tank["ID"]) is { } was)
+                    foreach (var (name, value) in JsonSerializer.SerializeToNode(was)!.AsObject())
+                        if (!tank.Any(p => string.Equals(p.Key, name, StringComparison.OrdinalIgnoreCase)))
+                            tank[name] = value?.DeepClone();
+            return (await plants.Change(plantID, body.Deserialize<PartialPlantState>(JsonSerializerOptions.Web)!)).SynchronizationCount;
+        });
         return app;
     }
 
