@@ -135,8 +135,8 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
                 assign.OpenComponent<MudButton>(43);
                 assign.AddComponentParameter(44, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => AssignTruckClicked(shipment)));
                 assign.AddComponentParameter(45, "Variant", Variant.Filled);
-                // Assigning a truck depends on the enum order. Any status after Pending disables
-                // the button, so only Pending shipments can be assigned.
+                // Assigning a truck depends on the enum order. Any status after AwaitingTruck disables
+                // the button, so only shipments awaiting a truck can be assigned.
                 assign.AddComponentParameter(46, "Disabled", shipment.Status > OutboundShipmentStatus.AwaitingTruck);
                 assign.AddAttribute(47, "ChildContent", (RenderFragment)(text => text.AddContent(48, Strings.AssignTruck)));
                 assign.CloseComponent();
@@ -153,7 +153,7 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
                 edit.AddAttribute(56, "ChildContent", (RenderFragment)(menu =>
                 {
                     menu.OpenComponent<MudMenuItem>(57);
-                    // Editing is allowed up to and including Assigned and disabled for any later
+                    // Editing is allowed up to and including AwaitingLoading and disabled for any later
                     // status, so this also depends on the enum order.
                     menu.AddComponentParameter(58, "Disabled", shipment.Status > OutboundShipmentStatus.AwaitingLoading);
                     menu.AddComponentParameter(60, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => EditShipmentClicked(shipment)));
