@@ -138,7 +138,7 @@ namespace QuaveVo.FormulaEngine
                 int at = this.position;
                 this.NextToken();
                 var rhs = this.ParseBinary(level + 1);
-                // ImplicitTypeConversion has no rule for decimal, so decimal operands are taken as double.
+                // ImplicitTypeConversion has no rule for decimal, so decimal operands (and function arguments) are taken as double.
                 lhs = Build(() => build(TypeHelper.CoerceDecimalToDouble(lhs), TypeHelper.CoerceDecimalToDouble(rhs)), at);
             }
             return lhs;
@@ -178,9 +178,14 @@ namespace QuaveVo.FormulaEngine
             {
                 case LiteralToken literal:
                     this.NextToken();
-                    return literal.Text.Contains('.')
-                        ? Expression.Constant(double.Parse(literal.Text, CultureInfo.InvariantCulture))
-                        : Expression.Constant(int.Parse(literal.Text, CultureInfo.InvariantCulture));
+                    // A whole number too large for int is taken as double, the type the engine computes in.
+                    if (!literal.Text.Contains('.') && int.TryParse(literal.Text, NumberStyles.None, CultureInfo.InvariantCulture, out var whole))
+                    {
+                        return Expression.Constant(whole);
+                    }
+                    return double.TryParse(literal.Text, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var number)
+                        ? Expression.Constant(number)
+                        : throw new FormulaEngineException($"'{literal.Text}' is not a number.", at);
                 case StringToken text:
                     this.NextToken();
                     return Expression.Constant(text.Text);
@@ -251,12 +256,12 @@ namespace QuaveVo.FormulaEngine
                     lambdaParameter = Expression.Parameter(forType?.Type ?? TypeHelper.GetElementType(((Expression)arguments[forCollection.Index]).Type));
                     var outer = this.resolver;
                     this.resolver = new ParameterIdentifierResolver(lambdaParameter, outer);
-                    arguments[parameter.Position] = this.ParseBinary(0);
+                    arguments[parameter.Position] = TypeHelper.CoerceDecimalToDouble(this.ParseBinary(0));
                     this.resolver = outer;
                 }
                 else
                 {
-                    arguments[parameter.Position] = this.ParseBinary(0);
+                    arguments[parameter.Position] = TypeHelper.CoerceDecimalToDouble(this.ParseBinary(0));
                 }
                 if (!this.IsOperator(OperatorType.Comma))
                 {

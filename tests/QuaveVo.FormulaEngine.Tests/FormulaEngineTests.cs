@@ -41,6 +41,7 @@ public class FormulaEngineTests
         var engine = new FormulaEngine(new RateOptions());
 
         Assert.Equal(12, Evaluate(engine, "2 + Quantity * 3 - (4 - 2)"));
+        Assert.Equal(3000000004.0, Evaluate(engine, "Quantity + 3000000000"));
         Assert.Equal(true, Evaluate(engine, "quantity >= 4 AND !(Name = \"Box\")"));
         Assert.Equal("BIN-4", Evaluate(engine, "Uppercase(Name) + \"-\" + Quantity"));
         Assert.Equal(new DateTime(2024, 2, 1), Evaluate(engine, "DateAddDays(Date, 2)"));

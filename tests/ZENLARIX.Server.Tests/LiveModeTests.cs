@@ -1,6 +1,6 @@
 using System.Net;
-using System.Net.Http.Json;
 using System.Reflection;
+using System.Text;
 using Bunit;
 using Camera.MAUI;
 using Microsoft.AspNetCore.Builder;
@@ -136,8 +136,9 @@ public class LiveModeTests(LiveApp live)
         await LiveApp.Until(() => groups.Count == 2 ? groups : null);
 
         using var client = new HttpClient { BaseAddress = new Uri(live.Server.Urls.First()) };
-        var change = new PartialPlantState { TankStates = [new TankState { ID = 1, Description = "Tank 1 (changed)" }] };
-        (await client.PostAsJsonAsync($"/PlantState/{page.Instance.SelectedPlant.ID}", change)).EnsureSuccessStatusCode();
+        // Only the members that change, as the README's curl command posts them: the tank keeps its doors and products.
+        var change = new StringContent("""{"TankStates":[{"ID":1,"Description":"Tank 1 (changed)"}]}""", Encoding.UTF8, "application/json");
+        (await client.PostAsync($"/PlantState/{page.Instance.SelectedPlant.ID}", change)).EnsureSuccessStatusCode();
 
         page.WaitForAssertion(() => Assert.Equal("Tank 1 (changed)", page.Instance.PlantState.TankStates.Single(t => t.ID == 1).Description),
             TimeSpan.FromSeconds(10));

@@ -115,6 +115,17 @@ public class DemoScreenTests : ScreenTest
     }
 
     [Fact]
+    public void Create_shipment_adds_the_scanned_demo_bin_and_saves_it()
+    {
+        var screen = Screen("/ShippingPro/CreateShipment");
+        Shows(screen, "Manifests (0)");
+        Scanner.Scan("BN1");
+        Shows(screen, "Manifests (1)", "00001");
+        screen.FindAll("button").Single(b => b.TextContent.Trim() == Strings.Save).Click();
+        Shows(screen, Strings.ShipmentSuccessfullySubmitted);
+    }
+
+    [Fact]
     public void Bin_lookup_shows_the_scanned_bin()
     {
         var screen = Screen("/ShippingPro/BinLookup");

@@ -1,8 +1,11 @@
 using System.Globalization;
+using System.Linq.Expressions;
 using BriteLor.Properties;
+using QuaveVo.FormulaEngine;
 using Xunit;
 using ZENLARIX.FormulaExtensions;
 using ZENLARIX.Models;
+using ZENLARIX.Models.Read.Loads;
 using ZENLARIX.Models.Read.Invoicing.InvoiceItemTypeDataSources;
 using ZENLARIX.Models.Write.Invoicing;
 using ZENLARIX.Models.Write.Invoicing.PartialInvoiceItemType;
@@ -68,6 +71,15 @@ public class InvoicingItemTypeValidationTests
     public void FormulaOfTheWrongTypeIsRejected(string filter, string date, string quantity, string expected)
     {
         Assert.Equal(expected, Validate(ItemType(InvoiceItemRateFormulaType.FlatRate, filter, date, quantity))?.Message);
+    }
+
+    [Fact]
+    public void DecimalMemberEntersAFunctionAsANumber()
+    {
+        var load = Expression.Parameter(InvoiceItemTypeDataSource.Load.GetProjectionType());
+        var quantity = Expression.Lambda(new FormulaEngine().Parse("IfNull(NetWeightLbs, 0)", load), load).Compile();
+
+        Assert.Equal(1234.5, quantity.DynamicInvoke(new Load { NetWeightLbs = 1234.5m }));
     }
 
     [Fact]

@@ -2,6 +2,7 @@ using BriteLor.Properties;
 using ZENLARIX.Models;
 using ZENLARIX.Models.Write.Fumigation;
 using ZENLARIX.Models.Write.Growers;
+using ZENLARIX.Models.Write.Trucking;
 using ZENLARIX.Models.Write.Users;
 
 namespace ZENLARIX.Tests.Models;
@@ -49,6 +50,18 @@ public class WriteModelValidationTests
         {
             CurrentFieldInformation = new FieldInformation { Name = "North 40", StateID = 5, CountyID = 7, FarmingTypeID = farmingType }
         };
+
+        Assert.Equal(Message(expected), model.ValidateModel()?.Message);
+    }
+
+    // ---- Trucking: a Trailer is refused through its Vehicle's message
+
+    [Theory]
+    [InlineData("7ABC123", null)]
+    [InlineData(" ", nameof(Strings.ErrorMissingRequiredInput))]
+    public void Trailer_NeedsItsVehiclesLicensePlate(string plate, string expected)
+    {
+        var model = new Trailer { Vehicle = new Vehicle { LicensePlate = plate } };
 
         Assert.Equal(Message(expected), model.ValidateModel()?.Message);
     }

@@ -153,8 +153,8 @@ public class MockOutboundShippingModule : IOutboundShippingModule
     {
         new Inventory()
         {
-            // Same sample item as in the detailed manifest below, except that one also sets
-            // InventoryContainerTypeID. Keep the two in step.
+            // Same sample item as in the detailed manifest below. Keep the two in step.
+            ID = 1,
             DisplayID = "00001",
             GrowerID = 1,
             GrowerName = "Grower 1",
@@ -169,7 +169,8 @@ public class MockOutboundShippingModule : IOutboundShippingModule
             OutboundShippingManifestNumber = "10",
             GrossWeightLbs = DemoGrossWeight,
             TareWeightLbs = DemoTareWeight,
-            NetWeightLbs = DemoNetWeight
+            NetWeightLbs = DemoNetWeight,
+            InventoryContainerTypeID = 1
         }
     };
 
@@ -189,6 +190,7 @@ public class MockOutboundShippingModule : IOutboundShippingModule
             {
                 new Inventory()
                 {
+                    ID = 1,
                     DisplayID = "00001",
                     GrowerID = 1,
                     GrowerName = "Grower 1",

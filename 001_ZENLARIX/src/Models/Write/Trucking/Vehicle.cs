@@ -1,4 +1,5 @@
 using System;
+using BriteLor.Properties;
 
 namespace ZENLARIX.Models.Write.Trucking;
 
@@ -42,5 +43,13 @@ public class Vehicle : EditableModel
             _licensePlateStateID = value;
             NotifyPropertyChanged("LicensePlateStateID");
         }
+    }
+
+    /// <summary>
+    /// A licensed vehicle needs its licence plate.
+    /// </summary>
+    protected override ValidationError ValidateModelInternal()
+    {
+        return string.IsNullOrWhiteSpace(LicensePlate) ? new ValidationError(Strings.ErrorMissingRequiredInput) : null;
     }
 }
