@@ -65,7 +65,6 @@ public sealed class PhonePlatform : IPlatformApplication
         Window.PropertyChanged += (_, _) => OnChanged();
         Window.ModalPushed += (_, _) => OnChanged();
         Window.ModalPopped += (_, _) => OnChanged();
-        AlertSubscription.Attach(Window, this);
     }
 
     /// <summary>The page on top: the last modal page, else the window's page.</summary>
@@ -87,13 +86,17 @@ public sealed class PhonePlatform : IPlatformApplication
 
     /// <summary>
     /// What the platform does for a page it puts on screen: it gives the page its platform view, which
-    /// enables it (and runs what the page held back until then, e.g. its alerts).
+    /// subscribes the window's alerts again (a page change drops them) and enables the page (running what
+    /// it held back until then, e.g. its alerts).
     /// </summary>
     public void PutOnScreen(Page page)
     {
         var enabled = typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)!;
         if (page != null && !(bool)enabled.GetValue(page)!)
+        {
+            AlertSubscription.Attach(Window, this);
             enabled.SetValue(page, true);
+        }
     }
 
     /// <summary>
