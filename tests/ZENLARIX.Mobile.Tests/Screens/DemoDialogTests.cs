@@ -33,7 +33,7 @@ public class DemoDialogTests : ScreenTest
         {
             var screen = Screen("/");
             var dialog = Open<ConfirmLocation>(screen, new DialogOptions { FullScreen = true, NoHeader = true });
-            screen.WaitForAssertion(() => Assert.Contains(JSInterop.Invocations["updateLocation"], call => (double)call.Arguments[0] == Gps.Latitude));
+            screen.WaitForAssertion(() => Assert.Contains(JSInterop.Invocations["updateConfirmLocationLocation"], call => (double)call.Arguments[0] == Gps.Latitude));
             Click(screen, "Confirm");
             if (asks)
                 DialogShows(screen, string.Format(Strings.ConfirmLowGPSAccuracy, 6));

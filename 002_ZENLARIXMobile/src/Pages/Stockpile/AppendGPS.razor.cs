@@ -30,13 +30,13 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
         private const string CancelIcon = "<path d=\"M0 0h24v24H0z\" fill=\"none\"/><path d=\"M12 2C6.47 2 2 6.47 2 12s4.47 10 10 10 10-4.47 10-10S17.53 2 12 2zm5 13.59L15.59 17 12 13.41 8.41 17 7 15.59 10.59 12 7 8.41 8.41 7 12 10.59 15.59 7 17 8.41 13.41 12 17 15.59z\"/>";
 
         /// <summary>
-        /// Injected as a raw script block. initMap takes (lon, lat) but updateLocation takes (lat,
-        /// lon), so callers must keep this order. updateLocation does nothing until initMap has
+        /// Injected as a raw script block. initAppendGPSMap takes (lon, lat) but updateAppendGPSLocation takes (lat,
+        /// lon), so callers must keep this order. updateAppendGPSLocation does nothing until initAppendGPSMap has
         /// run, so fixes that arrive earlier never reach the map, though Center is still updated.
         /// Each fix replaces the layer's source, so only one 3 m circle is drawn at a time.
         /// </summary>
         private const string MapScript = @"<script>
-    var map;
+    var map = undefined; // until this page's map is made, not the map another page left
     var currentLocationLayer = new ol.layer.Vector({
         source: new ol.source.Vector({ features: [] }),
         style: new ol.style.Style({
@@ -49,7 +49,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
             }),
         }),
     });
-    function initMap(lon, lat) {
+    function initAppendGPSMap(lon, lat) {
         map = new ol.Map({
             target: 'map',
             layers: [
@@ -70,14 +70,14 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
         });
     }
 
-    function updateLocation(lat, lon) { 
+    function updateAppendGPSLocation(lat, lon) { 
         if (map === undefined)
             return;
-        currentLocationLayer.setSource(new ol.source.Vector({ features: [makeCircle(lat, lon, 3.0)] }));
+        currentLocationLayer.setSource(new ol.source.Vector({ features: [makeAppendGPSCircle(lat, lon, 3.0)] }));
         map.getView().setCenter(ol.proj.fromLonLat([lon, lat]));
     }
 
-    function makeCircle(lat, lon, radiusMeters) {
+    function makeAppendGPSCircle(lat, lon, radiusMeters) {
         const circle = new ol.geom.Circle(ol.proj.fromLonLat([lon, lat]), radiusMeters);
         const circleFeature = new ol.Feature({
             geometry: circle,
@@ -140,7 +140,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                 page.AddComponentParameter(167, "Elevation", 0);
                 page.AddAttribute(168, "ChildContent", (RenderFragment)(mapArea =>
                 {
-                    // The element id must stay "map", because initMap targets it by that id.
+                    // The element id must stay "map", because initAppendGPSMap targets it by that id.
                     mapArea.AddMarkupContent(169, "<div id=\"map\" style=\"height:100%\"></div>");
                 }));
                 page.CloseComponent();
@@ -333,7 +333,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                     LocationService.BeginPoll((s) => PollDecline(), cts.Token);
 
                     // With no cached fix the map starts centred at 0,0. The first live fix then
-                    // recentres it through updateLocation.
+                    // recentres it through updateAppendGPSLocation.
                     var startLon = 0.0;
                     var startLat = 0.0;
 
@@ -348,7 +348,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
 
 					
                     // init the map with whatever center we've been able to get
-                    await JS.InvokeVoidAsync("initMap", startLon, startLat);
+                    await JS.InvokeVoidAsync("initAppendGPSMap", startLon, startLat);
                 }
             });
         }
@@ -362,7 +362,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
             Center = e.Location;
             lastLocationDTS = DateTime.Now;
 
-            await JS.InvokeVoidAsync("updateLocation", Center.Latitude, Center.Longitude);
+            await JS.InvokeVoidAsync("updateAppendGPSLocation", Center.Latitude, Center.Longitude);
 
             StateHasChanged();
         }

@@ -65,7 +65,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                     }));
                     content.CloseComponent();
                 }
-                // The map div is emitted on every render, with or without a fix. initMap targets
+                // The map div is emitted on every render, with or without a fix. initConfirmLocationMap targets
                 // it by id on the first render, so it must exist by then.
                 content.AddMarkupContent(18, "<div id=\"map\" style=\"height:100%;\"></div>");
             }));
@@ -119,10 +119,10 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
             }));
             builder.CloseComponent();
             builder.AddMarkupContent(49, "\r\n\r\n\r\n<link rel=\"stylesheet\" href=\"/css/ol_v8.1.0.css\">\r\n<script type=\"text/javascript\" src=\"/js/ol_v8.1.0.js\"></script>\r\n");
-            // updateLocation swaps in a new source each time, so only one marker circle is ever
+            // updateConfirmLocationLocation swaps in a new source each time, so only one marker circle is ever
             // shown. The view never zooms out below 18.
             builder.AddMarkupContent(50, @"<script>
-    var map;
+    var map = undefined; // until this page's map is made, not the map another page left
     var currentLocationLayer = new ol.layer.Vector({
         source: new ol.source.Vector({ features: [] }),
         style: new ol.style.Style({
@@ -135,7 +135,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
             }),
         }),
     });
-    function initMap(lon, lat) {
+    function initConfirmLocationMap(lon, lat) {
         map = new ol.Map({
             target: 'map',
             layers: [
@@ -156,14 +156,14 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
         });
     }
 
-    function updateLocation(lat, lon) {
+    function updateConfirmLocationLocation(lat, lon) {
         if (map === undefined)
             return;
-        currentLocationLayer.setSource(new ol.source.Vector({ features: [makeCircle(lat, lon, 3.0)] }));
+        currentLocationLayer.setSource(new ol.source.Vector({ features: [makeConfirmLocationCircle(lat, lon, 3.0)] }));
         map.getView().setCenter(ol.proj.fromLonLat([lon, lat]));
     }
 
-    function makeCircle(lat, lon, radiusMeters) {
+    function makeConfirmLocationCircle(lat, lon, radiusMeters) {
         const circle = new ol.geom.Circle(ol.proj.fromLonLat([lon, lat]), radiusMeters);
         const circleFeature = new ol.Feature({
             geometry: circle,
@@ -218,9 +218,9 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                     centerLon = loc.Longitude;
                     centerLat = loc.Latitude;
                 }
-                // initMap takes longitude first, but updateLocation takes latitude first. With no
+                // initConfirmLocationMap takes longitude first, but updateConfirmLocationLocation takes latitude first. With no
                 // cached location the map starts centred on 0,0 until the first fix moves it.
-                await JS.InvokeVoidAsync("initMap", centerLon, centerLat);
+                await JS.InvokeVoidAsync("initConfirmLocationMap", centerLon, centerLat);
             }
         }
          
@@ -240,9 +240,9 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
         {
             this.CurrentLocation = e.Location;
             lastLocationDTS = DateTime.Now;
-            // updateLocation returns early while the map is undefined. A fix arriving before
-            // initMap still sets CurrentLocation but draws no marker.
-            await JS.InvokeVoidAsync("updateLocation", CurrentLocation.Latitude, CurrentLocation.Longitude);
+            // updateConfirmLocationLocation returns early while the map is undefined. A fix arriving before
+            // initConfirmLocationMap still sets CurrentLocation but draws no marker.
+            await JS.InvokeVoidAsync("updateConfirmLocationLocation", CurrentLocation.Latitude, CurrentLocation.Longitude);
             StateHasChanged();
         }
 

@@ -50,7 +50,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
         private DateTime? lastLocationDTS;
 
         private const string MapScript = @"<script>
-    var map;
+    var map = undefined; // until this page's map is made, not the map another page left
     var currentLocationLayer = new ol.layer.Vector({
         source: new ol.source.Vector({ features: [] }),
         style: new ol.style.Style({
@@ -81,7 +81,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
         }),
     });
     var loadPoint;
-    function initMap(lat, lon) {
+    function initLocateLoadMap(lat, lon) {
         loadPoint = ol.proj.fromLonLat([lon, lat]);
         map = new ol.Map({
             target: 'map',
@@ -94,7 +94,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                 thresholdLayer,
                 lineLayer,
                 new ol.layer.Vector({
-                    source: new ol.source.Vector({ features: [makeCircle(lat, lon, 3.0)] }),
+                    source: new ol.source.Vector({ features: [makeLocateLoadCircle(lat, lon, 3.0)] }),
                     style: new ol.style.Style({
                         fill: new ol.style.Fill({
                             color: '#0000FFDD',
@@ -117,10 +117,10 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
         });
     }
 
-    function updateLocation(lat, lon) {
+    function updateLocateLoadLocation(lat, lon) {
         if (map === undefined)
             return;
-        currentLocationLayer.setSource(new ol.source.Vector({ features: [makeCircle(lat, lon, 3.0)] }));
+        currentLocationLayer.setSource(new ol.source.Vector({ features: [makeLocateLoadCircle(lat, lon, 3.0)] }));
         lineLayer.setSource(new ol.source.Vector({
             features: [new ol.Feature({
                 geometry: new ol.geom.LineString([ol.proj.fromLonLat([lon, lat]), loadPoint]),
@@ -130,7 +130,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
         map.getView().setCenter(ol.proj.fromLonLat([lon, lat]));
     }
 
-    function makeCircle(lat, lon, radiusMeters) {
+    function makeLocateLoadCircle(lat, lon, radiusMeters) {
         const circle = new ol.geom.Circle(ol.proj.fromLonLat([lon, lat]), radiusMeters);
         const circleFeature = new ol.Feature({
             geometry: circle,
@@ -219,7 +219,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                 page.AddComponentParameter(6, "Elevation", 0);
                 page.AddAttribute(7, "ChildContent", (RenderFragment)(map =>
                 {
-                    // The id "map" must match the target name that initMap passes to OpenLayers.
+                    // The id "map" must match the target name that initLocateLoadMap passes to OpenLayers.
                     // The height of 100% lets the map fill the flexible middle panel.
                     map.AddMarkupContent(0, "<div id=\"map\" style=\"height:100%\"></div>");
                 }));
@@ -248,7 +248,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                 page.CloseComponent();
             }));
             builder.CloseComponent();
-            // The script is written after the page markup so that initMap and updateLocation exist
+            // The script is written after the page markup so that initLocateLoadMap and updateLocateLoadLocation exist
             // as globals before JS interop calls them.
             builder.AddMarkupContent(4, MapScript);
         }
@@ -339,10 +339,10 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                     await LoadScanned(LoadID.Value);
             }
 
-            // Every render pushes the latest position to the map. Before initMap has run, the
+            // Every render pushes the latest position to the map. Before initLocateLoadMap has run, the
             // script ignores the call.
             if (CurrentLocation != null)
-                await JS.InvokeVoidAsync("updateLocation", CurrentLocation.Latitude, CurrentLocation.Longitude);
+                await JS.InvokeVoidAsync("updateLocateLoadLocation", CurrentLocation.Latitude, CurrentLocation.Longitude);
         }
 
         protected override async Task LoadData()
@@ -394,13 +394,13 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                 LocationService.LocationChanged += LocationService_LocationChanged;
                 LocationService.BeginPoll(OnError, cts.Token);
 
-                // initMap must run before any updateLocation call, since updateLocation returns
+                // initLocateLoadMap must run before any updateLocateLoadLocation call, since updateLocateLoadLocation returns
                 // early while the map is undefined. It runs only after the checks above pass, so
                 // the map is only built for a load with a usable GPS spot.
-                await JS.InvokeVoidAsync("initMap", load.CurrentLoadLocation.GPSLocation.Latitude, load.CurrentLoadLocation.GPSLocation.Longitude);
+                await JS.InvokeVoidAsync("initLocateLoadMap", load.CurrentLoadLocation.GPSLocation.Latitude, load.CurrentLoadLocation.GPSLocation.Longitude);
 
                 if (CurrentLocation != null)
-                    await JS.InvokeVoidAsync("updateLocation", CurrentLocation.Latitude, CurrentLocation.Longitude);
+                    await JS.InvokeVoidAsync("updateLocateLoadLocation", CurrentLocation.Latitude, CurrentLocation.Longitude);
 
                 // A polling error means the device cannot supply locations, so the page reports
                 // that the feature is unsupported and leaves.
@@ -421,7 +421,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
             CurrentLocation = e.Location;
             lastLocationDTS = DateTime.Now;
 
-            await JS.InvokeVoidAsync("updateLocation", CurrentLocation.Latitude, CurrentLocation.Longitude);
+            await JS.InvokeVoidAsync("updateLocateLoadLocation", CurrentLocation.Latitude, CurrentLocation.Longitude);
             StateHasChanged();
         }
 

@@ -85,7 +85,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
             """;
 
         /// <summary>
-        /// The script runs inside the page, so its globals persist across clicks. initMap must run
+        /// The script runs inside the page, so its globals persist across clicks. initStockpileMap must run
         /// before addYard, because addYard adds to the shared map. setLocalReference must run
         /// before a click can look up a load.
         /// </summary>
@@ -97,13 +97,13 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                     localReference = ref;
                 }
 
-                const PileRadiusMeters = 4.5;
+                var PileRadiusMeters = 4.5;
                 var map;
                 var container;
                 var content;
                 var closer;
                 var overlay;
-                function initMap()
+                function initStockpileMap()
                 {
                     closer = document.getElementById('popup-closer');
                     content = document.getElementById('popup-content');
@@ -169,7 +169,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                     const pileFeatures = [];
                     for(let i = 0; i < piles.length; i++)
                     {
-                        pileFeatures.push(makeCircle(piles[i][0], piles[i][1], piles[i][2]));
+                        pileFeatures.push(makeStockpileCircle(piles[i][0], piles[i][1], piles[i][2]));
                     }
                     const layer = new ol.layer.Vector({
                         source: new ol.source.Vector({ features: pileFeatures }),
@@ -186,7 +186,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                     map.addLayer(layer);
                 }
 
-                function makeCircle(id, lat, lon)
+                function makeStockpileCircle(id, lat, lon)
                 {
                     const circle = new ol.geom.Circle(ol.proj.fromLonLat([lon, lat]), PileRadiusMeters);
                     const circleFeature = new ol.Feature({
@@ -237,7 +237,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                 outerBuilder.AddAttribute(6, "ChildContent", (RenderFragment)(innerBuilder =>
                 {
                     // The ids "map", "popup", "popup-closer" and "popup-content" are looked up by
-                    // initMap, so renaming one here breaks the map or its popup.
+                    // initStockpileMap, so renaming one here breaks the map or its popup.
                     innerBuilder.AddMarkupContent(7, "<div id=\"map\" style=\"height:100%\"></div>\r\n        ");
                     innerBuilder.AddMarkupContent(8, "<div id=\"popup\" class=\"ol-popup\"><a href=\"#\" id=\"popup-closer\" class=\"ol-popup-closer\"></a>\r\n            <div id=\"popup-content\"></div></div>");
                 }));
@@ -279,12 +279,12 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                 // failure leaves the page without circles rather than crashing it.
                 ExecuteWithErrorHandlingAsync(async () =>
                 {
-                    // The map data is loaded on the first render only, because initMap needs the
+                    // The map data is loaded on the first render only, because initStockpileMap needs the
                     // "map" div to already be in the DOM.
                     var map = await ApiProvider.Get<IStockpileModule>(null).LoadStockpileMapData(Globals.SiteID, StockpileMapType.Stockpile);
-                    await JS.InvokeVoidAsync("initMap");
+                    await JS.InvokeVoidAsync("initStockpileMap");
                     // Each pile is sent as [ID, Latitude, Longitude], the argument order
-                    // makeCircle(id, lat, lon) expects. makeCircle swaps them to [lon, lat]
+                    // makeStockpileCircle(id, lat, lon) expects. makeStockpileCircle swaps them to [lon, lat]
                     // because fromLonLat takes longitude first.
                     var yards = map.Loads.GroupBy(f => f.CurrentLoadLocation.AreaID).Select(f => new
                     {

@@ -128,7 +128,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                     NavigationService.NavigateBack();
                 }, cts.Token);
 
-                await JS.InvokeVoidAsync("initMap",
+                await JS.InvokeVoidAsync("initSendLoadToPlantMap",
                     scannedLoad.CurrentLoadLocation.GPSLocation.Latitude,
                     scannedLoad.CurrentLoadLocation.GPSLocation.Longitude);
             });
@@ -142,7 +142,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
             // This is the radius of the circle drawn on the map. Keep it equal to the pickup
             // radius in SendToPlant.
             var radius = 25;
-            await JS.InvokeVoidAsync("updateLocation", CurrentLocation.Latitude, CurrentLocation.Longitude, radius);
+            await JS.InvokeVoidAsync("updateSendLoadToPlantLocation", CurrentLocation.Latitude, CurrentLocation.Longitude, radius);
             // The event does not trigger a render itself, so the distance and coordinates are
             // refreshed here.
             StateHasChanged();
