@@ -491,7 +491,7 @@ public class Inventory : TagModel
     /// Computed on every read and has no backing field, so bound views refresh it only because the
     /// InventoryContainerTypeID setter raises its name.
     /// </summary>
-    public string InventoryContainerTypeDescription => ((DisplayInventoryContainerType) InventoryContainerTypeID!).GetEnumDescription();
+    public string InventoryContainerTypeDescription => InventoryContainerTypeID.HasValue ? ((DisplayInventoryContainerType) InventoryContainerTypeID.Value).GetEnumDescription() : null;
 
     private string _EditRestrictionReason;
     
