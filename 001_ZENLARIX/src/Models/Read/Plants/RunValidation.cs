@@ -217,8 +217,8 @@ namespace ZENLARIX.Models.Read.Plants
             {
                 if (preferredRunProductTypeID == value) return;
                 preferredRunProductTypeID = value;
-                // Both descriptions are read from PreferredRunProductTypeID, so both change when
-                // it changes.
+                // The preferred description is read from PreferredRunProductTypeID, so it changes
+                // when it changes.
                 NotifyPropertyChanged(nameof(PreferredRunProductTypeDescription));
                 NotifyPropertyChanged(nameof(ActualRunProductTypeDescription));
                 NotifyPropertyChanged(nameof(PreferredRunProductTypeID));
@@ -241,7 +241,7 @@ namespace ZENLARIX.Models.Read.Plants
         /// <summary>
         /// The product type description for the validated run.
         /// </summary>
-        public string ActualRunProductTypeDescription => PreferredRunProductTypeID.GetEnumDescription();
+        public string ActualRunProductTypeDescription => ActualRunProductTypeID.GetEnumDescription();
 
         /// <summary>
         /// The Runtimes information for the run.
@@ -275,7 +275,7 @@ namespace ZENLARIX.Models.Read.Plants
         /// <summary>
         /// The start date and time of the run.
         /// </summary>
-        public DateTimeOffset StartDTS => Runtimes.Select(f => f.StartDTS).Min();
+        public DateTimeOffset StartDTS => Runtimes.Select(f => f.StartDTS).DefaultIfEmpty().Min();
 
         /// <summary>
         /// The end date and time of the run, if an end date and time exists
@@ -441,6 +441,7 @@ namespace ZENLARIX.Models.Read.Plants
                 // each read, so every figure here re-enumerates the source when the view reads it.
                 NotifyPropertyChanged(nameof(ValidOutputInventories));
                 NotifyPropertyChanged(nameof(ActualRunProductTypeID));
+                NotifyPropertyChanged(nameof(ActualRunProductTypeDescription));
                 NotifyPropertyChanged(nameof(MeatWeight));
                 NotifyPropertyChanged(nameof(TotalMeatWeight));
                 NotifyPropertyChanged(nameof(ActualTurnout));
