@@ -213,17 +213,17 @@ namespace ZENLARIX.Models.Read.Runs
         {
             get
             {
-                // Groups original inventories by handler, but each share is a fraction (not x100)
-                // of the finished combined weight. Example: 2,000 of 8,000 lbs gives 0.25. The
-                // share uses the unrounded sum. If there is no finished weight, the divisor is 0
-                // and decimal division throws.
+                // Groups original inventories by handler, and each share is a fraction (not x100)
+                // of the original combined weight. Example: 2,000 of 8,000 lbs gives 0.25. The
+                // share uses the unrounded sum. If there is no original weight, each share is 0.
+                var originalWeightLbs = ValidOriginalCombinedInventoryWeightLbs.GetValueOrDefault();
                 return ValidOriginalCombinedInventories
                     .GroupBy(x => x.HandlerName)
                     .Select(x => new RunHandler
                     {
                         HandlerName = x.Key,
                         InventoryLbsCommitted = Math.Round(x.Sum(n => n.NetWeightLbs.GetValueOrDefault())),
-                        InventoryLbsCommittedPercentage = x.Sum(n => n.NetWeightLbs.GetValueOrDefault()) / TotalBinWeightLbs.GetValueOrDefault()
+                        InventoryLbsCommittedPercentage = originalWeightLbs == 0 ? 0 : x.Sum(n => n.NetWeightLbs.GetValueOrDefault()) / originalWeightLbs
                     })
                     .ToList();
             }
