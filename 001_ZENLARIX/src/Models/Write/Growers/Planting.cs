@@ -282,13 +282,13 @@ namespace ZENLARIX.Models.Write.Growers
         {
             // CropTypeID is an enum and is compared with 0, its default, which here means no crop
             // type was chosen.
-            if (StaticVarietyID == 0 || CropTypeID == 0 || DatePlanted == DateOnly.MinValue)
+            if (StaticVarietyID == 0 || CropTypeID == 0 || DatePlanted == DateOnly.MinValue || CurrentPlantingInformation == null)
             {
                 return new ValidationError(Strings.ErrorMissingRequiredInput);
             }
 
-            // The check reads CurrentPlantingInformation without a null check, so it throws if the
-            // planting has no current information.
+            // CurrentPlantingInformation is known to be set here, as a missing one is reported
+            // above as missing required input.
             return !string.IsNullOrWhiteSpace(CurrentPlantingInformation.ValidateModel()?.Message)
                        ? CurrentPlantingInformation.ValidateModel()
                        : base.ValidateModelInternal();
