@@ -197,9 +197,9 @@ namespace ZENLARIX.Models.Write.Invoicing
 		/// <inheritdoc />
 		protected override ValidationError ValidateModelInternal()
 		{
-			// Fails with a null reference error when no items were assigned. The sequence is also
+			// Items that were never assigned count as an empty selection. The sequence is also
 			// enumerated in full here just to test for emptiness.
-			if (this.BillableInvoiceItems.Count() == 0)
+			if (this.BillableInvoiceItems == null || this.BillableInvoiceItems.Count() == 0)
 			{
 				// An invoice needs at least one billable item before the base checks run.
 				return new ValidationError(Strings.ErrorInvalidInvoiceSelection);
