@@ -129,31 +129,32 @@ namespace ZENLARIX.Models.Write.Invoicing
 			//
 			if (string.IsNullOrWhiteSpace(this.Title) ||
 				this.CropYear == default(int) ||
+				this.Definition == null ||
 				this.Definition.DataSource == InvoiceItemTypeDataSources.InvoiceItemTypeDataSource.None ||
 				this.Definition.RateFormulaType == InvoiceItemRateFormulaType.None ||
 				this.Definition.InvoiceEngineVersion == default(int))
 			{
-				// Crop year 0 and engine version 0 count as unset. A null definition throws here
-				// instead of returning an error.
+				// Crop year 0 and engine version 0 count as unset. A null definition returns
+				// the same error.
 				return new ValidationError(Strings.ErrorMissingRequiredInput);
 			}
 
 			//
 			// Validate the required definition information.
 			//
-			if (string.IsNullOrWhiteSpace(this.Definition.EntityIdentifierInformation.Label) ||
-				string.IsNullOrWhiteSpace(this.Definition.EntityIdentifierInformation.Formula) ||
-				string.IsNullOrWhiteSpace(this.Definition.DateInformation.Label) ||
-				string.IsNullOrWhiteSpace(this.Definition.DateInformation.Format) ||
-				string.IsNullOrWhiteSpace(this.Definition.DateInformation.Formula) ||
-				string.IsNullOrWhiteSpace(this.Definition.QuantityInformation.Label) ||
-				string.IsNullOrWhiteSpace(this.Definition.QuantityInformation.Format) ||
-				string.IsNullOrWhiteSpace(this.Definition.QuantityInformation.Formula) ||
-				string.IsNullOrWhiteSpace(this.Definition.RateInformation.Label) ||
-				string.IsNullOrWhiteSpace(this.Definition.RateInformation.Format) ||
-				string.IsNullOrWhiteSpace(this.Definition.AmountInformation.Label) ||
-				string.IsNullOrWhiteSpace(this.Definition.AmountInformation.Format) ||
-				string.IsNullOrWhiteSpace(this.Definition.AmountInformation.Formula) ||
+			if (string.IsNullOrWhiteSpace(this.Definition.EntityIdentifierInformation?.Label) ||
+				string.IsNullOrWhiteSpace(this.Definition.EntityIdentifierInformation?.Formula) ||
+				string.IsNullOrWhiteSpace(this.Definition.DateInformation?.Label) ||
+				string.IsNullOrWhiteSpace(this.Definition.DateInformation?.Format) ||
+				string.IsNullOrWhiteSpace(this.Definition.DateInformation?.Formula) ||
+				string.IsNullOrWhiteSpace(this.Definition.QuantityInformation?.Label) ||
+				string.IsNullOrWhiteSpace(this.Definition.QuantityInformation?.Format) ||
+				string.IsNullOrWhiteSpace(this.Definition.QuantityInformation?.Formula) ||
+				string.IsNullOrWhiteSpace(this.Definition.RateInformation?.Label) ||
+				string.IsNullOrWhiteSpace(this.Definition.RateInformation?.Format) ||
+				string.IsNullOrWhiteSpace(this.Definition.AmountInformation?.Label) ||
+				string.IsNullOrWhiteSpace(this.Definition.AmountInformation?.Format) ||
+				string.IsNullOrWhiteSpace(this.Definition.AmountInformation?.Formula) ||
 				
 				//
 				// You must have one or more of these pieces of information present.
