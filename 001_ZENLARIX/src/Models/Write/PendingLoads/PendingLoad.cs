@@ -699,7 +699,7 @@ public class PreEntry : PendingLoad
             GrowerInformationID != null &&
             FieldID != null &&
             FieldInformationID != null &&
-            StaticVarietyID != 0 &&
+            StaticVarietyID != null && StaticVarietyID != 0 &&
             FarmingTypeID != BriteLor.Types.FarmingType.None &&
             DeliveryCarrierID != null &&
             DeliveryDriverID != null &&
