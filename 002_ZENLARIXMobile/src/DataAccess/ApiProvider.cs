@@ -408,7 +408,7 @@ public static class ApiProvider
                 generator.Emit(OpCodes.Callvirt, apiParameterType.GetProperty(nameof(ApiParameter.ParameterName)).SetMethod);
                 // arg.ParameterValue = argument;
                 generator.Emit(OpCodes.Ldloc, arg);
-                generator.Emit(OpCodes.Ldarg, n);
+                generator.Emit(OpCodes.Ldarg, (short)n);
                 if (p.ParameterType.IsValueType)
                     generator.Emit(OpCodes.Box, p.ParameterType);
                 generator.Emit(OpCodes.Callvirt, apiParameterType.GetProperty(nameof(ApiParameter.ParameterValue)).SetMethod);
