@@ -171,7 +171,8 @@ namespace ZENLARIX.Mobile.DataAccess
 
                 // With the default of 3 retries a join on a down connection waits about 3 seconds
                 // before returning.
-                GroupMemberships.TryAdd(membership.GroupName, new List<GroupMembership>() { membership });
+                if (!GroupMemberships.TryAdd(membership.GroupName, new List<GroupMembership>() { membership }))
+                    GroupMemberships[membership.GroupName].Add(membership);
             }
 
             return membership;
