@@ -137,14 +137,15 @@ namespace ZENLARIX.Mobile.DataAccess
                 ApiProvider.AuthTokenRefresh += ApiProvider_AuthTokenRefresh;
                 #endregion
 
-                // Start keeps retrying every 5 seconds and only returns once connected, so
-                // awaiting it can wait indefinitely while the server is unreachable.
-                while (connection.State != Microsoft.AspNetCore.SignalR.Client.HubConnectionState.Connected)
+                // Start keeps retrying every 5 seconds and only returns once connected or stopped,
+                // so awaiting it can wait indefinitely while the server is unreachable.
+                var hub = connection;
+                while (isStarted && connection == hub && hub.State != Microsoft.AspNetCore.SignalR.Client.HubConnectionState.Connected)
                 {
                     try
                     {
                         //Initialize Connection
-                        var startupTask = connection.StartAsync();
+                        var startupTask = hub.StartAsync();
                         // Raised before awaiting so listeners see the Connecting state while
                         // StartAsync runs.
                         OnConnectionStateChanged?.Invoke(null, new HubConnectionStateChangedEventArgs(ConnectionState));
