@@ -217,13 +217,21 @@ namespace ZENLARIX.Mobile.Pages
                     continue;
                 }
 
-                var newData = await ConvertIBrowserFileToByteArray(image);
-
-                Images.Add(new Media()
+                try
                 {
-                    Data = newData,
-                    Thumb = GetThumbnail(newData)
-                });
+                    var newData = await ConvertIBrowserFileToByteArray(image);
+
+                    Images.Add(new Media()
+                    {
+                        Data = newData,
+                        Thumb = GetThumbnail(newData)
+                    });
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex);
+                    await DialogService.ShowMessageBox(Strings.Error, ex.Message);
+                }
             }
             // Re-render only once, after all selected files are processed.
             this.StateHasChanged();
@@ -396,8 +404,8 @@ namespace ZENLARIX.Mobile.Pages
         }
         private async Task<byte[]> ConvertIBrowserFileToByteArray(IBrowserFile file)
         {
-            // The read is capped at 10,000,000 bytes; a larger file makes the stream throw, which
-            // aborts this upload handler for the remaining files.
+            // The read is capped at 10,000,000 bytes; a larger file makes the stream throw, and the
+            // upload handler reports it and skips that file.
             using var readStream = file.OpenReadStream(10000000);
 
             var length = readStream.Length;
@@ -409,9 +417,10 @@ namespace ZENLARIX.Mobile.Pages
 
             // Copy the file stream to the MemoryStream
             await readStream.CopyToAsync(fullms);
+            fullms.Position = 0;
 
-            // The copy leaves the stream position at the end; Image.FromStream is handed that
-            // stream as is, and it must stay open for as long as the image is in use, which the
+            // The copy leaves the stream position at the end, so it is rewound before
+            // Image.FromStream reads it; it must stay open for as long as the image is in use, which the
             // using declaration guarantees until the method returns.
             using var image = System.Drawing.Image.FromStream(fullms);
 
