@@ -224,12 +224,11 @@ public class NoteDialog : ComponentBase
             modifiedNote.ClassIDs = SelectedNoteClasses.Select(x => x.ID).ToList();
             var valid = modifiedNote.ValidateModel();
             // A non-null result is a validation failure. The message is shown and the dialog
-            // closes without saving, so the edits are lost.
+            // stays open without saving, so the input can be corrected.
             if (valid != null)
             {
                 await DialogService.ShowMessageBox(Strings.Error, valid.Message);
                 IsLoading = false;
-                MudDialog.Close();
                 return;
             }
             await ApiProvider.Get<Api.INoteModule>().Save(modifiedNote);
@@ -270,7 +269,7 @@ public class NoteDialog : ComponentBase
         SelectedNoteClasses.Remove(noteClass);
         // A removed class goes back to the end of the picker, not to its original place, and this
         // includes classes the note had from the start.
-        NoteClasses.Add(noteClass);
+        NoteClasses?.Add(noteClass);
     }
 
     private void CancelClicked()
