@@ -211,7 +211,7 @@ namespace ZENLARIX.Mobile.Pages
             ExternalSource = await SecureStorage.GetAsync("ExternalSource");
             ExternalPort = await SecureStorage.GetAsync("ExternalPort");
 
-            COMPort = await SecureStorage.GetAsync("COMPort") ?? "COM7";
+            _comPort = await SecureStorage.GetAsync("COMPort") ?? "COM7";
 
             // A missing key and an unparseable value both end as 9600. For example, "abc" fails
             // TryParse and falls back just like null does.
