@@ -21,4 +21,10 @@ public static class UnitConversion
             _ => lbs
         };
     }
+
+    /// <summary>
+    /// The label for a weight from ConvertWeightFromLbs: the unit itself, or "lbs" where the weight
+    /// stays in pounds.
+    /// </summary>
+    public static string WeightUnitLabel(string unit) => unit?.ToUpperInvariant() is "KG" or "TON" ? unit : "lbs";
 }

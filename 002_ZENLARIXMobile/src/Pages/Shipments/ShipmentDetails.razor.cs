@@ -52,20 +52,19 @@ public class ShipmentDetails : StandardComponent
                 {
                     RenderDetailRow(table, 7, Strings.ShipmentID, shipment.ID);
                     RenderDetailRow(table, 8, Strings.Handler, shipment.HandlerNames);
-                    // Weights are stored in pounds and converted to Globals.DefaultWeightUnit, yet
-                    // the suffix is always " lbs", so the label matches the number only when the
-                    // default unit is pounds.
-                    RenderDetailRow(table, 9, Strings.ProductWeight, UnitConversion.ConvertWeightFromLbs(shipment.InventoryNetWeightLbs, Globals.DefaultWeightUnit), " lbs");
-                    RenderDetailRow(table, 10, Strings.LoadWeight, UnitConversion.ConvertWeightFromLbs(shipment.InventoryGrossWeightLbs, Globals.DefaultWeightUnit), " lbs");
+                    // Weights are stored in pounds and converted to Globals.DefaultWeightUnit, and
+                    // the suffix names the unit they are shown in.
+                    RenderDetailRow(table, 9, Strings.ProductWeight, UnitConversion.ConvertWeightFromLbs(shipment.InventoryNetWeightLbs, Globals.DefaultWeightUnit), $" {UnitConversion.WeightUnitLabel(Globals.DefaultWeightUnit)}");
+                    RenderDetailRow(table, 10, Strings.LoadWeight, UnitConversion.ConvertWeightFromLbs(shipment.InventoryGrossWeightLbs, Globals.DefaultWeightUnit), $" {UnitConversion.WeightUnitLabel(Globals.DefaultWeightUnit)}");
                     RenderDetailRow(table, 11, Strings.BinCount, shipment.InventoryCount);
                     // When LoadedDTS has no value the value cell is left out entirely instead of
                     // showing an empty date.
                     RenderDetailRow(table, 12, Strings.PickupDate, shipment.LoadedDTS?.DateTime, null, shipment.LoadedDTS.HasValue);
                     // Trucking information may be absent; the null-conditional then passes null to
                     // the conversion for gross, tare and net weight.
-                    RenderDetailRow(table, 13, Strings.GrossWeight, UnitConversion.ConvertWeightFromLbs(shipment.OutboundShipmentTruckingInformation?.GrossWeightLbs, Globals.DefaultWeightUnit), " lbs");
-                    RenderDetailRow(table, 14, Strings.TareWeight, UnitConversion.ConvertWeightFromLbs(shipment.OutboundShipmentTruckingInformation?.TareWeightLbs, Globals.DefaultWeightUnit), " lbs");
-                    RenderDetailRow(table, 15, Strings.NetWeight, UnitConversion.ConvertWeightFromLbs(shipment.OutboundShipmentTruckingInformation?.NetWeightLbs, Globals.DefaultWeightUnit), " lbs");
+                    RenderDetailRow(table, 13, Strings.GrossWeight, UnitConversion.ConvertWeightFromLbs(shipment.OutboundShipmentTruckingInformation?.GrossWeightLbs, Globals.DefaultWeightUnit), $" {UnitConversion.WeightUnitLabel(Globals.DefaultWeightUnit)}");
+                    RenderDetailRow(table, 14, Strings.TareWeight, UnitConversion.ConvertWeightFromLbs(shipment.OutboundShipmentTruckingInformation?.TareWeightLbs, Globals.DefaultWeightUnit), $" {UnitConversion.WeightUnitLabel(Globals.DefaultWeightUnit)}");
+                    RenderDetailRow(table, 15, Strings.NetWeight, UnitConversion.ConvertWeightFromLbs(shipment.OutboundShipmentTruckingInformation?.NetWeightLbs, Globals.DefaultWeightUnit), $" {UnitConversion.WeightUnitLabel(Globals.DefaultWeightUnit)}");
                     RenderDetailRow(table, 16, Strings.Status, shipment.StatusDescription);
                 }));
                 container.CloseComponent();

@@ -689,10 +689,10 @@ namespace ZENLARIX.Mobile.Pages.Status
                     AddTableRow(table, Strings.BinWeight, text =>
                     {
                         // The weight is converted to the default unit and shown without decimals,
-                        // but the suffix is always " lbs". A null conversion result leaves only
+                        // and the suffix names the unit. A null conversion result leaves only
                         // the suffix.
                         text.AddContent(0, UnitConversion.ConvertWeightFromLbs(runState.TotalBinWeightLbs, Globals.DefaultWeightUnit)?.ToString("N0"));
-                        text.AddContent(1, " lbs");
+                        text.AddContent(1, $" {UnitConversion.WeightUnitLabel(Globals.DefaultWeightUnit)}");
                     });
                     // Counts the output inventories of the current run. This is empty if the run
                     // state is null.
