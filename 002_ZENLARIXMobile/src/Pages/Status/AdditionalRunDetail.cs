@@ -123,7 +123,7 @@ public class AdditionalRunDetail : StandardComponent
     {
         AddDetailRow(builder, 0, Strings.ID, Details.ID);
         AddDetailRow(builder, 1, Strings.StartDate, Details.StartDTS.DateTime);
-        AddDetailRow(builder, 2, Strings.EndDate, Details.EndDTS.Value.DateTime);
+        AddDetailRow(builder, 2, Strings.EndDate, Details.EndDTS?.DateTime);
         AddDetailRow(builder, 3, Strings.BinCount, Details.BinCount);
         AddDetailRow(builder, 4, Strings.Grower, Details.GrowerName);
         AddDetailRow(builder, 5, Strings.Field, Details.FieldName);
