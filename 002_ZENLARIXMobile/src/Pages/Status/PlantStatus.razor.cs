@@ -683,7 +683,7 @@ namespace ZENLARIX.Mobile.Pages.Status
                     table.AddMarkupContent(24, ";\n}\n");
                     table.CloseElement();
                     // The turnout is rounded to one decimal place, so 42.37 shows as 42.4.
-                    AddValueCell(table, text => text.AddContent(0, Math.Round(runState.CurrentTurnoutPercentage.Value, 1)), "turnout-color");
+                    AddValueCell(table, text => text.AddContent(0, runState.CurrentTurnoutPercentage.HasValue ? (object)Math.Round(runState.CurrentTurnoutPercentage.Value, 1) : null), "turnout-color");
                     table.CloseElement();
 
                     AddTableRow(table, Strings.BinWeight, text =>
@@ -1183,6 +1183,9 @@ namespace ZENLARIX.Mobile.Pages.Status
         /// </summary>
         private async Task LoadPlantData()
         {
+            CleanUp();
+            _groups.Clear();
+
             PlantState = await ApiProvider.Get<IPlantManagementModule>(null).LoadPlantState(SelectedPlant.ID);
             // TankStates is a deferred Select, so each enumeration builds new TankStateForWidget
             // objects from PlantState.TankStates. The widgets, the table and the index lookup each
