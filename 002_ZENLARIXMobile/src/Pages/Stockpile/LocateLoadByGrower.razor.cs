@@ -122,6 +122,8 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                         AddCell(table, 56, "td", assignment.LocationDescription);
 
                         table.OpenElement(59, "td");
+                        // Keeps a click on the locate button from also reaching the row.
+                        table.AddEventStopPropagationAttribute(66, "onclick", true);
                         table.OpenComponent<MudButton>(60);
                         table.AddComponentParameter(61, "StartIcon", LocateIcon);
                         table.AddComponentParameter(62, "Color", Color.Primary);
