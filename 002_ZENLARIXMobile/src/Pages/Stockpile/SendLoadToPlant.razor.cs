@@ -110,10 +110,12 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                     return;
                 }
 
-                // This only shows a message and does not return.
+                // This shows a message and leaves the page.
                 if (scannedLoad.CurrentLoadLocation.HasXYPosition && scannedLoad.CurrentLoadLocation.GPSLocation == null)
                 {
                     await DialogService.ShowMessageBox(Strings.Error, Strings.ErrorLoadDoesNotHaveGPS, yesText: "OK");
+                    NavigationService.NavigateBack();
+                    return;
                 }
 
                 // Assign the load before subscribing, because the location handler re-renders and
