@@ -30,9 +30,8 @@ public class AssignShipmentToTruck : StandardComponent
     public string? Title { get; set; }
 
     /// <summary>
-    /// Shipment is dereferenced with ! for each row. Rows only appear once Trucks is loaded, and
-    /// LoadData sets Trucks before Shipment, so a render between the two awaits can hit a null
-    /// Shipment.
+    /// Shipment is read for each row. Rows only appear once Trucks is loaded, and LoadData sets
+    /// Trucks before Shipment, so Shipment may still be null; the estimated weight cell is then empty.
     /// </summary>
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
@@ -141,7 +140,7 @@ public class AssignShipmentToTruck : StandardComponent
                     // The estimated loaded weight is this shipment's inventory gross weight plus
                     // the truck's tare, both in pounds, before conversion. For example, 40,000 lb
                     // of inventory and a 30,000 lb tare display as 70,000 when the unit is pounds.
-                    table.AddContent(64, UnitConversion.ConvertWeightFromLbs(Shipment!.InventoryGrossWeightLbs + truck.TareWeightLbs, Globals.DefaultWeightUnit)?.ToString("N0"));
+                    table.AddContent(64, Shipment == null ? null : UnitConversion.ConvertWeightFromLbs(Shipment.InventoryGrossWeightLbs + truck.TareWeightLbs, Globals.DefaultWeightUnit)?.ToString("N0"));
                     table.CloseElement();
 
                     table.CloseElement();
