@@ -100,9 +100,8 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
             builder.OpenElement(0, "tbody");
 
             AddRow(builder, 1, BriteLor.Properties.Strings.BinID, Bin.DisplayID);
-            // ProductionDTS is read with .Value, so a loaded bin with no production date throws
-            // here during rendering.
-            AddRow(builder, 2, BriteLor.Properties.Strings.Created, Bin.ProductionDTS.Value.ToString(DateFormat));
+            // A loaded bin with no production date leaves this cell blank.
+            AddRow(builder, 2, BriteLor.Properties.Strings.Created, Bin.ProductionDTS?.ToString(DateFormat));
             AddRow(builder, 3, BriteLor.Properties.Strings.ShipmentID, Bin.OutboundShipmentID);
             AddRow(builder, 4, BriteLor.Properties.Strings.PickupDate, Bin.ShipmentLoadedDTS?.ToString(DateFormat));
             AddRow(builder, 5, BriteLor.Properties.Strings.Handler, Bin.HandlerName);
@@ -213,7 +212,14 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
                 {
                     ScannerHold = true;
 
-                    await LoadBin(data);
+                    try
+                    {
+                        await LoadBin(data);
+                    }
+                    finally
+                    {
+                        ScannerHold = false;
+                    }
 
                     StateHasChanged();
                 }
