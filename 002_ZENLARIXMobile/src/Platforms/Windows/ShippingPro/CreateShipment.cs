@@ -1742,7 +1742,7 @@ using BriteLor.Properties;
         public async void RemoveInventory(Inventory model)
         {
             var response = await DialogService.ShowMessageBox(Strings.Remove, Strings.AreYouSureYouWantToRemoveThisBin, Strings.Yes, Strings.No);
-            if (response.HasValue && !response.Value) {
+            if (!(response.HasValue && response.Value)) {
                 return;
             };
 
