@@ -287,6 +287,7 @@ public class VerifyShipment : StandardComponent
             ScannerHold = false;
             StateHasChanged();
         });
+        ScannerHold = false;
     }
 
     public async Task LoadBin(string barcodeData)
