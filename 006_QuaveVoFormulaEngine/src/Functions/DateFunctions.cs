@@ -7,9 +7,9 @@ namespace QuaveVo.FormulaEngine.Functions
         [FunctionListing(FunctionCategory.Dates, "Now()", Description = "Returns the current date and time")]
         public static Expression Now()
         {
-            // The time is fixed as a constant when the tree is built, not when it runs, so a
-            // cached compiled formula keeps returning that same moment.
-            return Expression.Constant(System.DateTime.Now);
+            // The time is read when the tree runs, not when it is built, so a
+            // cached compiled formula returns the current moment on each evaluation.
+            return Expression.Property(null, typeof(System.DateTime), nameof(System.DateTime.Now));
         }
 
         [FunctionListing(FunctionCategory.Dates, "DateAddYears(Date, NumberOfYears)", Description = "Returns the given date with the added number of years.")]
