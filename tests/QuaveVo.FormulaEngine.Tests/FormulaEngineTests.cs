@@ -65,4 +65,14 @@ public class FormulaEngineTests
 
         Assert.Equal(position, error.Position);
     }
+
+    [Fact]
+    public void Now_IsReadEachTimeACompiledFormulaRuns()
+    {
+        var now = Expression.Lambda<Func<DateTime>>(new FormulaEngine().Parse("Now()", Expression.Parameter(typeof(Order)))).Compile();
+        Thread.Sleep(20);
+        var before = DateTime.Now;
+
+        Assert.True(now() >= before);
+    }
 }

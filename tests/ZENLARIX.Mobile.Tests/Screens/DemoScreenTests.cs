@@ -126,6 +126,20 @@ public class DemoScreenTests : ScreenTest
     }
 
     [Fact]
+    public void Create_shipment_keeps_a_bin_when_the_remove_question_is_dismissed()
+    {
+        var screen = Screen("/ShippingPro/CreateShipment");
+        Shows(screen, "Manifests (0)");
+        Scanner.Scan("BN1");
+        Shows(screen, "Manifests (1)");
+        screen.FindAll("button").Single(b => b.TextContent.Trim() == "Remove").Click();
+        Shows(screen, Strings.AreYouSureYouWantToRemoveThisBin);
+        screen.InvokeAsync(() => screen.FindComponent<MudBlazor.MudDialogInstance>().Instance.Cancel());
+        screen.WaitForAssertion(() => Assert.DoesNotContain(Strings.AreYouSureYouWantToRemoveThisBin, screen.Markup));
+        Shows(screen, "Manifests (1)");
+    }
+
+    [Fact]
     public void Bin_lookup_shows_the_scanned_bin()
     {
         var screen = Screen("/ShippingPro/BinLookup");

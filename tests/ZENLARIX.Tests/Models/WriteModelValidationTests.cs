@@ -2,6 +2,7 @@ using BriteLor.Properties;
 using ZENLARIX.Models;
 using ZENLARIX.Models.Write.Fumigation;
 using ZENLARIX.Models.Write.Growers;
+using ZENLARIX.Models.Write.Invoicing;
 using ZENLARIX.Models.Write.Trucking;
 using ZENLARIX.Models.Write.Users;
 
@@ -64,6 +65,19 @@ public class WriteModelValidationTests
         var model = new Trailer { Vehicle = new Vehicle { LicensePlate = plate } };
 
         Assert.Equal(Message(expected), model.ValidateModel()?.Message);
+    }
+
+    // ---- A part that was never assigned is reported, not dereferenced
+
+    [Fact]
+    public void UnassignedParts_AreReportedAsErrors()
+    {
+        var planting = new Planting { StaticVarietyID = 3, CropTypeID = CropType.Almonds, DatePlanted = new DateOnly(2020, 2, 1) };
+        var itemType = new InvoiceItemType { Title = "Dirt charge", CropYear = 2024 };
+
+        Assert.Equal(Strings.ErrorMissingRequiredInput, planting.ValidateModel()?.Message);
+        Assert.Equal(Strings.ErrorInvalidInvoiceSelection, new Invoice().ValidateModel()?.Message);
+        Assert.Equal(Strings.ErrorMissingRequiredInput, itemType.ValidateModel()?.Message);
     }
 
     private static string Message(string stringsName) =>
