@@ -41,8 +41,8 @@ namespace BriteLor.DynamicExecution
 
             // methodBody is pasted verbatim as the body of Execute, so it must return the return
             // type. Only System and System.Linq are imported.
-            var SampleCode = String.Format("using System; using System.Linq; public class DynamicFunction : {0} {{ public {1} Execute({2} input){{{3}}}}}", typeof(TBindingInterface).FullName, returnType.FullName, parameterType.FullName, methodBody);
-            var tree = CSharpSyntaxTree.ParseText(SampleCode);
+            var source = String.Format("using System; using System.Linq; public class DynamicFunction : {0} {{ public {1} Execute({2} input){{{3}}}}}", typeof(TBindingInterface).FullName, returnType.FullName, parameterType.FullName, methodBody);
+            var tree = CSharpSyntaxTree.ParseText(source);
 
             var refs = new List<MetadataReference>();
             // References every loaded assembly that has a file on disk. Assemblies generated here
@@ -71,14 +71,14 @@ namespace BriteLor.DynamicExecution
 
                 if (!result.Success)
                 {
-                    var l =  "";
+                    var errors =  "";
                     // Line numbers in the message are zero-based within the generated source,
                     // which is a single line.
                     foreach (Diagnostic diagnostic in result.Diagnostics.Where(diagnostic => diagnostic.IsWarningAsError || diagnostic.Severity == DiagnosticSeverity.Error).OrderBy(o=>o.Location.GetLineSpan().StartLinePosition.Line))
                     {
-                        l +=  string.Format("({0}) {1}: {2}", diagnostic.Location.GetLineSpan().StartLinePosition.Line ,diagnostic.Id, diagnostic.GetMessage()) + Environment.NewLine; 
+                        errors +=  string.Format("({0}) {1}: {2}", diagnostic.Location.GetLineSpan().StartLinePosition.Line ,diagnostic.Id, diagnostic.GetMessage()) + Environment.NewLine; 
                     }
-                    throw new Exception(l);
+                    throw new Exception(errors);
                 }
                 else
                 {
@@ -87,10 +87,10 @@ namespace BriteLor.DynamicExecution
                     var dllLoadContext = AssemblyLoadContext.Default;
 
                     ms.Seek(0, SeekOrigin.Begin);
-                    var f = dllLoadContext.LoadFromStream(ms);
-                    var t = f.GetType("DynamicFunction");
+                    var assembly = dllLoadContext.LoadFromStream(ms);
+                    var functionType = assembly.GetType("DynamicFunction");
                     
-                    return (TBindingInterface)(Activator.CreateInstance(t));
+                    return (TBindingInterface)(Activator.CreateInstance(functionType));
                 }
             }
         }

@@ -30,19 +30,19 @@ namespace BriteLor.StringParsing
                 if (elements.Count() > 0)
                 {
                     //parse
-                    string[] himself = input.Split('^');
+                    string[] fields = input.Split('^');
                     // The second caret-separated field holds the name parts split on '$' as last,
                     // first, middle and suffix. Missing parts become empty strings.
-                    string[] myselve = himself[1].Split('$');
-                    data.Address = himself[2];
+                    string[] nameParts = fields[1].Split('$');
+                    data.Address = fields[2];
                     // After the leading character, the first two characters are the state and the
                     // rest is the city. For example, "%XYCity" gives state "XY" and city "City".
-                    data.City = himself[0].Substring(1).Substring(2);
-                    data.State = himself[0].Substring(1).Substring(0, 2);
-                    data.LastName = myselve.Count() > 0 ? myselve[0] : "";
-                    data.FirstName = myselve.Count() > 1 ? myselve[1] : "";
-                    data.MiddleName = myselve.Count() > 2 ? myselve[2] : "";
-                    data.NameSuffix = myselve.Count() > 3 ? myselve[3] : "";
+                    data.City = fields[0].Substring(1).Substring(2);
+                    data.State = fields[0].Substring(1).Substring(0, 2);
+                    data.LastName = nameParts.Count() > 0 ? nameParts[0] : "";
+                    data.FirstName = nameParts.Count() > 1 ? nameParts[1] : "";
+                    data.MiddleName = nameParts.Count() > 2 ? nameParts[2] : "";
+                    data.NameSuffix = nameParts.Count() > 3 ? nameParts[3] : "";
 
                 }
                 if (elements.Count() > 1)
