@@ -198,9 +198,9 @@ namespace QuaveVo.FormulaEngine
 
                 StringBuilder sb = new StringBuilder();
                 bool foundDecimal = false;
-                // Takes at most one dot: "1.2.3" yields "1.2" and the next call starts at ".3".
-                // foundDecimal is overwritten on each character, so it is true only while the
-                // previous character was the dot.
+                // Refuses only a dot that follows a dot: "1..2" yields "1." and "1.2.3" is read
+                // whole. foundDecimal is overwritten on each character, so it is true only while
+                // the previous character was the dot.
                 while (Char.IsDigit(currentChar) || (!foundDecimal && currentChar == '.'))
                 {
                     sb.Append(currentChar);

@@ -92,14 +92,14 @@ namespace QuaveVo.FormulaEngine.Functions
             // The filter on two generic arguments of the second parameter picks the Func<T,
             // TResult> overload of Select over the indexed one; SingleOrDefault then throws if the
             // match is not unique.
-            MethodInfo containsMethod = typeof(Enumerable).GetMethods()
+            MethodInfo selectMethod = typeof(Enumerable).GetMethods()
                 .Where(x => x.Name == "Select" && x.GetParameters().Count() == 2 && x.GetParameters()[1].ParameterType.GenericTypeArguments.Count() == 2)
                 .SingleOrDefault()
                 .MakeGenericMethod(collectionElementType, expressionType);
 
             // The lambda binds the parameter supplied through LambdaParameter, so the expression
             // must use that same ParameterExpression instance.
-            return Expression.Call(null, containsMethod, collection, Expression.Lambda(expression, lambdaParameter));
+            return Expression.Call(null, selectMethod, collection, Expression.Lambda(expression, lambdaParameter));
         }
 
         [FunctionListing(FunctionCategory.Aggregate, "MapFlat(Input, CollectionExpression)", Description = "Returns a collection that contains the result of CollectionExpression for each element in Input, flattened into a single collection.")]
@@ -110,12 +110,12 @@ namespace QuaveVo.FormulaEngine.Functions
             // returns, not from the expression itself.
             Type expressionType = TypeHelper.GetElementType(expression.Type);
 
-            MethodInfo containsMethod = typeof(Enumerable).GetMethods()
+            MethodInfo selectManyMethod = typeof(Enumerable).GetMethods()
                 .Where(x => x.Name == "SelectMany" && x.GetParameters().Count() == 2 && x.GetParameters()[1].ParameterType.GenericTypeArguments.Count() == 2)
                 .SingleOrDefault()
                 .MakeGenericMethod(collectionElementType, expressionType);
 
-            return Expression.Call(null, containsMethod, collection, Expression.Lambda(expression, lambdaParameter));
+            return Expression.Call(null, selectManyMethod, collection, Expression.Lambda(expression, lambdaParameter));
         }
 
         [FunctionListing(FunctionCategory.Aggregate, "Filter(Input, BooleanExpression)", Description = "Returns a collection that is every item in Input by which BooleanExpression is true")]
@@ -125,12 +125,12 @@ namespace QuaveVo.FormulaEngine.Functions
 
             // Keeps only Where(source, Func<T, bool>); the indexed overload's Func has three
             // generic arguments.
-            MethodInfo containsMethod = typeof(Enumerable).GetMethods()
+            MethodInfo whereMethod = typeof(Enumerable).GetMethods()
                 .Where(x => x.Name == "Where" && x.GetParameters().Count() == 2 && x.GetParameters()[1].ParameterType.GenericTypeArguments.Count() == 2)
                 .SingleOrDefault()
                 .MakeGenericMethod(elementType);
 
-            return Expression.Call(null, containsMethod, collection, Expression.Lambda(expression, lambdaParameter));
+            return Expression.Call(null, whereMethod, collection, Expression.Lambda(expression, lambdaParameter));
         }
 
         [FunctionListing(FunctionCategory.Aggregate, "Take(Input, HowMany)", Description = "Returns a collection that is the first HowMany items of the Input collection.")]

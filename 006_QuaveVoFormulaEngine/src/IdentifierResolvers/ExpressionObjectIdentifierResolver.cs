@@ -22,10 +22,8 @@ namespace QuaveVo.FormulaEngine.IdentifierResolvers
         }
         protected override MemberExpression ResolveIdentifier(string identifier, int position)
         {
-            var prop = this.context.Type.GetProperty(identifier);
-
-            // The name must match a property exactly; an unknown name throws from
-            // Expression.Property rather than FormulaEngineException.
+            // The name is matched ignoring case; an unknown name throws from Expression.Property
+            // rather than FormulaEngineException.
             return Expression.Property(this.context, this.context.Type, identifier);
         }
     }
