@@ -10,7 +10,7 @@ namespace ZENLARIX.Tests.Models;
 
 public class WriteModelValidationTests
 {
-    // ---- Users: ChangePasswordInformation (a valid change used to recurse forever)
+    // ---- Users: ChangePasswordInformation
 
     [Theory]
     [InlineData("old", "new", "new", null)]

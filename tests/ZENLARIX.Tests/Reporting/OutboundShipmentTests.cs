@@ -24,7 +24,7 @@ public class OutboundShipmentTests
             ID = ShipmentId, CropYear = Year, SiteDescription = "Main",
             OutboundShipmentTruckingInformation = new() { CarrierName = "Haul Co", CarrierLocation = new Location { AddressLine1 = "1 Road" }, CurrentDriverPhotoID = DriverPhotoId },
         });
-        var manifest = new OutboundShippingManifestDetailed { ID = ManifestId, OutboundShipmentID = ShipmentId, CropYear = Year, ShippedFrom = "Yard", Inventories = [new Inventory { ID = InventoryId, InventoryContainerTypeID = 1 }] };
+        var manifest = new OutboundShippingManifestDetailed { ID = ManifestId, OutboundShipmentID = ShipmentId, CropYear = Year, ShippedFrom = "Yard", Inventories = [new Inventory { ID = InventoryId, InventoryContainerTypeID = (int)ZENLARIX.Models.InventoryContainerType.WoodBin }] };
         module.LoadOutboundShippingManifestsDetailed(Arg.Is<OutboundShippingManifestFilters>(f => f.OutboundShipmentID == ShipmentId && f.CropYear == Year)).Returns([manifest]);
         module.LoadOutboundShippingManifestDetailed(ManifestId, Year).Returns(manifest);
         return module;

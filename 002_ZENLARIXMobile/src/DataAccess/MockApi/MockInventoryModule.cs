@@ -52,7 +52,7 @@ namespace ZENLARIX.Mobile.DataAccess.MockApi
                     OriginalRunID = 1,
                     FarmingTypeID = FarmingType.Conventional,
                     ProductTypeID = ProductType.Kernel,
-                    InventoryContainerTypeID = 1,
+                    InventoryContainerTypeID = (int)InventoryContainerType.WoodBin,
                     HandlerBinID = "1234"
                 }
             };

@@ -170,7 +170,7 @@ public class MockOutboundShippingModule : IOutboundShippingModule
             GrossWeightLbs = DemoGrossWeight,
             TareWeightLbs = DemoTareWeight,
             NetWeightLbs = DemoNetWeight,
-            InventoryContainerTypeID = 1
+            InventoryContainerTypeID = (int)InventoryContainerType.WoodBin
         }
     };
 
@@ -206,7 +206,7 @@ public class MockOutboundShippingModule : IOutboundShippingModule
                     GrossWeightLbs = DemoGrossWeight,
                     TareWeightLbs = DemoTareWeight,
                     NetWeightLbs = DemoNetWeight,
-                    InventoryContainerTypeID = 1
+                    InventoryContainerTypeID = (int)InventoryContainerType.WoodBin
                 }
             }
         }
