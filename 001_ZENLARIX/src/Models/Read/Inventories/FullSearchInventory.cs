@@ -336,8 +336,9 @@ public class FullSearchInventory : TagModel
         get => _inventoryLocation;
         set
         {
-            // Static Equals handles null on either side and uses InventoryLocation's own Equals,
-            // so an equal but distinct location object does not replace the stored one.
+            // Static Equals handles null on either side. InventoryLocation does not override Equals,
+            // so this compares references and an equal but distinct location object replaces the
+            // stored one.
             if (Equals(_inventoryLocation, value))
             {
                 return;

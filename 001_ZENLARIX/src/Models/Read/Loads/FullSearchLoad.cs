@@ -266,7 +266,7 @@ namespace ZENLARIX.Models.Read.Loads
                 if (this.netWeightLbs == value) return;
 
                 this.netWeightLbs = value;
-                // Only net weight feeds CleanWeightLbs. Gross and tare setters notify nothing
+                // Of the three weights, only net feeds CleanWeightLbs. Gross and tare setters notify nothing
                 // derived, because net is stored on its own and not computed from them.
                 this.NotifyPropertyChanged(nameof(CleanWeightLbs));
                 this.NotifyPropertyChanged(nameof(NetWeightLbs));

@@ -332,7 +332,7 @@ namespace ZENLARIX.Models.Read.PendingLoads
                 else
                 {
                     // The nullable int is cast straight to the enum. Any number that matches none
-                    // of the four known members falls to the default branch and also shows as an
+                    // of the four members handled below falls to the default branch and also shows as an
                     // empty string.
                     switch ((TrailerConfigurationType)TrailerConfigurationTypeID)
                     {

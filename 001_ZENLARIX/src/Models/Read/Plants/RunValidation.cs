@@ -652,7 +652,7 @@ namespace ZENLARIX.Models.Read.Plants
             get => validatedRunInfo;
             set
             {
-                // ValidatedRunInfo has no Equals override in the shown code, so this is a
+                // ValidatedRunInfo does not override Equals, so this is a
                 // reference comparison. Changing its properties in place does not notify.
                 if (Equals(validatedRunInfo, value)) return;
                 validatedRunInfo = value;

@@ -161,8 +161,7 @@ namespace ZENLARIX.Models.Write.Fumigation
         /// </returns>
         protected override ValidationError ValidateModelInternal()
         {
-            // Only null or empty fails; a description made of spaces passes, unlike the blank
-            // check in Planting.
+            // Only null or empty fails; a description made of spaces passes.
             if (string.IsNullOrEmpty(Description))
             {
                 return new ValidationError(Strings.ErrorMissingRequiredInput);
