@@ -100,12 +100,11 @@ namespace ZENLARIX.Models.Read.Bulk
             get
             {
                 const string seperator = " - ";
-                string result = this.TruckMarkedNumber + seperator + this.TruckLicensePlate;
 
                 // If there is no marked number, return the license plate
                 return this.TruckMarkedNumber == null
                     ? this.TruckLicensePlate
-                    : result;
+                    : this.TruckMarkedNumber + seperator + this.TruckLicensePlate;
             }
         }
 
@@ -163,12 +162,11 @@ namespace ZENLARIX.Models.Read.Bulk
             get
             {
                 const string seperator = " - ";
-                string result = this.FrontTrailerMarkedNumber + seperator + this.FrontTrailerLicensePlate;
 
                 // If there is no marked number, return the license plate
                 return this.FrontTrailerMarkedNumber == null
                     ? this.FrontTrailerLicensePlate
-                    : result;
+                    : this.FrontTrailerMarkedNumber + seperator + this.FrontTrailerLicensePlate;
             }
         }
 
@@ -225,12 +223,11 @@ namespace ZENLARIX.Models.Read.Bulk
             get
             {
                 const string seperator = " - ";
-                string result = this.RearTrailerMarkedNumber + seperator + this.RearTrailerLicensePlate;
 
                 // If there is no marked number, return the license plate
                 return this.RearTrailerMarkedNumber == null
                     ? this.RearTrailerLicensePlate
-                    : result;
+                    : this.RearTrailerMarkedNumber + seperator + this.RearTrailerLicensePlate;
             }
         }
 

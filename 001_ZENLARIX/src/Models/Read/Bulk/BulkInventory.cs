@@ -78,12 +78,11 @@ namespace ZENLARIX.Models.Read.Bulk
             get
             {
                 const string seperator = " - ";
-                string result = this.TruckMarkedNumber + seperator + this.TruckLicensePlate;
 
                 // If there is no marked number, return the license plate
                 return this.TruckMarkedNumber == null
                     ? this.TruckLicensePlate
-                    : result;
+                    : this.TruckMarkedNumber + seperator + this.TruckLicensePlate;
             }
         }
 
@@ -126,12 +125,11 @@ namespace ZENLARIX.Models.Read.Bulk
             get
             {
                 const string seperator = " - ";
-                string result = this.FrontTrailerMarkedNumber + seperator + this.FrontTrailerLicensePlate;
 
                 // If there is no marked number, return the license plate
                 return this.FrontTrailerMarkedNumber == null
                     ? this.FrontTrailerLicensePlate
-                    : result;
+                    : this.FrontTrailerMarkedNumber + seperator + this.FrontTrailerLicensePlate;
             }
         }
 
@@ -185,12 +183,11 @@ namespace ZENLARIX.Models.Read.Bulk
             get
             {
                 const string seperator = " - ";
-                string result = this.RearTrailerMarkedNumber + seperator + this.RearTrailerLicensePlate;
 
                 // If there is no marked number, return the license plate
                 return this.RearTrailerMarkedNumber == null
                     ? this.RearTrailerLicensePlate
-                    : result;
+                    : this.RearTrailerMarkedNumber + seperator + this.RearTrailerLicensePlate;
             }
         }
 

@@ -351,21 +351,21 @@ public class Run : TagModel, IIncomingLotModel
 
 	public string RunStatusDescription => RunStatus.GetEnumDescription();
 
-	private int? _validatedRunInfoBPK;
+	private int? _validatedRunInfoID;
 
 	public int? ValidatedRunInfoID
 	{
 		get
 		{
-			return _validatedRunInfoBPK;
+			return _validatedRunInfoID;
 		}
 		set
 		{
 			// IsValidated is derived from this ID, so its notice must go out whenever the ID
 			// changes.
-			if (_validatedRunInfoBPK != value)
+			if (_validatedRunInfoID != value)
 			{
-				_validatedRunInfoBPK = value;
+				_validatedRunInfoID = value;
 				NotifyPropertyChanged("IsValidated");
 				NotifyPropertyChanged("ValidatedRunInfoID");
 			}

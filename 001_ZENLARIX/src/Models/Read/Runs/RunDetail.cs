@@ -27,7 +27,7 @@ namespace ZENLARIX.Models.Read.Runs
         private string defaultHandlerName;
         private int staticVarietyID;
         private string varietyDescription;
-        private ProductType preferredProductTypeID;
+        private ProductType preferredRunProductTypeID;
         private FarmingType farmingTypeID;
         private RunStatus runStatus;
         private int? validatedRunInfoID;
@@ -272,15 +272,15 @@ namespace ZENLARIX.Models.Read.Runs
 
         public ProductType PreferredRunProductTypeID
         {
-            get => this.preferredProductTypeID;
+            get => this.preferredRunProductTypeID;
             set
             {
-                if (this.preferredProductTypeID == value)
+                if (this.preferredRunProductTypeID == value)
                 {
                     return;
                 }
 
-                this.preferredProductTypeID = value;
+                this.preferredRunProductTypeID = value;
                 // The description is derived from the ID, so bound views must be told it changed
                 // too.
                 this.NotifyPropertyChanged(nameof(this.PreferredRunProductTypeDescription));
@@ -467,9 +467,7 @@ namespace ZENLARIX.Models.Read.Runs
             get
             {
                 // An empty list gives zero; a null Runtimes throws.
-                double totalSeconds = this.Runtimes.Sum(f => f.Downtime.TotalSeconds);
-
-                return TimeSpan.FromSeconds(totalSeconds);
+                return TimeSpan.FromSeconds(this.Runtimes.Sum(f => f.Downtime.TotalSeconds));
             }
         }
 

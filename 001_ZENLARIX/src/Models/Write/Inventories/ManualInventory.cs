@@ -191,7 +191,7 @@ namespace ZENLARIX.Models.Write.Inventories
             // gives 1000 and passes; gross 200, tare 200 gives 0 and fails.
             var netWeight = this.GrossWeightLbs - this.TareWeightLbs;
             // Zero counts as invalid as well as negative results.
-            if (netWeight <= (decimal)0.0)
+            if (netWeight <= 0m)
             {
                 return new ValidationError(Strings.ErrorNetWeightInvalid);
             }

@@ -138,10 +138,7 @@ namespace ZENLARIX.Models.Write.OutboundShipping
 			get { return mWeightCertNumber; }
 			set
 			{
-				// The old value is read once and compared with ordinary string equality before it
-				// is replaced.
-				var last = mWeightCertNumber;
-				if (last == value) return;
+				if (mWeightCertNumber == value) return;
 				mWeightCertNumber = value;
 				NotifyPropertyChanged("WeightCertNumber");
 			}

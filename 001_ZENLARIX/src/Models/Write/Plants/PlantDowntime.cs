@@ -238,11 +238,9 @@ namespace ZENLARIX.Models.Write.Plants
         {
             // The checks run in a fixed order and only the first failure is returned, so a record
             // with several problems shows the date error first.
-            System.DateTimeOffset startTime = this.StartDTS;
-            System.DateTimeOffset? endTime = this.EndDTS;
             // A null end time is an open downtime that is still going on and passes this check. An
             // end equal to the start is rejected, because a zero-length interval is not allowed.
-            if (endTime != null && startTime >= endTime)
+            if (this.EndDTS != null && this.StartDTS >= this.EndDTS)
             {
                 return new ValidationError(BriteLor.Properties.Strings.ErrorEndDateBeforeStartDate);
             }

@@ -337,8 +337,8 @@ namespace ZENLARIX.Models.Write.USDA
                 }
             }
 
-            // Only product type 2 requires inventory weights to match the kernel counts.
-            if (ProductTypeID == 2) // meat
+            // Only inshell certificates require inventory weights to match the kernel counts.
+            if (ProductTypeID == (int)ProductType.Inshell)
             {
                 // The weights are summed before rounding, so 60.4 + 60.3 = 120.7 rounds to 121;
                 // with edible 100 and inedible 21 this passes, while with inedible 20 it fails.
