@@ -14,7 +14,7 @@ namespace ZENLARIX.Mobile.Components;
 /// </summary>
 public abstract class StandardComponent : LayoutComponentBase, IDisposable
 {
-    private bool once;
+    private bool initialized;
 
     [CascadingParameter]
     private MainLayout Layout { get; set; }
@@ -54,8 +54,8 @@ public abstract class StandardComponent : LayoutComponentBase, IDisposable
     {
         // Guards against running the setup and initial load twice, which would also subscribe to
         // Refresh twice.
-        if (once) return;
-        once = true;
+        if (initialized) return;
+        initialized = true;
         SetPageTitle(string.Empty);
         if (CanRefresh)
             refreshService.Refresh += RefreshService_Refresh;

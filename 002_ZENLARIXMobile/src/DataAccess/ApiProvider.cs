@@ -24,10 +24,10 @@ public static class ApiProvider
         {
         }
 
-        public ApiParameter(string s, object o)
+        public ApiParameter(string parameterName, object parameterValue)
         {
-            this.ParameterName = s;
-            this.ParameterValue = o;
+            this.ParameterName = parameterName;
+            this.ParameterValue = parameterValue;
         }
 
         public string ParameterName { get; set; }
@@ -244,10 +244,10 @@ public static class ApiProvider
     public static bool ValidateServerCertificate(object sender, X509Certificate certificate,
      X509Chain chain, SslPolicyErrors sslPolicyErrors)
     {
-        var pk = Convert.ToBase64String(certificate.GetPublicKey());
+        var publicKey = Convert.ToBase64String(certificate.GetPublicKey());
         if (sslPolicyErrors == SslPolicyErrors.None)
             return true;
-        else if (pk == PUBLIC_KEY.Substring(32))
+        else if (publicKey == PUBLIC_KEY.Substring(32))
             return true;
         return false;
     }
@@ -308,9 +308,9 @@ public static class ApiProvider
     {
         if (Globals.IsDemo)
         {
-            var test = typeof(ApiProvider).Assembly.GetTypes().FirstOrDefault(f => typeof(T).IsAssignableFrom(f));
-            if (test != null)
-                return (T)Activator.CreateInstance(test);
+            var mockType = typeof(ApiProvider).Assembly.GetTypes().FirstOrDefault(f => typeof(T).IsAssignableFrom(f));
+            if (mockType != null)
+                return (T)Activator.CreateInstance(mockType);
 
             throw new ApiResponseException(HttpStatusCode.BadRequest, "This feature is not available in demo mode");
         }
@@ -332,23 +332,23 @@ public static class ApiProvider
         }
     }
 
-    private static T CreateApi<T>(ApiProviderSettings settings, Type dynamicType, string cmn, string cfp, int cln)
+    private static T CreateApi<T>(ApiProviderSettings settings, Type dynamicType, string callerMemberName, string callerFilePath, int callerLineNumber)
         where T : IApiAgreement
     {
 
         var result = Activator.CreateInstance(dynamicType, settings);
-        var b = ((BaseApiModule)result);
-        b.CallerFilePath = cfp;
-        b.CallerMemberName = cmn;
-        b.CallerLineNumber = cln;
+        var module = (BaseApiModule)result;
+        module.CallerFilePath = callerFilePath;
+        module.CallerMemberName = callerMemberName;
+        module.CallerLineNumber = callerLineNumber;
         return (T)result;
     }
 
     private static string MakeUri(Type interfaceType, String methodName)
     {
         String baseUri = "";
-        foreach (var isec in interfaceType.Namespace.Split('.').Skip(1))
-            baseUri += isec + "/";
+        foreach (var namespaceSegment in interfaceType.Namespace.Split('.').Skip(1))
+            baseUri += namespaceSegment + "/";
         var interfaceName = interfaceType.Name.Remove(0, 1);
         if (interfaceName.EndsWith("Module"))
             interfaceName = interfaceName.Substring(0, interfaceName.Length - "Module".Length);
@@ -396,7 +396,7 @@ public static class ApiProvider
             var paramsLocal = generator.DeclareLocal(listOfApiParameterType);
             generator.Emit(OpCodes.Newobj, listOfApiParameterType.GetConstructor(Type.EmptyTypes));
             generator.Emit(OpCodes.Stloc, paramsLocal);
-            var n = 1;
+            var argumentIndex = 1;
             foreach (var p in parameters)
             {
                 var arg = generator.DeclareLocal(apiParameterType);
@@ -408,7 +408,7 @@ public static class ApiProvider
                 generator.Emit(OpCodes.Callvirt, apiParameterType.GetProperty(nameof(ApiParameter.ParameterName)).SetMethod);
                 // arg.ParameterValue = argument;
                 generator.Emit(OpCodes.Ldloc, arg);
-                generator.Emit(OpCodes.Ldarg, (short)n);
+                generator.Emit(OpCodes.Ldarg, (short)argumentIndex);
                 if (p.ParameterType.IsValueType)
                     generator.Emit(OpCodes.Box, p.ParameterType);
                 generator.Emit(OpCodes.Callvirt, apiParameterType.GetProperty(nameof(ApiParameter.ParameterValue)).SetMethod);
@@ -416,7 +416,7 @@ public static class ApiProvider
                 generator.Emit(OpCodes.Ldloc, paramsLocal);
                 generator.Emit(OpCodes.Ldloc, arg);
                 generator.Emit(OpCodes.Callvirt, listOfApiParameterType.GetMethod("Add"));
-                n++;
+                argumentIndex++;
             }
 
             generator.Emit(OpCodes.Ldarg_0);

@@ -424,7 +424,7 @@ namespace ZENLARIX.Mobile.Pages
             // using declaration guarantees until the method returns.
             using var image = System.Drawing.Image.FromStream(fullms);
 
-            // Only shrinks in proportion to fit a 1920 by 1920 box, e.g. 4000x3000 becomes
+            // Scales in proportion to fit a 1920 by 1920 box, e.g. 4000x3000 becomes
             // 1920x1440. A smaller image is scaled up to touch the box, since the ratio is not
             // capped at 1.
             var newImage = ResizeImage(image, 1920, 1920);

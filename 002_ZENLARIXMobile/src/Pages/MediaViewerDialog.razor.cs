@@ -59,8 +59,7 @@ namespace ZENLARIX.Mobile.Pages
             {
                 if (MediaID != null)
                 {
-                    var image = await ApiProvider.Get<IMediaModule>().LoadMediaByID(MediaID.Value);
-                    Image = image;
+                    Image = await ApiProvider.Get<IMediaModule>().LoadMediaByID(MediaID.Value);
                     ImageBase64String = Convert.ToBase64String(Image);
                 }
             }

@@ -53,8 +53,8 @@ namespace ZENLARIX.Mobile.Services
             // Pops the current page and navigates to the one below. OnLocationChanged then finds
             // that URL already on top and does not push it again.
             history.Pop();
-            var prevoiusUrl = history.Peek();
-            _navigationManager.NavigateTo(prevoiusUrl);
+            var previousUrl = history.Peek();
+            _navigationManager.NavigateTo(previousUrl);
         }
 
         private void OnLocationChanged(object sender, LocationChangedEventArgs e)

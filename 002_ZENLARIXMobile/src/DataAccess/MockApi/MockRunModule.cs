@@ -26,8 +26,8 @@ public class MockRunModule : IRunModule
     {
         // All three runs share grower, field, variety, product type and Locked status; only ID and
         // Turnout differ, so a filter on ID is the one that tells them apart.
-        var run = new List<AdditionalRunDetails>();
-        run.Add(new AdditionalRunDetails
+        var runs = new List<AdditionalRunDetails>();
+        runs.Add(new AdditionalRunDetails
         {
             ID = 1,
             Runtimes = new List<Runtime> { new Runtime { StartDTS = DateTime.Now, EndDTS = DateTime.Now } },
@@ -38,7 +38,7 @@ public class MockRunModule : IRunModule
             RunStatus = RunStatus.Locked,
             Turnout = (decimal)24.1
         });
-        run.Add(new AdditionalRunDetails
+        runs.Add(new AdditionalRunDetails
         {
             ID = 2,
             Runtimes = new List<Runtime> { new Runtime { StartDTS = DateTime.Now, EndDTS = DateTime.Now } },
@@ -49,7 +49,7 @@ public class MockRunModule : IRunModule
             RunStatus = RunStatus.Locked,
             Turnout = (decimal)26.1
         });
-        run.Add(new AdditionalRunDetails
+        runs.Add(new AdditionalRunDetails
         {
             ID = 3,
             Runtimes = new List<Runtime> { new Runtime { StartDTS = DateTime.Now, EndDTS = DateTime.Now } },
@@ -60,7 +60,7 @@ public class MockRunModule : IRunModule
             RunStatus = RunStatus.Locked,
             Turnout = (decimal)21.1
         });
-        DemoRunDetials = run;
+        DemoRunDetials = runs;
     }
     public Task InvalidateRuns(IEnumerable<int> runIDs, int cropYear)
     {

@@ -222,12 +222,12 @@ public class NoteDialog : ComponentBase
             // The order follows SelectedNoteClasses: the original classes first, then any added
             // ones in the order they were picked.
             modifiedNote.ClassIDs = SelectedNoteClasses.Select(x => x.ID).ToList();
-            var valid = modifiedNote.ValidateModel();
+            var validationResult = modifiedNote.ValidateModel();
             // A non-null result is a validation failure. The message is shown and the dialog
             // stays open without saving, so the input can be corrected.
-            if (valid != null)
+            if (validationResult != null)
             {
-                await DialogService.ShowMessageBox(Strings.Error, valid.Message);
+                await DialogService.ShowMessageBox(Strings.Error, validationResult.Message);
                 IsLoading = false;
                 return;
             }

@@ -15,10 +15,10 @@ namespace ZENLARIX.Mobile.Pages.Notes
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             builder.OpenComponent<MudDialog>(0);
-            // The builders below use hand-written sequence numbers, and each builder method or
-            // fragment starts again from 0. Within one builder the numbers must stay constant and
-            // ascending so Blazor can diff renders, so a new element inserted later must not reuse
-            // or reorder them.
+            // The builders below use hand-written sequence numbers, and each builder method starts
+            // again from 0, while inline fragments continue their method's numbering. Within one
+            // builder the numbers must stay constant and ascending so Blazor can diff renders, so a
+            // new element inserted later must not reuse or reorder them.
             builder.AddAttribute(1, "DialogContent", (RenderFragment)BuildDialogContent);
             builder.CloseComponent();
         }

@@ -62,8 +62,6 @@ public class OutgoingShipments : StandardComponent
         builder.OpenComponent<PropertyColumn<OutboundShipmentWithManifests, TProperty>>(0);
         builder.AddComponentParameter(1, "Property", property);
         builder.AddComponentParameter(2, "Title", title);
-        // The cast to bool? matters because the column's Sortable and Filterable parameters are
-        // nullable; a plain bool would not match the parameter type.
         builder.AddComponentParameter(3, "Sortable", (bool?)true);
         builder.AddComponentParameter(4, "Filterable", (bool?)true);
         builder.CloseComponent();

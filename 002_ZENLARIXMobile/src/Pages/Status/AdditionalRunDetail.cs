@@ -243,13 +243,11 @@ public class AdditionalRunDetail : StandardComponent
         // if the filter returns more than one run.
         Details = _details.SingleOrDefault()!;
 
-        IEnumerable<Inventory> _bins = await ApiProvider.Get<IInventoryModule>().Load(new InventoryFilters()
+        // Bins stays null until this load completes.
+        Bins = await ApiProvider.Get<IInventoryModule>().Load(new InventoryFilters()
         {
             RunID = RunID,
         });
-
-        // Bins stays null until this load completes.
-        Bins = _bins;
     }
 
     private async Task ViewNotesClicked()
@@ -270,7 +268,6 @@ public class AdditionalRunDetail : StandardComponent
             NoHeader = true,
         };
 
-        string _title = string.Format(Strings.RunIDNotes, RunID);
-        await DialogService.ShowAsync<Notes.ViewNotes>(_title, parameters, options);
+        await DialogService.ShowAsync<Notes.ViewNotes>(string.Format(Strings.RunIDNotes, RunID), parameters, options);
     }
 }

@@ -160,29 +160,27 @@ namespace ZENLARIX.Mobile.Pages.Status
                 // runs fails.
                 SelectedPlant = value;
 
-                var x = await ApiProvider.Get<IRunModule>().LoadRunWithDetails(new RunFilters() { PlantID = SelectedPlant.ID });
-                RunModels = x;
+                RunModels = await ApiProvider.Get<IRunModule>().LoadRunWithDetails(new RunFilters() { PlantID = SelectedPlant.ID });
             });
         }
-        public async void RowClicked(AdditionalRunDetails ard)
+        public async void RowClicked(AdditionalRunDetails run)
         {
             await ExecuteWithErrorHandlingAsync(async () =>
             {
                 // The detail route takes the run ID as the last path segment, for example run 42
                 // opens "/status/additionalrundetail/42".
-                NavigationService.NavigateTo("/status/additionalrundetail/" + ard.ID.ToString());
+                NavigationService.NavigateTo("/status/additionalrundetail/" + run.ID.ToString());
             });
         }
         protected override async Task LoadData()
         {
             SetPageTitle(Strings.Runs);
 
-            var plants = await ApiProvider.Get<IPlantModule>().Load(new PlantFilters()
+            this.Plants = await ApiProvider.Get<IPlantModule>().Load(new PlantFilters()
             {
                 SiteID = Globals.SiteID
             });
 
-            this.Plants = plants;
             // A PlantID of zero means no plant came in the route, so the first plant is used; with
             // no plants at all it stays zero.
             PlantID = PlantID == 0 ? Plants.FirstOrDefault()?.ID ?? 0 : PlantID;

@@ -388,7 +388,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
         {
             get
             {
-                return Center is not null && Center.Accuracy is not null && Center.Accuracy > 6.0;
+                return Center is not null && Center.Accuracy is not null && Center.Accuracy > LocationService.AccuracyThresholdMeters;
             }
         }
 
@@ -414,9 +414,8 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
 
                 if ( BadAccuracy)
                 {
-                    // The 6.0 passed to the message must match the threshold in BadAccuracy.
                     // Anything other than an explicit Yes, including closing the dialog, cancels.
-                    var result = await DialogService.ShowMessageBox(Strings.LowAccuracy, string.Format(Strings.ConfirmLowGPSAccuracy, 6.0), Strings.Yes, Strings.No);
+                    var result = await DialogService.ShowMessageBox(Strings.LowAccuracy, string.Format(Strings.ConfirmLowGPSAccuracy, LocationService.AccuracyThresholdMeters), Strings.Yes, Strings.No);
 
                     if (result != true)
                         return;

@@ -27,10 +27,9 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
 
         /// <summary>
         /// A missing location or missing accuracy compares as false, so this only flags a known
-        /// accuracy above 6 metres. Keep the 6 in step with the number shown in the low-accuracy
-        /// prompt.
+        /// accuracy above 6 metres.
         /// </summary>
-        private bool BadAccuracy => CurrentLocation?.Accuracy > 6;
+        private bool BadAccuracy => CurrentLocation?.Accuracy > LocationService.AccuracyThresholdMeters;
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
@@ -266,7 +265,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
             {
                 bool? result = await DialogService.ShowMessageBox(
                 Strings.LowAccuracy,
-                string.Format(Strings.ConfirmLowGPSAccuracy, 6),
+                string.Format(Strings.ConfirmLowGPSAccuracy, LocationService.AccuracyThresholdMeters),
                 Strings.Yes,
                 Strings.No);
 

@@ -44,8 +44,8 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
         private void RenderDialogContent(RenderTreeBuilder builder)
         {
             builder.OpenComponent<MudGrid>(0);
-            // Each RenderFragment has its own sequence space, so numbering restarts inside the
-            // lambda. Sequence numbers must stay fixed literals per source position so the
+            // The numbers inside the lambda continue from the outer ones (2 to 10) rather than
+            // restarting at 0. Sequence numbers must stay fixed literals per source position so the
             // renderer can diff correctly.
             builder.AddAttribute(1, "ChildContent", (RenderFragment)(grid =>
             {

@@ -158,7 +158,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
         /// A fix counts as poor when its accuracy is above 6 metres. If the accuracy is null, the
         /// lifted comparison is false, so the value is not flagged.
         /// </summary>
-        private bool BadAccuracy => CurrentLocation?.Accuracy > 6;
+        private bool BadAccuracy => CurrentLocation?.Accuracy > LocationService.AccuracyThresholdMeters;
 
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
@@ -325,7 +325,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                 {
                     // With no LoadID in the route, the load number comes from a scan. Cancelling
                     // or closing the scan dialog leaves the page.
-                    ScanDialog page = new ScanDialog(BarcodeRegex.LoadRegex, async result =>
+                    ScanDialog scanDialog = new ScanDialog(BarcodeRegex.LoadRegex, async result =>
                     {
                         if (result != null)
                             await LoadScanned(int.Parse(result[2..]));
@@ -333,7 +333,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                             NavigationService.NavigateBack();
                     },()=> { NavigationService.NavigateBack(); } );
 
-                    await Application.Current.MainPage.Navigation.PushModalAsync(page);
+                    await Application.Current.MainPage.Navigation.PushModalAsync(scanDialog);
                 }
                 else
                     await LoadScanned(LoadID.Value);

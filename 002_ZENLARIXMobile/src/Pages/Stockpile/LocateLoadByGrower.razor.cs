@@ -191,7 +191,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
             {
                 // Limited to the current crop year and site, as well as the chosen grower and
                 // field.
-                var assignments = await ApiProvider.Get<IStockpileModule>().LoadStockpileAssignments(
+                Assignments = await ApiProvider.Get<IStockpileModule>().LoadStockpileAssignments(
                     Globals.CropYear,
                     new StockpileFilters
                     {
@@ -199,7 +199,6 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                         FieldID = SelectedField.ID,
                         SiteID = Globals.SiteID
                     });
-                Assignments = assignments;
             });
         }
 

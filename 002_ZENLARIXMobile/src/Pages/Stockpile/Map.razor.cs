@@ -294,7 +294,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                     // The popup reads from this dictionary by the loadID stored on each circle. A
                     // duplicate ID in map.Loads makes ToDictionary throw, and then no reference is
                     // handed to the script.
-                    Loads = map.Loads.ToDictionary(f => f.ID, f => (GPSLoad)f);
+                    Loads = map.Loads.ToDictionary(f => f.ID);
                     foreach (var yard in yards)
                     {
                         // addYard appends "A7" for the fill and "FF" for the stroke, so the color

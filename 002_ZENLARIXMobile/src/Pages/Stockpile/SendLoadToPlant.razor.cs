@@ -55,7 +55,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
         /// Accuracy is treated as metres, and anything above 6 counts as bad. A fix with no
         /// accuracy value is not flagged here.
         /// </summary>
-        private bool BadAccuracy => CurrentLocation?.Accuracy.HasValue == true && CurrentLocation.Accuracy > 6;
+        private bool BadAccuracy => CurrentLocation?.Accuracy.HasValue == true && CurrentLocation.Accuracy > LocationService.AccuracyThresholdMeters;
         public override bool CanNavigateBack => false;
 
         protected override async Task OnAfterRenderAsync(bool firstRender)
@@ -156,11 +156,11 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
             {
                 // Snapshot the fix so that a location update arriving during an awaited dialog
                 // cannot change the position that is checked and then sent.
-                var closedLocation = CurrentLocation;
+                var location = CurrentLocation;
 
                 // A fix must carry an accuracy and be at most 30 seconds old. The accuracy's Value
                 // is read unguarded when sending.
-                if (closedLocation == null || closedLocation.Accuracy.HasValue == false || lastLocationDTS.HasValue == false || (DateTime.Now - lastLocationDTS.Value).TotalSeconds > 30)
+                if (location == null || location.Accuracy.HasValue == false || lastLocationDTS.HasValue == false || (DateTime.Now - lastLocationDTS.Value).TotalSeconds > 30)
                 {
                     await DialogService.ShowMessageBox(Strings.Error, Strings.ErrorGpsFixOutdated, yesText: "OK");
                     return;
@@ -168,21 +168,20 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
 
                 if (BadAccuracy)
                 {
-                    // The 6 shown here must match the threshold in BadAccuracy.
-                    var confirm = await DialogService.ShowMessageBox(Strings.LowAccuracy, string.Format(Strings.ConfirmLowGPSAccuracy, 6), Strings.Yes, Strings.No);
+                    var confirm = await DialogService.ShowMessageBox(Strings.LowAccuracy, string.Format(Strings.ConfirmLowGPSAccuracy, LocationService.AccuracyThresholdMeters), Strings.Yes, Strings.No);
                     if (confirm != true)
                         return;
                 }
 
                 var radius = 25;
-                var hauledLocation = new Location()
+                var loadLocation = new Location()
                 {
                     Latitude = load.CurrentLoadLocation.GPSLocation.Latitude,
                     Longitude = load.CurrentLoadLocation.GPSLocation.Longitude,
                 };
                 // The distance is in kilometres, so it is scaled to metres. For example, 0.030 km
                 // becomes 30 m, which is over the 25 m radius and is rejected.
-                if (Location.CalculateDistance(closedLocation, hauledLocation, DistanceUnits.Kilometers) * 1000 > radius)
+                if (Location.CalculateDistance(location, loadLocation, DistanceUnits.Kilometers) * 1000 > radius)
                 {
                     await DialogService.ShowMessageBox(Strings.Error, string.Format(Strings.ErrorPickupRadiusExceeded, radius), yesText: "OK");
                     return;
@@ -203,9 +202,9 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                 await ApiProvider.Get<IStockpileModule>(null).SendLoadToPlant(Globals.SiteID, load.ID, load.AuditID, plantData.Plant.ID,
                   new GPSLocation()
                   {
-                      Latitude = closedLocation.Latitude,
-                      Longitude = closedLocation.Longitude,
-                      Accuracy = closedLocation.Accuracy.Value
+                      Latitude = location.Latitude,
+                      Longitude = location.Longitude,
+                      Accuracy = location.Accuracy.Value
                   }, plantData.FTrailer?.ID, plantData.RTrailer?.ID);
                 NavigationService.NavigateBack();
             });

@@ -30,17 +30,17 @@ public partial class StockpileAssignments : StandardComponent
         this.StockpileAreas = await ApiProvider.Get<IAreaModule>().Load(new AreaFilters() { IsStockpile = true }, ZENLARIX.Models.RetiredStatus.All);
 
         // With no lot given, the first load lists assignments across all stockpile lots.
-        await SiteSelected();
+        await AreaSelected();
     }
 
     /// <summary>
-    /// A null site clears the lot filter; the select's clear button calls this with no argument.
+    /// A null area clears the lot filter; the select's clear button calls this with no argument.
     /// </summary>
-    private async Task SiteSelected(Area selectedSite = null)
+    private async Task AreaSelected(Area selectedArea = null)
     {
         await ExecuteWithErrorHandlingAsync(async () =>
         {
-            SelectedArea = selectedSite;
+            SelectedArea = selectedArea;
 
             // Only the first 25 rows are fetched, which is what the "last 25" helper text under
             // the lot picker states.

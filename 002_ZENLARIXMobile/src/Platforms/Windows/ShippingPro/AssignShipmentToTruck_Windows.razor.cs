@@ -159,12 +159,11 @@ public class AssignShipmentToTruck : StandardComponent
         SetPageTitle(BriteLor.Properties.Strings.AssignShipmentToTruck);
         Title = string.Format(BriteLor.Properties.Strings.AssignShipmentIDToTruck, ShipmentID);
 
-        var trucks = await ApiProvider.Get<IOutboundShippingModule>().LoadUnassignedOutboundShipmentTruckingInformation(new OutboundShipmentTruckingInformationFilters
+        Trucks = await ApiProvider.Get<IOutboundShippingModule>().LoadUnassignedOutboundShipmentTruckingInformation(new OutboundShipmentTruckingInformationFilters
         {
             SiteID = Globals.SiteID,
             CropYear = Globals.CropYear
         });
-        Trucks = trucks;
         var shipments = await ApiProvider.Get<IOutboundShippingModule>().LoadOutboundShipmentsWithManifests(new OutboundShipmentFilters
         {
             ID = ShipmentID

@@ -213,18 +213,18 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
             // only after a reason is confirmed.
             await ExecuteWithErrorHandlingAsync(async () =>
             {
-                var updatedShipment = await DialogService.ShowAsync<DeleteReasonDialog>();
+                var dialog = await DialogService.ShowAsync<DeleteReasonDialog>();
 
-                var shipResult = await updatedShipment.Result;
+                var dialogResult = await dialog.Result;
 
-                if (!shipResult.Canceled)
+                if (!dialogResult.Canceled)
                 {
                     // The cast yields null if the dialog returns data of another type, and that
                     // null is passed on to Delete.
-                    var x = shipResult.Data as DeleteInfo;
+                    var deleteInfo = dialogResult.Data as DeleteInfo;
 
                     await ApiProvider.Get<IOutboundShippingModule>()
-                        .Delete(shipment.ID, Globals.CropYear, x);
+                        .Delete(shipment.ID, Globals.CropYear, deleteInfo);
 
                     // Reloading replaces Shipments, so the deleted row disappears on the next
                     // render instead of staying on screen.

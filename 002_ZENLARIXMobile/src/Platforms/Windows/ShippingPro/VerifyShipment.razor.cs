@@ -88,14 +88,14 @@ public class VerifyShipment : StandardComponent
             table.OpenElement(19, "thead");
             table.OpenElement(20, "tr");
             table.AddMarkupContent(21, "<th></th>");
-            // Each AddHeaderCell call uses three sequence numbers (sequence, +1, +2), so the
+            // Each AddCell call uses three sequence numbers (sequence, +1, +2), so the
             // starting numbers are spaced four apart and never overlap.
-            AddHeaderCell(table, 22, headerStyleLeft, Strings.BinID);
-            AddHeaderCell(table, 26, headerStyleLeft, Strings.StackLocation);
-            AddHeaderCell(table, 30, headerStyleLeft, Strings.Grower);
-            AddHeaderCell(table, 34, headerStyleLeft, Strings.Field);
-            AddHeaderCell(table, 38, headerStyleLeft, Strings.Variety);
-            AddHeaderCell(table, 42, "font-weight: bold; text-align: right;", Strings.NetWeight);
+            AddCell(table, 22, headerStyleLeft, Strings.BinID);
+            AddCell(table, 26, headerStyleLeft, Strings.StackLocation);
+            AddCell(table, 30, headerStyleLeft, Strings.Grower);
+            AddCell(table, 34, headerStyleLeft, Strings.Field);
+            AddCell(table, 38, headerStyleLeft, Strings.Variety);
+            AddCell(table, 42, "font-weight: bold; text-align: right;", Strings.NetWeight);
             table.CloseElement();
             table.CloseElement();
 
@@ -123,14 +123,14 @@ public class VerifyShipment : StandardComponent
 
                     // Every row reuses the same sequence numbers. Blazor tells the rows apart by
                     // their position in the loop.
-                    AddHeaderCell(table, 54, cellStyleLeft, item.Inventory!.DisplayID);
-                    AddHeaderCell(table, 58, cellStyleLeft, item.Inventory.CurrentInventoryLocation?.Description);
-                    AddHeaderCell(table, 62, cellStyleLeft, item.Inventory.GrowerName);
-                    AddHeaderCell(table, 66, cellStyleLeft, item.Inventory.FieldName);
-                    AddHeaderCell(table, 70, cellStyleLeft, item.Inventory.VarietyDescription);
+                    AddCell(table, 54, cellStyleLeft, item.Inventory!.DisplayID);
+                    AddCell(table, 58, cellStyleLeft, item.Inventory.CurrentInventoryLocation?.Description);
+                    AddCell(table, 62, cellStyleLeft, item.Inventory.GrowerName);
+                    AddCell(table, 66, cellStyleLeft, item.Inventory.FieldName);
+                    AddCell(table, 70, cellStyleLeft, item.Inventory.VarietyDescription);
                     // Weights are stored in pounds. They are converted to the default unit only
                     // for display and shown with no decimals.
-                    AddHeaderCell(table, 74, "text-align: right;", UnitConversion.ConvertWeightFromLbs(item.Inventory.NetWeightLbs, Globals.DefaultWeightUnit)?.ToString("N0"));
+                    AddCell(table, 74, "text-align: right;", UnitConversion.ConvertWeightFromLbs(item.Inventory.NetWeightLbs, Globals.DefaultWeightUnit)?.ToString("N0"));
 
                     table.CloseElement();
                 }
@@ -202,7 +202,7 @@ public class VerifyShipment : StandardComponent
         builder.CloseComponent();
     }
 
-    private static void AddHeaderCell(RenderTreeBuilder builder, int sequence, string style, string? content)
+    private static void AddCell(RenderTreeBuilder builder, int sequence, string style, string? content)
     {
         // Cells whose style starts with "font-weight" are rendered as th. All other cells are
         // rendered as td, which is how the same helper serves both the header and the body.
@@ -251,8 +251,7 @@ public class VerifyShipment : StandardComponent
 
             IEnumerable<Models.Read.Inventories.Inventory>? inventoryAttachedToOutboundShipment = null;
 
-            var shipment = await ApiProvider.Get<Api.IOutboundShippingModule>().LoadOutboundShipment(ShipmentID.Value, Globals.CropYear);
-            Shipment = shipment;
+            Shipment = await ApiProvider.Get<Api.IOutboundShippingModule>().LoadOutboundShipment(ShipmentID.Value, Globals.CropYear);
 
             inventoryAttachedToOutboundShipment = await ApiProvider.Get<Api.IOutboundShippingModule>().LoadInventoryAttachedToOutboundShipment(ShipmentID.Value, Globals.CropYear);
 
