@@ -21,24 +21,24 @@ namespace ZENLARIX.Reporting.Models
         {
             get
             {
-                var outboundLocationStatus = string.Empty;
+                var description = string.Empty;
 
                 if (AreaRowDescription != null)
                 {
                     // A null area or column becomes empty text in the join, giving e.g. " - 3:".
-                    outboundLocationStatus = AreaDescription + " - " + AreaRowDescription + ":" + AreaColumnDescription;
+                    description = AreaDescription + " - " + AreaRowDescription + ":" + AreaColumnDescription;
                 }
                 else
                 {
-                    outboundLocationStatus = AreaDescription ?? "";
+                    description = AreaDescription ?? "";
                 }
 
                 if (!InDTS.HasValue)
                 {
-                    outboundLocationStatus += " (Pending)";
+                    description += " (Pending)";
                 }
 
-                return outboundLocationStatus;
+                return description;
             }
         }
     }

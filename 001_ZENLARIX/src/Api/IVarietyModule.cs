@@ -19,7 +19,7 @@ namespace ZENLARIX.Api
         Task<IEnumerable<VarietyImportWrapper>> LoadAvailableForImport();
 
         /// <summary>
-        /// Imports by static variety ID only; the overload below also supplies default values.
+        /// Imports by static variety ID only; the method below also supplies default values.
         /// </summary>
         Task ImportVarieties(IEnumerable<int> staticVarietyIDs);
 

@@ -32,7 +32,7 @@ namespace ZENLARIX.Reporting
         private CultureInfo _culture = cultureProvider.GetCulture();
         private string _weightUnit = weightUnitProvider.GetWeightUnit();
         private SharedReportHeaderInformation _sharedReportHeaderInformation = reportHeaderInformationProvider.GetSharedReportHeaderInformation();
-        protected TimeZoneInfo _timeZoneProvider = timeZoneProvider.GetTimeZone();
+        protected TimeZoneInfo _timeZone = timeZoneProvider.GetTimeZone();
 
         public abstract Task Configure(T report, CancellationToken cancellationToken);
             

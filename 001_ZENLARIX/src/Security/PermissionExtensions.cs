@@ -95,7 +95,7 @@ public static class PermissionExtensions
     /// </summary>
     public static string GetName(this Permission permission)
     {
-        return Regex.Replace(Enum.GetName(typeof(Permission),(Permission)permission)!, "(\\B[A-Z])", " $1");
+        return Regex.Replace(Enum.GetName(typeof(Permission), permission)!, "(\\B[A-Z])", " $1");
     }
 
     /// <summary>

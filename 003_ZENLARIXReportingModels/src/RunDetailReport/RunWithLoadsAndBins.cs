@@ -42,9 +42,9 @@ namespace ZENLARIX.Reporting.Models.RunDetailReport
         /// reprocessed are not counted twice.
         /// </summary>
         public decimal TotalMeatWeightLbs => this.FinishedInventories.Sum(inv => inv.TotalMeatWeightLbs);
-        public decimal FieldWeightLbs => this.Loads.Sum(inv => inv.NetWeightLbs);
-        public decimal DirtWeightLbs => this.Loads.Sum(inv => inv.DirtWeightLbs);
-        public decimal CleanWeightLbs => this.Loads.Sum(inv => inv.CleanWeightLbs);
+        public decimal FieldWeightLbs => this.Loads.Sum(load => load.NetWeightLbs);
+        public decimal DirtWeightLbs => this.Loads.Sum(load => load.DirtWeightLbs);
+        public decimal CleanWeightLbs => this.Loads.Sum(load => load.CleanWeightLbs);
         public int IsMissingUSDAWeightCount => this.FinishedInventories.Sum(x => x.IsMissingUSDAWeightCount);
         /// <summary>
         /// Turnout is meat over field weight, zero when there is no field weight; for example 2,000

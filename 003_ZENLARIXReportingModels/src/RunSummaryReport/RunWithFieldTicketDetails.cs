@@ -90,9 +90,9 @@ namespace ZENLARIX.Reporting.Models.RunSummaryReport
         public decimal MeatWeightLbs => FinishedInventories.Sum(inv => inv.MeatWeightLbs);
         public decimal InshellWeightLbs => FinishedInventories.Sum(inv => inv.InshellWeightLbs);
         public decimal InshellMeatWeightLbs => FinishedInventories.Sum(inv => inv.InshellMeatWeightLbs);
-        public decimal FieldWeightLbs => Loads.Sum(inv => inv.NetWeightLbs);
-        public decimal DirtWeightLbs => Loads.Sum(inv => inv.DirtWeightLbs);
-        public decimal CleanWeightLbs => Loads.Sum(inv => inv.CleanWeightLbs);
+        public decimal FieldWeightLbs => Loads.Sum(load => load.NetWeightLbs);
+        public decimal DirtWeightLbs => Loads.Sum(load => load.DirtWeightLbs);
+        public decimal CleanWeightLbs => Loads.Sum(load => load.CleanWeightLbs);
         public int IsMissingUSDAWeightCount => FinishedInventories.Sum(x => x.IsMissingUSDAWeightCount);
         /// <summary>
         /// Finished meat over field weight, zero when no field weight. Example: 35,000 over 100,000

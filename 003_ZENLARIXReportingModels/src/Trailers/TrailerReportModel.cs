@@ -17,7 +17,7 @@ namespace ZENLARIX.Reporting.Models.Trailers
         public DateTimeOffset TrailerCreatedDate { get; set; }
 
         /// <summary>
-        /// Check to see if Truck has been tared first.
+        /// When the trailer was last tared; null if never tared.
         /// </summary>
         public DateTimeOffset? TareDate { get; set; }
         public bool Incoming { get; set; }

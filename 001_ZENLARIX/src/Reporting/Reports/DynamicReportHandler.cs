@@ -87,7 +87,8 @@ public abstract class DynamicReportHandler<T> : ReportHandler<T> where T : Repor
             ColumnHeadersPrintOnEveryPage = true
         };
 
-        // Row 0 is the detail row. Every later row index in this class is counted from it.
+        // This row becomes the detail row. In detail mode it sits after one header row per group
+        // with ShowGroupHeader, so its index is that count; in summary mode it is row 0.
         table.Body.Rows.Add(new TableBodyRow(Unit.Inch(0.24)));
 
 
@@ -485,7 +486,7 @@ public abstract class DynamicReportHandler<T> : ReportHandler<T> where T : Repor
                 var columnSetupForGroup = settings.ReportColumns.SingleOrDefault(x => x.PropertyName == group.PropertyName);
 
                 // A group property not among the report columns falls back to a width of 1 inch.
-                double groupWidth = (double)(columnSetupForGroup?.ReportColumnWidth ?? 1);
+                double groupWidth = columnSetupForGroup?.ReportColumnWidth ?? 1;
                 bool textCanGrow = columnSetupForGroup?.CanGrow ?? false;
 
                 var textBoxHeader = new TextBox

@@ -48,11 +48,11 @@ namespace ZENLARIX.Reporting.Reports.DailyFacilitySummary
                 DateRanges = dateRanges.Any() ? dateRanges : null
             };
 
-            var DailyFacilitySummaryList = await _module.LoadDailyFacilitySummary(options).AsCancellableTask().CancelUsing(cancellationToken);
+            var dailyFacilitySummaries = await _module.LoadDailyFacilitySummary(options).AsCancellableTask().CancelUsing(cancellationToken);
 
             // Single() assumes the report defines exactly one object data source; adding a second
             // one makes this throw.
-            report.GetDataSources().Cast<ObjectDataSource>().Single().DataSource = DailyFacilitySummaryList.ToList();
+            report.GetDataSources().Cast<ObjectDataSource>().Single().DataSource = dailyFacilitySummaries.ToList();
         }
     }
 }

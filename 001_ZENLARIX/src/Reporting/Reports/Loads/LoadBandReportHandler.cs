@@ -46,7 +46,7 @@ namespace ZENLARIX.Reporting.Reports.Loads
 			var cropYearFilter = Filters.OfType<Filtering.Filters.CropYearFilter>().Single();
 			// One entry per grower filter the user added; cast to int? to match the type of
 			// GrowerIDs.
-			var grower = Filters.OfType<Filtering.Filters.GrowerFilter>().Select(x => (int?)x.GrowerID).ToList();
+			var growerIDs = Filters.OfType<Filtering.Filters.GrowerFilter>().Select(x => (int?)x.GrowerID).ToList();
 
 			var filters = new LoadFilters
 			{
@@ -55,9 +55,9 @@ namespace ZENLARIX.Reporting.Reports.Loads
 
 			// With no grower selected, GrowerIDs is left unset so the load query is limited only
 			// by crop year.
-			if (grower.Any())
+			if (growerIDs.Any())
 			{
-			    filters.GrowerIDs = grower;
+			    filters.GrowerIDs = growerIDs;
 			}
 
 			// Missing weights become 0, so a load with no scale reading prints as zero pounds

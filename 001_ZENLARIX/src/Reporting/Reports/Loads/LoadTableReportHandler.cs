@@ -42,7 +42,7 @@ namespace ZENLARIX.Reporting.Reports.Loads
 			// Single() throws if the crop year filter is absent or duplicated.
 			var cropYearFilter = Filters.OfType<Filtering.Filters.CropYearFilter>().Single();
 			// Each grower filter contributes one ID, cast to int? to match GrowerIDs.
-			var grower = Filters.OfType<Filtering.Filters.GrowerFilter>().Select(x => (int?)x.GrowerID).ToList();
+			var growerIDs = Filters.OfType<Filtering.Filters.GrowerFilter>().Select(x => (int?)x.GrowerID).ToList();
 
 			var filters = new LoadFilters
 			{
@@ -50,9 +50,9 @@ namespace ZENLARIX.Reporting.Reports.Loads
 			};
 
 			// An empty selection leaves GrowerIDs unset, meaning all growers for the crop year.
-			if (grower.Any())
+			if (growerIDs.Any())
 			{
-			    filters.GrowerIDs = grower;
+			    filters.GrowerIDs = growerIDs;
 			}
 
 			// GetValueOrDefault turns missing gross, tare or net weights into 0 on the report.

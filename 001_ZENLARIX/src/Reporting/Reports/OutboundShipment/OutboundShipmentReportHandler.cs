@@ -91,11 +91,11 @@ namespace ZENLARIX.Reporting.Reports.OutboundShipment
                 // the caller asked for it; otherwise DriverImage stays null.
                 if (shipment.OutboundShipmentTruckingInformation.CurrentDriverPhotoID != null && includeDriverImage == true)
                 {
-                    var encrypted_blob = await mediaModule.LoadDriverImage(shipment.OutboundShipmentTruckingInformation.CurrentDriverPhotoID.Value);
+                    var encryptedDriverImage = await mediaModule.LoadDriverImage(shipment.OutboundShipmentTruckingInformation.CurrentDriverPhotoID.Value);
                     // The stored blob is decrypted into JSON bytes, which then deserialize into
                     // the image byte array; both steps are needed before the bytes can be
                     // rendered.
-                    byte[] jsonBytes = CryptoSecurity.RawSymmetricDecrypt(encrypted_blob);
+                    byte[] jsonBytes = CryptoSecurity.RawSymmetricDecrypt(encryptedDriverImage);
                     driverImageBytes = JsonSerializer.Deserialize<byte[]>(jsonBytes);
                 }
 

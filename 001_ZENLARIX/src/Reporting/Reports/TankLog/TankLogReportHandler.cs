@@ -59,7 +59,7 @@ namespace ZENLARIX.Reporting.Reports.TankLog
 
     public override async Task Configure(TankLogReport report, CancellationToken cancellationToken)
     {
-      var cropYear = Filters.OfType<CropYearFilter>().Single();
+      var cropYearFilter = Filters.OfType<CropYearFilter>().Single();
       // Site, plant and date range filters may repeat; each instance adds one value, and an empty
       // list is sent as null.
       var siteIDs = Filters.OfType<SiteFilter>().Select(x => x.SiteID).ToList();
@@ -94,7 +94,7 @@ namespace ZENLARIX.Reporting.Reports.TankLog
 
       var filter = new TankAssignmentReportingFilters
       {
-        CropYear = cropYear.CropYear,
+        CropYear = cropYearFilter.CropYear,
         GFVs = gfvs.Any() ? gfvs : null,
         StaticVarietyIDs = varietyIDs.Any() ? varietyIDs : null,
         PlantIDs = plantIDs.Any() ? plantIDs : null,

@@ -44,15 +44,15 @@ namespace ZENLARIX.Reporting.Reports.DailyFacilitySummary.DailyFacilitySummaryBy
                 DateRanges = dateRanges.Any() ? dateRanges : null
             };
 
-            var DailyFacilitySummaryList = await _module.LoadDailyFacilitySummary(options).AsCancellableTask().CancelUsing(cancellationToken);
+            var dailyFacilitySummaries = await _module.LoadDailyFacilitySummary(options).AsCancellableTask().CancelUsing(cancellationToken);
 
 
             // The two data sources are picked by their designer names, so renaming either one in
             // the report breaks this lookup.
-            report.GetDataSources().Cast<ObjectDataSource>().Single(x => x.Name == "objectDataSource1").DataSource = DailyFacilitySummaryList.ToList();
+            report.GetDataSources().Cast<ObjectDataSource>().Single(x => x.Name == "objectDataSource1").DataSource = dailyFacilitySummaries.ToList();
             // Plant summaries from every day are flattened into one list, so the second data
             // source holds all plants across all returned days.
-            var plantSummaries = DailyFacilitySummaryList.SelectMany(x => x.PlantSummaries).ToList();
+            var plantSummaries = dailyFacilitySummaries.SelectMany(x => x.PlantSummaries).ToList();
             report.GetDataSources().Cast<ObjectDataSource>().Single(x => x.Name == "objectDataSource2").DataSource = plantSummaries;
         }
     }

@@ -10,14 +10,14 @@ using Telerik.Reporting;
 
 namespace ZENLARIX.Reporting.Reports.Growers.GrowerFieldsWithWebUsers;
 
+/// <summary>
+/// Pairs each grower's fields with the online user accounts linked to that grower for the
+/// chosen crop year.
+/// </summary>
 [FilterBy(typeof(CropYearFilter), Required = true)]
 [FilterBy(typeof(MultipleGrowerFieldFilter), IsSingleInstance = true)]
 public class GrowerFieldsWithWebUsersReportHandler : ReportHandler<GrowerFieldsWithWebUsersReport>
 {
-    /// <summary>
-    /// Pairs each grower's fields with the online user accounts linked to that grower for the
-    /// chosen crop year.
-    /// </summary>
     IFieldReportingModule _module;
     int _hullerID;
 

@@ -47,7 +47,7 @@ namespace ZENLARIX.Reporting.Reports.Growers.GrowerFieldsWithoutWebUsers
 
             // Flattens each selected grower's field list into grower and field pairs, one pair per
             // field.
-            var fieldIds = Filters.OfType<MultipleGrowerFieldFilter>()
+            var growerFieldPairs = Filters.OfType<MultipleGrowerFieldFilter>()
                                                 .SelectMany(x => x.SelectedGrowerIDsWithFieldIDs)
                                                 .ToList()
                                                 .SelectMany(x => x.FieldIDs.ToList().Select(y => new GFVFiltrationValue 
@@ -60,7 +60,7 @@ namespace ZENLARIX.Reporting.Reports.Growers.GrowerFieldsWithoutWebUsers
             // chosen is passed as null instead of zero pairs.
             var filtrationModel = new FieldReportingFilters
             {
-                GFVs = fieldIds.Any() ? fieldIds : null,
+                GFVs = growerFieldPairs.Any() ? growerFieldPairs : null,
                 CropYear = cropYearFilter.CropYear
             };
 
@@ -71,7 +71,7 @@ namespace ZENLARIX.Reporting.Reports.Growers.GrowerFieldsWithoutWebUsers
         
             // A field is dropped only when some online link matches both its grower ID and its
             // field ID; the rest are grouped one entry per grower.
-            var grower = (from c in (await _module.LoadFieldsWithGrowerInformation(filtrationModel)).Where(x => !onlineLinks.Any(y => y.LocalGrowerID == x.GrowerID && y.LocalFieldID == x.FieldID))
+            var growersWithUnlinkedFields = (from c in (await _module.LoadFieldsWithGrowerInformation(filtrationModel)).Where(x => !onlineLinks.Any(y => y.LocalGrowerID == x.GrowerID && y.LocalFieldID == x.FieldID))
                           group c by c.GrowerID into g 
                           select new GrowerFields() {
                                                     GrowerID = g.Key,
@@ -85,7 +85,7 @@ namespace ZENLARIX.Reporting.Reports.Growers.GrowerFieldsWithoutWebUsers
             // Single throws unless the report defines exactly one object data source.
             var dataSource = report.GetDataSources().Cast<ObjectDataSource>().Single();        
             // ToList runs the query once here so the report binds to a fixed list.
-            dataSource.DataSource = grower.ToList();
+            dataSource.DataSource = growersWithUnlinkedFields.ToList();
         }
     }
 }

@@ -22,9 +22,8 @@ public class GrowerLabelsReportHandler : ReportHandler<ZENLARIX.Reporting.Grower
 
     public override async Task Configure(ZENLARIX.Reporting.Growers.GrowerLabels.GrowerLabelsReport report, CancellationToken cancellationToken)
     {
-        // Unlike the other reports, an empty selection is passed as an empty list rather than
-        // null, so what the module returns with no growers chosen depends on how it reads an empty
-        // list.
+        // An empty selection is passed as an empty list rather than null, so what the module
+        // returns with no growers chosen depends on how it reads an empty list.
         List<int> growerIDs = Filters.OfType<GrowerFilter>().Select(x => x.GrowerID).ToList();
         GrowerReportingFilters filters = new GrowerReportingFilters
         {

@@ -37,8 +37,8 @@ namespace ZENLARIX.Reporting.Reports.Plant.BinToBulk
         {
             CropYearFilter cyFilter = Filters.OfType<CropYearFilter>().Single();
             // Plates are matched by their description text, not by an ID.
-            List<string> truck = Filters.OfType<TruckLicensePlateFilter>().SelectMany(x => x.SelectedLicensePlates).Select(x => x.Description).ToList();
-            List<string> trailer = Filters.OfType<TrailerLicensePlateFilter>().SelectMany(x => x.SelectedLicensePlates).Select(x => x.Description).ToList();
+            List<string> truckLicensePlates = Filters.OfType<TruckLicensePlateFilter>().SelectMany(x => x.SelectedLicensePlates).Select(x => x.Description).ToList();
+            List<string> trailerLicensePlates = Filters.OfType<TrailerLicensePlateFilter>().SelectMany(x => x.SelectedLicensePlates).Select(x => x.Description).ToList();
             List<int> varietyIDs = Filters.OfType<MultipleVarietyFilter>().SelectMany(x => x.SelectedVarieties).Select(x => x.ID).ToList();
             // No run filter leaves this null; a run filter with an empty list is passed through as
             // empty, not turned into null.
@@ -65,12 +65,12 @@ namespace ZENLARIX.Reporting.Reports.Plant.BinToBulk
                 RunIDs = runIDs,
                 MinRunID = runRangeFilter?.MinRunID,
                 MaxRunID = runRangeFilter?.MaxRunID,
-                TruckLicensePlates = truck.Any()? truck : null,
-                TrailerLicensePlates = trailer.Any()? trailer : null
+                TruckLicensePlates = truckLicensePlates.Any()? truckLicensePlates : null,
+                TrailerLicensePlates = trailerLicensePlates.Any()? trailerLicensePlates : null
             };
 
             IEnumerable<Reporting.Models.BinToBulkReport.BinToBulk> model = await _module.LoadBinToBulk(filters).AsCancellableTask().CancelUsing(cancellationToken);
-            // Unlike the other handlers, the sequence is bound as returned without ToList.
+            // The sequence is bound as returned, without ToList.
             report.GetDataSources().Cast<Telerik.Reporting.ObjectDataSource>().Single().DataSource = model;
 
         }

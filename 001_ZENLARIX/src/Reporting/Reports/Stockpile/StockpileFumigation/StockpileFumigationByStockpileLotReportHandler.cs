@@ -60,7 +60,7 @@ public class StockpileFumigationByStockpileLotReportHandler(IStockpileReportingM
         var result = await _module.LoadStockpileFumigationDatesByStockpileLot(filters).AsCancellableTask().CancelUsing(cancellationToken);
 
         // Single() throws unless the report definition has exactly one object data source.
-        var dataSource = (ObjectDataSource)report.GetDataSources().Cast<ObjectDataSource>().Single();
+        var dataSource = report.GetDataSources().Cast<ObjectDataSource>().Single();
         dataSource.DataSource = result.ToList();
     }
 }

@@ -52,8 +52,8 @@ namespace ZENLARIX.Reporting.Reports.Stockpile.StockpileInventoryGrowerPercentag
 
             // Assumes the report definition holds exactly one object data source; Single() throws
             // otherwise.
-            var dataSource = (ObjectDataSource)report.GetDataSources().Cast<ObjectDataSource>().Single();
-            // Bound as returned, without ToList, unlike the other stockpile reports.
+            var dataSource = report.GetDataSources().Cast<ObjectDataSource>().Single();
+            // Bound as returned, without ToList.
             dataSource.DataSource = result;
         }
     }

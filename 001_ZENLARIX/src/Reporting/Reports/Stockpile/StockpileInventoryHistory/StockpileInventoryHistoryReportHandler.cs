@@ -37,7 +37,7 @@ namespace ZENLARIX.Reporting.Reports.Stockpile.StockpileInventoryHistory
             var handlerIDs = Filters.OfType<MultipleHandlerFilter>().SelectMany(x => x.SelectedHandlers).Select(x => x.ID).ToList();
             var loadIDs = Filters.OfType<LoadIDFilter>().SelectMany(x => x.LoadIDs).ToList();
             var loadIdentifiers = Filters.OfType<LoadIdentifierFilter>().SelectMany(x => x.LoadIdentifiers).ToList();
-            var inDateRange = Filters.OfType<StockpileInOutDateRangeFilter>();
+            var inOutDateRangeFilters = Filters.OfType<StockpileInOutDateRangeFilter>();
 
             var stockpileLotIDs = Filters.OfType<StockpileLotFilter>().Select(x => x.ID).ToList();
             var tagFilters = Filters.OfType<EntitySelectionTagFilter>().ToList();
@@ -56,7 +56,7 @@ namespace ZENLARIX.Reporting.Reports.Stockpile.StockpileInventoryHistory
                 HandlerIDs = handlerIDs.Any() ? handlerIDs : null,
                 LoadIDs = loadIDs.Any() ? loadIDs : null,
                 LoadIdentifiers = loadIdentifiers.Any() ? loadIdentifiers : null,
-                InAndOutDTS = inDateRange!.Any() ? inDateRange!.Single() : null,
+                InAndOutDTS = inOutDateRangeFilters!.Any() ? inOutDateRangeFilters!.Single() : null,
                 GFVs = GFVs.Any() ? GFVs : null,
                 StockpileLotIDs = stockpileLotIDs.Any() ? stockpileLotIDs : null,
                 TagFilters = tagFilters.Any() ? tagFilters : null,
@@ -66,7 +66,7 @@ namespace ZENLARIX.Reporting.Reports.Stockpile.StockpileInventoryHistory
             var result = await _module.LoadStockpileHistory(filters).AsCancellableTask().CancelUsing(cancellationToken);
 
             // Single() throws unless the report definition has exactly one object data source.
-            var dataSource = (ObjectDataSource)report.GetDataSources().Cast<ObjectDataSource>().Single();
+            var dataSource = report.GetDataSources().Cast<ObjectDataSource>().Single();
             // The result is materialised before binding so the report does not enumerate the query
             // itself.
             dataSource.DataSource = result.ToList();

@@ -37,7 +37,7 @@ namespace ZENLARIX.Reporting.Reports.Stockpile.StockpilePickedUp
     {
       // Crop year is a required filter, so the value read here is relied on when building the
       // module filter below.
-      var cropYear = Filters.OfType<CropYearFilter>().SingleOrDefault();
+      var cropYearFilter = Filters.OfType<CropYearFilter>().SingleOrDefault();
       var siteIDs = Filters.OfType<SiteFilter>().Select(x => x.SiteID).ToList();
       // Load ID and identifier lists are flattened over every filter instance, and an empty result
       // is sent as null.
@@ -66,7 +66,7 @@ namespace ZENLARIX.Reporting.Reports.Stockpile.StockpilePickedUp
       // what this report lists.
       var filters = new StockpileReportingFilters
       {
-        CropYear = cropYear.CropYear,
+        CropYear = cropYearFilter.CropYear,
         SiteIDs = siteIDs.Any() ? siteIDs : null,
         LoadIDs = loadIDs.Any() ? loadIDs : null,
         LoadIdentifiers = loadIdentifiers.Any() ? loadIdentifiers : null,

@@ -41,13 +41,13 @@ public class PredeterminedTruckTaresReportHandler : ReportHandler<PredeterminedT
 
         // Single throws unless exactly one sorting parameter is supplied.
         _vehicleIdentifier = this.Parameters.OfType<VehicleIdentifierSortingParameter >().Single().VehicleIdentifier;
-        var truckText = _vehicleIdentifier.GetEnumDescription(); 
+        var reportParamVehicleIdentifier = _vehicleIdentifier.GetEnumDescription(); 
         // The alternate column label is always the other identifier: sorting by marked number
         // shows plate as the secondary column, any other choice shows marked number.
-        string truckText2 = _vehicleIdentifier == VehicleIdentifier.MarkedNumber ? VehicleIdentifier.LicensePlate.GetEnumDescription(): VehicleIdentifier.MarkedNumber.GetEnumDescription();
+        string reportParamAlternateVehicleIdentifier = _vehicleIdentifier == VehicleIdentifier.MarkedNumber ? VehicleIdentifier.LicensePlate.GetEnumDescription(): VehicleIdentifier.MarkedNumber.GetEnumDescription();
         // These parameter names must match those the report layout binds its column headers to.
-        report.ReportParameters.Add("VehicleIdentifier", Telerik.Reporting.ReportParameterType.String, truckText);
-        report.ReportParameters.Add("AlternateVehicleIdentifier",Telerik.Reporting.ReportParameterType.String, truckText2);
+        report.ReportParameters.Add("VehicleIdentifier", Telerik.Reporting.ReportParameterType.String, reportParamVehicleIdentifier);
+        report.ReportParameters.Add("AlternateVehicleIdentifier",Telerik.Reporting.ReportParameterType.String, reportParamAlternateVehicleIdentifier);
 
 
         var filters = new TruckReportFilters
