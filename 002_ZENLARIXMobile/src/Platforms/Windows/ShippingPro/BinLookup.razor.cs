@@ -194,8 +194,6 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
                 }
                 else
                     await ShowErrorMessage(BriteLor.Properties.Strings.ErrorBinTagFormat);
-
-                ScannerHold = false;
             });
         }
 

@@ -238,14 +238,12 @@ public class VerifyShipment : StandardComponent
                 else
                 {
                     await ShowErrorMessage(Strings.ErrorInvalidShipmentID);
-                    ScannerHold = false;
                     return;
                 }
             }
             else
             {
                 await ShowErrorMessage(Strings.ErrorScannedShipmentDoesNotExist);
-                ScannerHold = false;
                 return;
             }
 
@@ -283,7 +281,6 @@ public class VerifyShipment : StandardComponent
                     }
                 }
             }
-            ScannerHold = false;
             StateHasChanged();
         });
         ScannerHold = false;
