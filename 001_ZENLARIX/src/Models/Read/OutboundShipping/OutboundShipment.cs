@@ -422,8 +422,7 @@ namespace ZENLARIX.Models.Read.OutboundShipping
         {
             get
             {
-                // This joins the product type descriptions, the same values ProductTypes returns.
-                return String.Join(",", OutboundShippingManifests.Select(x => x.ProductTypeID.GetEnumDescription()).Distinct());
+                return String.Join(",", OutboundShippingManifests.Select(x => x.FarmingTypeDescription).Distinct());
             }
         }
 
@@ -610,8 +609,7 @@ namespace ZENLARIX.Models.Read.OutboundShipping
         {
             get
             {
-                // This joins the product type descriptions, the same values ProductTypes returns.
-                return String.Join(",", OutboundShippingManifests.Select(x => x.ProductTypeID.GetEnumDescription()).Distinct());
+                return String.Join(",", OutboundShippingManifests.Select(x => x.FarmingTypeDescription).Distinct());
             }
         }
 
