@@ -1,5 +1,6 @@
 using ZENLARIX.Models.Read.Inventories;
 using ZENLARIX.Models.Read.Tagging;
+using ZENLARIX.Reporting.Filtering.Filters;
 
 namespace ZENLARIX.Tests.Models;
 
@@ -37,5 +38,15 @@ public class TagFilterTests
     {
         Assert.True(Tagged().MatchesTextFilter(Count, v => v == "12"));
         Assert.False(Tagged().MatchesTextFilter(Count, v => v == "13"));
+    }
+
+    [Fact]
+    public void TagFilterSummary_IsEmptyForANewFilterAndJoinsTheTags()
+    {
+        Assert.Equal("", new EntitySelectionTagFilter().TextualRepresentation);
+        Assert.Equal("Flag && Count: (>) 5 (Excluding)", new EntitySelectionTagFilter
+        {
+            Tags = [new TagOption { TagDefinitionName = "Flag" }, new TagOption { TagDefinitionName = "Count", FilterOperator = ">", FilterValue = "5", IsExcluding = true }]
+        }.TextualRepresentation);
     }
 }

@@ -82,11 +82,11 @@ namespace ZENLARIX.Reporting.Filtering.Filters
         }
 
         /// <summary>
-        /// Joins each tag's FilterString with " &amp;&amp; ". Tags must be set before this is read.
+        /// Joins each tag's FilterString with " &amp;&amp; ", and is empty while no tags are set.
         /// </summary>
         [JsonIgnore]
         public override string TextualRepresentation =>
-            string.Join(" && ", Tags.Select(x => x.FilterString));
+            string.Join(" && ", Tags?.Select(x => x.FilterString) ?? []);
 
         [JsonIgnore]
         public override string Title => "Tag";
