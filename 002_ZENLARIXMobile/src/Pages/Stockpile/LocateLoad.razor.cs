@@ -379,7 +379,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                     NavigationService.NavigateBack();
                     return;
                 }
-                else if (scannedLoad.CurrentLoadLocation.HasXYPosition && scannedLoad.CurrentLoadLocation.GPSLocation == null)
+                else if (scannedLoad.CurrentLoadLocation.GPSLocation == null)
                 {
                     // This load is in a batch yard, i.e. one where all loads in the yard stack are at the same XY so not trackable on GPS
                     await DialogService.ShowMessageBox(Strings.Error, Strings.ErrorLoadDoesNotHaveGPS);

@@ -111,7 +111,7 @@ namespace ZENLARIX.Mobile.Pages.Stockpile
                 }
 
                 // This shows a message and leaves the page.
-                if (scannedLoad.CurrentLoadLocation.HasXYPosition && scannedLoad.CurrentLoadLocation.GPSLocation == null)
+                if (scannedLoad.CurrentLoadLocation.GPSLocation == null)
                 {
                     await DialogService.ShowMessageBox(Strings.Error, Strings.ErrorLoadDoesNotHaveGPS, yesText: "OK");
                     NavigationService.NavigateBack();
