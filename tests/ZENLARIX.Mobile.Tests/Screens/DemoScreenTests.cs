@@ -2,7 +2,12 @@ using BriteLor.Properties;
 using Bunit;
 using Microsoft.JSInterop;
 using Xunit;
+using ZENLARIX.Mobile.DataAccess.MockApi;
 using ZENLARIX.Mobile.NativeXaml;
+using ZENLARIX.Mobile.Platforms.Windows.ShippingPro;
+using ZENLARIX.Models.Read.Growers;
+using ZENLARIX.Models.Read.InventoryProcess;
+using ZENLARIX.Models.Read.Loads;
 
 namespace ZENLARIX.Mobile.Tests.Screens;
 
@@ -79,6 +84,24 @@ public class DemoScreenTests : ScreenTest
     }
 
     [Fact]
+    public void Locate_load_refuses_a_stockpiled_load_with_no_position_and_no_gps()
+    {
+        var load = new MockLoadModule().LoadSingle(1, Globals.CropYear).Result;
+        var location = load.CurrentLoadLocation;
+        load.CurrentLoadLocation = new LoadLocation { InDTS = DateTime.Now, AreaIsStockpile = true };
+        try
+        {
+            var screen = Screen("/Stockpile/LocateLoad");
+            ScanWithCamera(screen, "LD1");
+            Shows(screen, Strings.ErrorLoadDoesNotHaveGPS);
+        }
+        finally
+        {
+            load.CurrentLoadLocation = location;
+        }
+    }
+
+    [Fact]
     public void Scan_dialog_refuses_a_code_of_another_kind()
     {
         var screen = Screen("/stockpile/assignload");
@@ -146,5 +169,60 @@ public class DemoScreenTests : ScreenTest
         Shows(screen, "Bin Lookup");
         Scanner.Scan("BN1");
         Shows(screen, "00001", "Grower 1", "NONPAREIL");
+    }
+
+    /// <summary>Bin to Bulk with the demo bulk and the demo bin scanned.</summary>
+    private IRenderedComponent<Main> BinToBulkWithTheDemoBin()
+    {
+        var screen = Screen("/ShippingPro/BinToBulk");
+        Shows(screen, "Scan Bulk Tag");
+        Scanner.Scan("BK1");
+        Shows(screen, Strings.TruckingInformation);
+        Scanner.Scan("BN1");
+        Shows(screen, "05135");
+        return screen;
+    }
+
+    [Fact]
+    public void Bin_to_bulk_submits_the_contract_the_operator_picks()
+    {
+        var picked = new Contract { ID = 2, ContractNumber = "67890" };
+        MockContractModule.DemoGrowerContracts.Add(picked);
+        try
+        {
+            var screen = BinToBulkWithTheDemoBin();
+            Pick(screen, 2, "67890");
+            screen.FindAll("button").Single(b => b.TextContent.Trim() == Strings.Submit).Click();
+            Shows(screen, Strings.SuccessfullyCreatedBulkBin);
+            Assert.Equal(2, screen.FindComponent<BinToBulk>().Instance.Model.ContractID);
+        }
+        finally
+        {
+            MockContractModule.DemoGrowerContracts.Remove(picked);
+        }
+    }
+
+    [Fact]
+    public void Bin_to_bulk_refuses_a_preloaded_contract_for_another_field_and_a_bin_of_another_contract()
+    {
+        var contract = MockContractModule.DemoGrowerContracts.Single();
+        var first = MockInventoryProcessModule.DemoInventoryForBinToBulk.Single();
+        var other = new InventoryForBinToBulk { ID = 2, GrowerID = first.GrowerID, FieldID = first.FieldID, StaticVarietyID = first.StaticVarietyID, ProductTypeID = first.ProductTypeID,
+            FarmingTypeID = first.FarmingTypeID, OriginalRunID = first.OriginalRunID, ContractID = 2 };
+        MockInventoryProcessModule.DemoInventoryForBinToBulk.Add(other);
+        contract.FieldID = 2;
+        try
+        {
+            var screen = BinToBulkWithTheDemoBin();
+            Shows(screen, Strings.ErrorSelectedContractMismatch);
+            Assert.Null(screen.FindComponent<BinToBulk>().Instance.SelectedContract);
+            Scanner.Scan("BN2");
+            Shows(screen, Strings.ErrorMismatchingProduct);
+        }
+        finally
+        {
+            contract.FieldID = null;
+            MockInventoryProcessModule.DemoInventoryForBinToBulk.Remove(other);
+        }
     }
 }

@@ -9,6 +9,7 @@ using PhoneHost.Device;
 using PhoneHost.Platform;
 using Xunit;
 using ZENLARIX.Mobile.NativeXaml;
+using ZENLARIX.Mobile.Platforms.Windows.ShippingPro;
 
 // The app keeps its session, pages and device services in statics, as a device has one of each.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -37,6 +38,8 @@ public abstract class ScreenTest : BunitContext, IAsyncLifetime
         // (locals: another thread must not wait for this static constructor)
         var (storage, port) = (Storage, Scanner.PortName);
         Task.Run(() => storage.SetAsync("COMPort", port)).Wait();
+        // The station pages' scanner port opens here, before any scan: a code sent before it opens waits until the next one.
+        Task.Run(BarcodeScanner.Open).Wait();
         // Demo mode as a user enters it: the login page's camera reads DEMO_USER, the splash page opens MainPage.
         Globals.IsDemo = false;
         Platform = PhonePlatform.Create();

@@ -127,8 +127,8 @@ public class Contract : AuditableModel
             NotifyPropertyChanged("ID");
         }
     }
-    private int _fieldID;
-    public int FieldID
+    private int? _fieldID;
+    public int? FieldID
     {
         get => _fieldID;
         set
@@ -139,8 +139,8 @@ public class Contract : AuditableModel
             NotifyPropertyChanged("FieldID");
         }
     }
-    private int _staticVarietyID;
-    public int StaticVarietyID
+    private int? _staticVarietyID;
+    public int? StaticVarietyID
     {
         get => _staticVarietyID;
         set

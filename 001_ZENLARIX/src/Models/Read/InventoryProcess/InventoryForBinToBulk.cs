@@ -19,8 +19,8 @@ public class InventoryForBinToBulk : AuditableModel
             NotifyPropertyChanged("ID");
         }
     }
-    private int _contractID;
-    public int ContractID
+    private int? _contractID;
+    public int? ContractID
     {
         get => _contractID;
         set

@@ -214,16 +214,14 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
             builder.CloseComponent();
         }
 
-        /// <summary>
-        /// This select is given neither Value nor ValueChanged, so it does not show
-        /// SelectedContract and does not update it.
-        /// </summary>
         private void RenderContractSelect(RenderTreeBuilder builder)
         {
             builder.OpenComponent<MudSelect<Contract>>(0);
             builder.AddAttribute(1, "Variant", Variant.Outlined);
             builder.AddAttribute(2, "Margin", Margin.Dense);
-            builder.AddAttribute(3, "ChildContent", (RenderFragment)(items =>
+            builder.AddAttribute(3, "Value", SelectedContract);
+            builder.AddAttribute(4, "ValueChanged", EventCallback.Factory.Create<Contract>(this, value => SelectedContract = value));
+            builder.AddAttribute(5, "ChildContent", (RenderFragment)(items =>
             {
                 if (FilteredContracts != null)
                 {
@@ -522,6 +520,7 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
                                 this.Model.VarietyDescription = inventory.VarietyDescription;
                                 this.Model.ProductTypeID = inventory.ProductTypeID;
                                 this.Model.FarmingTypeID = inventory.FarmingTypeID;
+                                this.Model.ContractID = inventory.ContractID;
                                 this.Model.PlantID = inventory.OriginRunPlantID;
 
                                 // Update Tared Inventory
@@ -565,7 +564,7 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
                                     // Preload if possible.
                                     if (SelectedContract == null && inventory.ContractID != null)
                                     {
-                                        this.SelectedContract = _matchingContracts.SingleOrDefault(x => x.ID == inventory.ContractID);
+                                        this.SelectedContract = FilteredContracts.SingleOrDefault(x => x.ID == inventory.ContractID);
                                     }
 
                                     // Matches
@@ -639,8 +638,9 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
                     && x.HandlerID == Model.HandlerID).ToList();
             }
 
-            // The error is shown only when the selection changed during filtering and the new
-            // selection is not in the filtered list.
+            // A preloaded contract that the filter excludes is cleared, and the error is shown.
+            if (!FilteredContracts.Contains(SelectedContract))
+                SelectedContract = null;
             if (initialContract != SelectedContract && !FilteredContracts.Contains(SelectedContract))
             {
                 await ShowErrorMessage(Strings.ErrorSelectedContractMismatch);
