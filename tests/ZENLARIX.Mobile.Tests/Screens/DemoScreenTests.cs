@@ -225,4 +225,19 @@ public class DemoScreenTests : ScreenTest
             MockInventoryProcessModule.DemoInventoryForBinToBulk.Remove(other);
         }
     }
+
+    [Fact]
+    public void Bin_to_bulk_labels_the_weights_with_the_default_unit()
+    {
+        var unit = Globals.DefaultWeightUnit;
+        Globals.DefaultWeightUnit = "KG";
+        try
+        {
+            Shows(BinToBulkWithTheDemoBin(), "454 KG.");
+        }
+        finally
+        {
+            Globals.DefaultWeightUnit = unit;
+        }
+    }
 }
