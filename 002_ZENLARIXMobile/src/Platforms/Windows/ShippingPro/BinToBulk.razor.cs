@@ -168,9 +168,10 @@ namespace ZENLARIX.Mobile.Platforms.Windows.ShippingPro
                 // The bin count and weights are kept in fields and updated on every add or remove,
                 // not computed during rendering.
                 RenderRow(builder, 23, Strings.BinCount, NumbOfAddedInventory.ToString());
-                RenderRow(builder, 24, Strings.Gross, FormatWeight(Gross) + $" {UnitConversion.WeightUnitLabel(Globals.DefaultWeightUnit)}.");
-                RenderRow(builder, 25, Strings.Tare, FormatWeight(Tare) + $" {UnitConversion.WeightUnitLabel(Globals.DefaultWeightUnit)}.");
-                RenderRow(builder, 26, Strings.Net, FormatWeight(Net) + $" {UnitConversion.WeightUnitLabel(Globals.DefaultWeightUnit)}.");
+                var unit = UnitConversion.WeightUnitLabel(Globals.DefaultWeightUnit);
+                RenderRow(builder, 24, Strings.Gross, FormatWeight(Gross) + $" {unit}.");
+                RenderRow(builder, 25, Strings.Tare, FormatWeight(Tare) + $" {unit}.");
+                RenderRow(builder, 26, Strings.Net, FormatWeight(Net) + $" {unit}.");
                 RenderRow(builder, 27, Strings.Contract, (RenderFragment)RenderContractSelect);
                 builder.CloseElement();
                 builder.CloseElement();
